@@ -1,0 +1,434 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using VideoThumbnailsMaker;
+
+#endregion
+
+public partial class MainForm : Form
+{
+/// <summary>
+/// Builds the tooltip for a grid cell by matching the column index against named grid columns. Any
+/// exception while reading the row or clip list is swallowed, so a bad row yields an empty tooltip,
+/// never a crash.
+/// </summary>
+public string GetCellTooltip(DataGridViewCellEventArgs e)
+{
+	string tooltip = "";
+	try
+	{
+		// Negative column indexes (header cells) get no tooltip.
+		if (edq(e) < 0)
+		{
+			return tooltip;
+		}
+		if (edq(e) == eaj(edu(eds(Grid), Module1.gm<string>(1899178242u))))
+		{
+			// The clip index comes from a hidden cell value on the row, not from the row index, so
+			// tooltips stay correct after the grid is sorted.
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gl<string>(2115659517u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.hwt);
+			tooltip = entry.FilePath;
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gm<string>(2630411196u))))
+		{
+			ees(HelpTooltip, ConfigInitializer.hyu);
+			tooltip = Module1.gl<string>(2205605062u);
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gk<string>(545337818u))))
+		{
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gm<string>(2828139069u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.idu);
+			tooltip = entry.SizeText;
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gk<string>(1902881039u))))
+		{
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gn<string>(95157303u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.hwu);
+			// These checks are independent ifs, so at most one status matches; an unmatched status
+			// leaves the tooltip empty.
+			if (entry.Status == RenderBeanReturnCode.Aborted)
+			{
+				tooltip = ConfigInitializer.hyf;
+			}
+			if (entry.Status == RenderBeanReturnCode.Failed)
+			{
+				tooltip = ConfigInitializer.hyd;
+			}
+			if (entry.Status == default(RenderBeanReturnCode))
+			{
+				tooltip = ConfigInitializer.hwv;
+			}
+			if (entry.Status == RenderBeanReturnCode.Skip)
+			{
+				tooltip = ConfigInitializer.hye;
+			}
+			if (entry.Status == RenderBeanReturnCode.Success)
+			{
+				tooltip = ConfigInitializer.hya;
+			}
+			if (entry.Status == RenderBeanReturnCode.ReadOnly)
+			{
+				// ReadOnly reuses the failure text, then appends the entry's extra detail, joined
+				// from five pieces.
+				string[] parts = new string[5];
+				parts[0] = ConfigInitializer.hyd;
+				parts[1] = Module1.gn<string>(238534192u);
+				parts[2] = ConfigInitializer.hyg;
+				parts[3] = Module1.gj<string>(1351579080u);
+				parts[4] = entry.ExtraInfo;
+				tooltip = dyg(parts);
+			}
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gj<string>(697276173u))))
+		{
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gn<string>(95157303u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.hxa);
+			if (!entry.NeedsRender)
+			{
+				tooltip = ConfigInitializer.hwx;
+			}
+			else
+			{
+				tooltip = ConfigInitializer.hww;
+			}
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gj<string>(338980339u))))
+		{
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gk<string>(2325706080u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.hzk);
+			// Progress values outside 0 to 4 leave the tooltip empty.
+			if (entry.Progress == 0)
+			{
+				tooltip = ConfigInitializer.hzl;
+			}
+			if (entry.Progress == 1)
+			{
+				tooltip = ConfigInitializer.hzm;
+			}
+			if (entry.Progress == 2)
+			{
+				tooltip = ConfigInitializer.hzn;
+			}
+			if (entry.Progress == 3)
+			{
+				// At stage 3 the source path is appended only when present; a null path adds an
+				// empty string.
+				tooltip = dwo(ConfigInitializer.hzo, entry.SourcePath != null ? dwo(Module1.gn<string>(1961711419u), entry.SourcePath) : "");
+			}
+			if (entry.Progress == 4)
+			{
+				tooltip = ConfigInitializer.hzp;
+			}
+		}
+		else if (edq(e) == eaj(edu(eds(Grid), Module1.gn<string>(2675989519u))))
+		{
+			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gm<string>(2828139069u)));
+			ThumbnailEntry entry = AppState.Clips[(int)index];
+			ees(HelpTooltip, ConfigInitializer.hwy);
+			// GetLoadState is called once per comparison, so it is evaluated up to three times for
+			// one tooltip.
+			if (entry.GetLoadState() == 0L)
+			{
+				tooltip = ConfigInitializer.hwx;
+			}
+			if (entry.GetLoadState() == 1L)
+			{
+				tooltip = dwo(ConfigInitializer.hwz, Module1.gl<string>(4208049203u));
+			}
+			if (entry.GetLoadState() == 2L)
+			{
+				tooltip = dwo(ConfigInitializer.hwz, Module1.gn<string>(2547423873u));
+			}
+		}
+	}
+	catch
+	{
+	}
+	return tooltip;
+}
+
+/// <summary>
+/// A one-shot timer that shows a deferred tooltip. It carries its cell state as its tag, and it is
+/// stopped and disposed on every tick so it never fires twice.
+/// </summary>
+private void OnTimerTick(object sender, EventArgs e)
+{
+	Timer timer = (Timer)sender;
+	CellState2 state = (CellState2)edf(timer);
+	ecw(HelpTooltip, state.eji);
+	// The tooltip is skipped when its text is empty or while the grid context menu is open, so the
+	// two never overlap.
+	if (!eet(state.eji) && !eeu(GridContextMenu))
+	{
+		eev(HelpTooltip, state.ejh, state.eji, state.ejj);
+	}
+	ebz(timer, false);
+	dxh(timer);
+}
+
+private void UpdateLabels(object sender, EventArgs e)
+{
+	dwu(dot, eac(ThumbnailBox));
+	dwu(ToggleOnPicture, eac(ThumbnailBox));
+}
+
+private void OnRefreshClick(object sender, EventArgs e)
+{
+	ThumbnailGenerator.ShowExpiryNotice();
+	dyf(Grid);
+}
+
+private void ShowLinkUnderline(object sender, EventArgs e)
+{
+	edh(HelpLink3, LinkBehavior.AlwaysUnderline);
+}
+
+private void HideLinkUnderline(object sender, EventArgs e)
+{
+	edh(HelpLink3, LinkBehavior.HoverUnderline);
+}
+
+private void OnMouseUpClick(object sender, MouseEventArgs e)
+{
+	OnSecondLinkClicked(null, null);
+}
+
+private void OnDragEnter(object sender, DragEventArgs e)
+{
+	// Drag and drop is ignored while the refresh timer is running, so new input cannot arrive
+	// mid-run.
+	if (eae(RefreshTimer2))
+	{
+		return;
+	}
+	if (ebo(ebn(e), DataFormats.FileDrop, false))
+	{
+		ebp(e, DragDropEffects.All);
+	}
+}
+
+private void OnDragDrop(object sender, DragEventArgs e)
+{
+	if (eae(RefreshTimer2))
+	{
+		return;
+	}
+	// Folders are loaded one at a time. The grid data source is detached while each folder is read
+	// and rebound afterwards, and loose files are batched into a single load at the end.
+	string[] array = (string[])ebq(ebn(e), DataFormats.FileDrop);
+	List<string> list = new List<string>();
+	string[] array2 = array;
+	for (int num = 0; num < array2.Length; num++)
+	{
+		string text = array2[num];
+		try
+		{
+			FileInfo fileInfo = dxi(text);
+			if ((ebr(fileInfo) & FileAttributes.Directory) == FileAttributes.Directory)
+			{
+				dyc(Grid);
+				dyd(Grid, null);
+				ShowPathDialog(text);
+				dyd(Grid, AppState.dhi);
+				ColumnLayoutHelper.ApplyColumnLayout(Grid);
+				dye(Grid);
+				dxe(Grid);
+				UpdateControlStates();
+			}
+			else
+			{
+				list.Add(text);
+			}
+		}
+		catch
+		{
+			// A path that cannot be inspected is reported and logged; the rest of the drop still
+			// goes ahead.
+			dws(Module1.gj<string>(4094212528u));
+			Logger.Log(Module1.gk<string>(83649684u), 2);
+		}
+	}
+	if (list.Count > 0)
+	{
+		LoadFiles(list);
+		dyd(Grid, AppState.dhi);
+		ColumnLayoutHelper.ApplyColumnLayout(Grid);
+		dye(Grid);
+		dxe(Grid);
+	}
+	else
+	{
+		UpdateControlStates();
+		dyf(Grid);
+	}
+}
+
+private void OnTitleBarMouseDown(object sender, MouseEventArgs e)
+{
+	if (edi(e) == MouseButtons.Left)
+	{
+		ReleaseCapture();
+		// 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After capture is released, this lets a
+		// left-drag on the custom title bar move the window.
+		SendMessage(eew(), 161, 2, 0);
+	}
+}
+
+private void OnStopClick(object sender, EventArgs e)
+{
+	if (ActiveDialog != null)
+	{
+		if (ActiveDialog.Callbacks != null)
+		{
+			if (eac(ActiveDialog.Callbacks))
+			{
+				eex(ActiveDialog.Callbacks);
+			}
+		}
+	}
+}
+
+private void OnLoadSettings(object sender, EventArgs e)
+{
+	try
+	{
+		try
+		{
+			eey(FeatureFlags.Text01, true);
+		}
+		catch
+		{
+		}
+		if (FeatureFlags.Flag44)
+		{
+			eez(Module1.gl<string>(603215019u), FeatureFlags.Text01);
+		}
+	}
+	catch
+	{
+	}
+}
+
+/// <summary>
+/// Asks the tree dialog for a folder. If that dialog returns Ignore or throws, it falls back to the
+/// system folder dialog, and the flag records which one produced the result.
+/// </summary>
+public void OnBrowseClick(object sender, EventArgs e)
+{
+	SelectedPaths.Clear();
+	string text = FeatureFlags.Text01;
+	try
+	{
+		// If the remembered folder no longer exists, the dialog starts empty.
+		if (!dxv(text))
+		{
+			text = "";
+		}
+	}
+	catch
+	{
+	}
+	dxw(FolderDialog, text);
+	if (SelectedPaths.Count == 0)
+	{
+		if (!dxx(text))
+		{
+			SelectedPaths.Add(text);
+		}
+	}
+	LastDialogResult = DialogResult.Cancel;
+	bool flag = false;
+	try
+	{
+		SecondaryConfig.ReloadTree();
+		SelectedPaths.Clear();
+		LastDialogResult = dxg(SecondaryConfig);
+		if (LastDialogResult == DialogResult.Ignore)
+		{
+			flag = true;
+			if (SelectedPaths.Count > 0)
+			{
+				dxw(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
+			}
+			LastDialogResult = dxy(FolderDialog);
+		}
+	}
+	catch
+	{
+		if (!flag)
+		{
+			flag = true;
+			if (SelectedPaths.Count > 0)
+			{
+				dxw(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
+			}
+			LastDialogResult = dxy(FolderDialog);
+		}
+	}
+	// Only an OK result with at least one path stores the folder for the next session and
+	// refreshes the layout. If several paths were selected, the first one is stored.
+	if (LastDialogResult == DialogResult.OK)
+	{
+		if (flag)
+		{
+			SelectedPaths.Clear();
+			SelectedPaths.Add(dxz(FolderDialog));
+		}
+		else if (dya(SecondaryConfig.FolderTree) != null)
+		{
+			try
+			{
+				TreeNode node = dya(SecondaryConfig.FolderTree);
+				string item;
+				if (dyb(node) != null)
+				{
+					item = (string)dyb(node);
+				}
+				else
+				{
+					item = "";
+				}
+				text = item;
+				if (dxv(text))
+				{
+					SelectedPaths.Add(text);
+				}
+			}
+			catch
+			{
+			}
+		}
+		if (SelectedPaths.Count > 0)
+		{
+			FeatureFlags.Text01 = SelectedPaths[0];
+			SettingsStore.bjb();
+			RefreshLayout();
+		}
+	}
+}
+
+private void OnLinkClick(object sender, MouseEventArgs e)
+{
+	if (eac(HelpLink))
+	{
+		ShowSelectedItem(sender, null);
+	}
+}
+
+public void ApplyLocalizedText()
+{
+	dxq(HelpLink2, PlaybackState2.ThumbnailDirectory);
+	dxq(ProgressLabel, PlaybackState2.FileExtension);
+	dxq(DetailsLink, PlaybackState2.OutputDirectory);
+	dww(BannerPicture, PlaybackState2.TotalFrames);
+}
+}

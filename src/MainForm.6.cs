@@ -1,0 +1,3 @@
+public partial class MainForm : System.Windows.Forms.Form
+{
+}

@@ -1,0 +1,312 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+public partial class MainForm : System.Windows.Forms.Form
+{
+    /// <summary>
+    /// These link handlers forward with null sender and args, so the target handlers must not
+    /// depend on either.
+    /// </summary>
+    private void OnSyncLinkClick(object sender, EventArgs args)
+    {
+        BrowseFolder(null, null);
+    }
+    private void OnRetryLinkClick(object sender, EventArgs args)
+    {
+        BrowseFiles(null, null);
+    }
+    private void OnPreviewClick(object sender, EventArgs args)
+    {
+        ShowSelectedItem(null, null);
+    }
+    private void OnDetailsLinkClick(object sender, EventArgs args)
+    {
+        ShowSelectionResult(null, null);
+    }
+    private void RefreshLayout()
+    {
+        // The saved options are copied into the controls before the colour and visibility checks
+        // below, because those checks read the freshly restored state.
+        dxw(FolderDialog, FeatureFlags.Text01);
+        eaw(AutoStartCheck, FeatureFlags.Flag44);
+        eaw(MinimizeToTrayCheck, FeatureFlags.Flag37);
+        eaw(CompactModeCheck, FeatureFlags.Flag41);
+        eaw(NotifyCheck, FeatureFlags.Flag45);
+        eaw(ExportCheck, FeatureFlags.Flag58);
+        eaw(ArchiveCheck, FeatureFlags.Flag62);
+        eaw(AutoInstallBox, FeatureFlags.Flag59);
+        if (eax(ExportCheck))
+        {
+            eay(ExportCheck, System.Drawing.Color.FromArgb(200, 20, 20));
+        }
+        else
+        {
+            eay(ExportCheck, Color.DimGray);
+        }
+        if (FeatureFlags.Flag44)
+        {
+            dxq(StatusLabel2, FeatureFlags.Text01);
+            // The Graphics object is created only for measuring and is disposed in the finally
+            // block even if measuring throws.
+            var graphics = eaz(this);
+            try
+            {
+                var size = ebb(graphics, FeatureFlags.Text01, eba(StatusLabel2), dwv(StatusLabel2));
+                // The arrow starts 8 pixels after the measured end of the folder text. The text is
+                // measured with the label's own font, so a long path pushes the arrow right
+                // instead of overlapping it.
+                ArrowPicture.Left = dxc(StatusLabel2) + (int)size.Width + 8;
+                ArrowPicture.Visible = true;
+
+                // The cursor picture sits directly against the arrow's right edge, so it must be
+                // placed after the arrow's Left is final.
+                CursorPicture.Left = ArrowPicture.Left + ArrowPicture.Width;
+                CursorPicture.Visible = true;
+            }
+            finally
+            {
+                if (graphics != null)
+                    graphics.Dispose();
+            }
+            NotifyCheck.Enabled = true;
+        }
+        else
+        {
+            StatusLabel2.Text = ConfigInitializer.hza;
+            NotifyCheck.Enabled = false;
+            ArrowPicture.Visible = false;
+            CursorPicture.Visible = false;
+        }
+        if (FeatureFlags.Flag41)
+        {
+            FormatComboBox.Enabled = true;
+            FormatComboBox.Visible = true;
+            OptionPicture4.Visible = true;
+            FillerPicture.Visible = true;
+            ModeLink.Visible = true;
+            CompactModeCheck.Left = ConfigInitializer.iap;
+        }
+        else
+        {
+            FormatComboBox.Enabled = false;
+            OptionPicture4.Visible = false;
+            FillerPicture.Visible = false;
+            FormatComboBox.Visible = false;
+            ModeLink.Visible = false;
+        }
+        // The saved format index is applied even when the list is hidden. It must lie within the
+        // list's item count or the assignment throws ArgumentOutOfRangeException.
+        FormatComboBox.SelectedIndex = FeatureFlags.Number05;
+    }
+    private void OnSyncCheckChanged(object sender, EventArgs args)
+    {
+        if (ebc(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
+        {
+            FeatureFlags.Flag44 = true;
+            SettingsStore.bjb();
+            RefreshLayout();
+            dxo(NotifyCheck, true);
+            dyf(Grid);
+        }
+        else
+        {
+            FeatureFlags.Flag44 = false;
+            dxo(NotifyCheck, false);
+        }
+    }
+    private void OnFolderLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs args)
+    {
+        if (dxy(FolderDialog) == System.Windows.Forms.DialogResult.OK)
+        {
+            FeatureFlags.Text01 = dxz(FolderDialog);
+            RefreshLayout();
+            SettingsStore.bjb();
+        }
+    }
+    private void OnShowHiddenChanged(object sender, EventArgs args)
+    {
+        if (ebc(MinimizeToTrayCheck) == System.Windows.Forms.CheckState.Checked)
+        {
+            FeatureFlags.Flag37 = true;
+            SettingsStore.bjb();
+        }
+        else
+        {
+            FeatureFlags.Flag37 = false;
+        }
+        dyf(Grid);
+    }
+    private void OnSyncCheckMouseUp(object sender, System.Windows.Forms.MouseEventArgs args)
+    {
+        if (ebc(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
+        {
+            OnBrowseClick(sender, args);
+            if (LastDialogResult == System.Windows.Forms.DialogResult.OK)
+            {
+                SettingsStore.bjb();
+                RefreshLayout();
+            }
+            else
+            {
+                // If the browse dialog did not return OK, the box is unchecked and the flag is
+                // cleared and saved. This keeps the stored option from claiming a feature that has
+                // no chosen target.
+                eaw(AutoStartCheck, false);
+                FeatureFlags.Flag44 = false;
+                SettingsStore.bjb();
+                RefreshLayout();
+            }
+        }
+    }
+    private void OnCompactModeChanged(object sender, EventArgs args)
+    {
+        if (ebc(CompactModeCheck) == System.Windows.Forms.CheckState.Checked)
+        {
+            FeatureFlags.Flag41 = true;
+            dxo(FormatComboBox, true);
+            dwu(OptionPicture4, true);
+            dwu(FillerPicture, true);
+            SettingsStore.bjb();
+            RefreshLayout();
+            dyf(Grid);
+        }
+        else
+        {
+            FeatureFlags.Flag41 = false;
+            dxo(FormatComboBox, false);
+            dwu(OptionPicture4, false);
+            dwu(FillerPicture, false);
+        }
+    }
+    private void OnVerifyChanged(object sender, EventArgs args)
+    {
+        if (ebc(NotifyCheck) == System.Windows.Forms.CheckState.Checked)
+        {
+            FeatureFlags.Flag45 = true;
+            SettingsStore.bjb();
+        }
+        else
+        {
+            FeatureFlags.Flag45 = false;
+        }
+        dyf(Grid);
+    }
+    private void UpdateViewState(object sender, EventArgs args)
+    {
+        dxq(HelpLink2, PlaybackState2.ThumbnailDirectory);
+        dxq(DetailsLink, PlaybackState2.OutputDirectory);
+        // DetailsLink is positioned from HelpLink2's values plus a 5-pixel gap, so both labels
+        // must hold their new text before this line runs.
+        dxa(DetailsLink, dxc(HelpLink2) + dwv(HelpLink2) + 5);
+        dxq(doc, PlaybackState2.FileExtension);
+        if (PlaybackState2.IsShadowed)
+        {
+            // Number04 chooses which single panel is shown (1, 2 or 3). Any other value hides all
+            // three.
+            if (FeatureFlags.Number04 == 1)
+            {
+                dwu(dpi, true);
+                dwu(HeaderBox, false);
+                dwu(FooterBox, false);
+                dxe(dpi);
+            }
+            else if (FeatureFlags.Number04 == 2)
+            {
+                dwu(dpi, false);
+                dwu(HeaderBox, true);
+                dwu(FooterBox, false);
+                dxe(HeaderBox);
+            }
+            else if (FeatureFlags.Number04 == 3)
+            {
+                dwu(dpi, false);
+                dwu(HeaderBox, false);
+                dwu(FooterBox, true);
+                dxe(FooterBox);
+            }
+            else
+            {
+                dwu(dpi, false);
+                dwu(HeaderBox, false);
+                dwu(FooterBox, false);
+            }
+        }
+        else
+        {
+            dwu(dpi, false);
+            dwu(HeaderBox, false);
+            dwu(FooterBox, false);
+        }
+
+        var graphics = eaz(this);
+        try
+        {
+            dxq(doc, PlaybackState2.FileExtension);
+            // Text wider than the box, less a 3-pixel margin, puts the caret near the end so the
+            // tail of the extension stays visible. Otherwise the caret returns to the start.
+            if (ebd(graphics, PlaybackState2.FileExtension, eba(doc)).Width > doc.Width - 3)
+            {
+                doc.SelectionStart = doc.Text.Length - 1;
+            }
+            else
+            {
+                doc.SelectionStart = 0;
+            }
+        }
+        finally
+        {
+            if (graphics != null)
+            {
+                graphics.Dispose();
+            }
+        }
+        BannerPicture.Width = PlaybackState2.TotalFrames;
+
+        // Tag is unboxed directly, so ThumbnailBox.Tag must hold a boxed int. A null or other type
+        // throws here.
+        if ((int)ThumbnailBox.Tag == PlaybackState2.ThumbnailHeight)
+        {
+            // FillerPicture.Tag must likewise hold a ThumbnailResult for this cast to succeed.
+            if ((ThumbnailResult)FillerPicture.Tag != PlaybackState2.ThumbnailOptions)
+            {
+                ApplySkipStatus();
+            }
+            // On completion the refresh timer stops, the progress panels are hidden, and the grid
+            // gets its context menu and vertical scrolling back.
+            if (div.IsCompleted)
+            {
+                RefreshTimer2.Enabled = false;
+                dpi.Visible = false;
+                HeaderBox.Visible = false;
+                FooterBox.Visible = false;
+                Grid.ContextMenuStrip = GridContextMenu;
+                Grid.ScrollBars = ScrollBars.Vertical;
+                Grid.Focus();
+                Grid.Refresh();
+            }
+            else
+            {
+                ApplyOutputFormat();
+            }
+        }
+        else
+        {
+            ApplyOutputFormat();
+        }
+        SettingsStore.bjh($"{PlaybackState2.SelectedIndex.ToString()}{Module1.gm<string>(3447446287u)}{PlaybackState2.Position.ToString()}");
+        try
+        {
+            // A value of -1 means no row to select. Any failure from a stale or out-of-range row
+            // index is swallowed, leaving the current selection as it was.
+            if (PlaybackState2.ThumbnailWidth != -1)
+            {
+                Grid.CurrentCell = Grid.Rows[PlaybackState2.ThumbnailWidth].Cells[Module1.gn<string>(973725984u)];
+                Grid.Rows[PlaybackState2.ThumbnailWidth].Selected = true;
+            }
+        }
+        catch
+        {
+        }
+    }
+}

@@ -1,0 +1,398 @@
+using VideoThumbnailsMaker.Beans;
+
+public partial class SettingsPanel : System.Windows.Forms.UserControl
+{
+    public void ApplySettings(SettingsBean bean)
+    {
+        // A supplied profile is applied only when PlaybackState2.IsMuted is set; otherwise the
+        // bean is ignored and settings come from the saved store even if one was passed in.
+        if (PlaybackState2.IsMuted && bean != null)
+        {
+            bean.SetGlobalsFromBean();
+        }
+        else if (!SettingsStore.TryLoad())
+        {
+            // When the store cannot be loaded, defaults are written first so that the second
+            // TryLoad has something to read; its result is not checked, so the panel fills from
+            // whatever PlaybackState2 then holds.
+            SettingsStore.LoadDefaults();
+            SettingsStore.TryLoad();
+        }
+
+        SetControlBackColor(panelDuration, PlaybackState2.BackColor);
+        SetControlBackColor(panelSpacing, PlaybackState2.TitleColor);
+        SetControlBackColor(panelSmoothingB, PlaybackState2.BorderColor);
+        SetControlBackColor(panelSmoothingC, PlaybackState2.GridColor);
+        SetControlBackColor(panelCompression, PlaybackState2.LabelColor);
+        SetControlBackColor(panelMargin, PlaybackState2.TextColor);
+        SetControlBackColor(panelQuality, PlaybackState2.ProgressColor);
+        SetControlBackColor(panelFontSize, PlaybackState2.ShadowColor);
+        SetControlBackColor(panelAccent, PlaybackState2.HighlightColor);
+
+        SetNumericUpDownValue(StepUpDown, (decimal)PlaybackState2.FrameWidth);
+        SetNumericUpDownValue(ColumnsInput, (decimal)PlaybackState2.FrameHeight);
+        SetNumericUpDownValue(HeightUpDown, (decimal)PlaybackState2.BitRate);
+        SetNumericUpDownValue(GridSpacing, (decimal)PlaybackState2.Volume);
+        SetCheckBoxChecked(AutoHeightCheckBox, PlaybackState2.IsFullscreen);
+        SetCheckBoxChecked(AutoFitCheck, PlaybackState2.IsTopmost);
+        SetCheckBoxChecked(AsOriginalCheckBox, PlaybackState2.IsDragging);
+        SetNumericUpDownValue(GapWidthUpDown, (decimal)PlaybackState2.Brightness);
+        SetNumericUpDownValue(GapHeightUpDown, (decimal)PlaybackState2.Contrast);
+        SetCheckBoxChecked(EnableCache, PlaybackState2.IsLooping);
+        SetNumericUpDownValue(MarginUpDown, (decimal)PlaybackState2.Saturation);
+        SetNumericUpDownValue(MaxSizeInput, (decimal)PlaybackState2.Sharpness);
+        SetCheckBoxChecked(CaptureCheck, PlaybackState2.IsGridVisible);
+        SetNumericUpDownValue(NotifyDelayInput, (decimal)PlaybackState2.Padding);
+        SetNumericUpDownValue(AnimatedTileNumUpDown, (decimal)PlaybackState2.MarginLeft);
+
+        if (PlaybackState2.IsAutoPlay)
+            SelectControl(ClassicStyle);
+        else
+            SelectControl(AutoRadio);
+
+        if (PlaybackState2.IsRepeat)
+        {
+            Callbacks.ApplyLayout(PlaybackState2.ThumbnailGrid);
+        }
+        else
+        {
+            switch (PlaybackState2.Hue)
+            {
+                case 1:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio1, true);
+                    break;
+                case 2:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio2, true);
+                    break;
+                case 3:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio3, true);
+                    break;
+                case 4:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio4, true);
+                    break;
+                case 5:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio5, true);
+                    break;
+                case 6:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio6, true);
+                    break;
+                case 7:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio7, true);
+                    break;
+                case 8:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio8, true);
+                    break;
+                case 9:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio9, true);
+                    break;
+                case 10:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio10, true);
+                    break;
+                case 11:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio11, true);
+                    break;
+                case 12:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio12, true);
+                    break;
+                case 13:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio13, true);
+                    break;
+                case 14:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio14, true);
+                    break;
+                case 15:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio15, true);
+                    break;
+                case 16:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio16, true);
+                    break;
+                case 17:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio17, true);
+                    break;
+                case 18:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio18, true);
+                    break;
+                case 19:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio19, true);
+                    break;
+                case 20:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio20, true);
+                    break;
+                case 21:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio21, true);
+                    break;
+                case 22:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio22, true);
+                    break;
+                case 23:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio23, true);
+                    break;
+                case 24:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio24, true);
+                    break;
+                case 25:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio25, true);
+                    break;
+                case 26:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio26, true);
+                    break;
+                case 27:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio27, true);
+                    break;
+                case 28:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio28, true);
+                    break;
+                case 29:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio29, true);
+                    break;
+                case 30:
+                    SetRadioButtonChecked(Callbacks.LayoutRadio30, true);
+                    break;
+            }
+            // The layout is applied through ComputeOffset of Hue even when Hue is outside 1 to 30
+            // and no layout radio was checked above.
+            Callbacks.ApplyLayout(ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
+        }
+        // UpdateLayout runs after either branch has applied a layout, so it always sees the layout
+        // just chosen.
+        Callbacks.UpdateLayout();
+
+        // Only values 0, 1 and 2 select a grid radio; any other value leaves the previous grid
+        // choice checked.
+        switch (PlaybackState2.GridColumns)
+        {
+            case 0:
+                SetRadioButtonChecked(Callbacks.GridRadio0, true);
+                break;
+            case 1:
+                SetRadioButtonChecked(Callbacks.GridRadio1, true);
+                break;
+            case 2:
+                SetRadioButtonChecked(Callbacks.GridRadio2, true);
+                break;
+        }
+
+        SetCheckBoxChecked(CropCheck, PlaybackState2.IsSmoothing);
+        // SelectedItem is matched against the number's text, so the combo's items must hold the
+        // same string form or nothing is selected.
+        FormatCombo.SelectedItem = PlaybackState2.Delay.ToString();
+        AnimatedDurationComboBox.SelectedItem = PlaybackState2.MarginTop.ToString();
+        // Only values 1, 2 and 3 change the enabled state; any other value keeps whatever state
+        // the combo already had.
+        if (FeatureFlags.Number04 == 1)
+            AnimatedDurationComboBox.Enabled = false;
+        else if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
+            AnimatedDurationComboBox.Enabled = true;
+
+        BackColorDialog.Color = PlaybackState2.BackColor;
+        CustomBGCheckBox.Checked = PlaybackState2.IsBorderVisible;
+        CustomBGFileDialog.FileName = PlaybackState2.FontName;
+        AutoStart.Checked = PlaybackState2.IsBold;
+        TextFontDialog.Font = PlaybackState2.TitleFont;
+        AccentColorDialog.Color = PlaybackState2.TitleColor;
+        CompactMode.Checked = PlaybackState2.IsTitleVisible;
+        GlowColorDialog.Color = PlaybackState2.ShadowColor;
+        IconPreviewBox.Tag = PlaybackState2.ShadowOffsetX;
+        // TrackBar.Value throws when the value lies outside Minimum to Maximum, so stored values
+        // must stay within the range set at design time.
+        TimeOpacityTrackBar.Value = PlaybackState2.ShadowOffsetY;
+        IconPreview.Tag = PlaybackState2.OutlineWidth;
+        // These image-list lookups use the stored value as an index, so a value outside the list's
+        // range throws and stops the rest of this method, including RunSetupSteps.
+        IconPreview.Image = gridImages.Images[PlaybackState2.OutlineWidth];
+        IconPreviewBox.Image = IconImages.Images[PlaybackState2.ShadowOffsetX];
+        GrayScaleCheckBox.Checked = PlaybackState2.IsOutlined;
+        AnimatedPNGCheckBox.Checked = PlaybackState2.IsShadowed;
+        DropShadowCheckBox.Checked = PlaybackState2.IsMarginFixed;
+        ShadowColorDialog.Color = PlaybackState2.TextColor;
+        ShadowContourCheckBox.Checked = PlaybackState2.IsTextBold;
+        ShadowContourColorDialog.Color = PlaybackState2.HighlightColor;
+        BrightnessSlider.Value = PlaybackState2.MarginRight;
+        // NumericUpDown.Value likewise throws for a value outside Minimum to Maximum.
+        ShadowOffsetUpDown.Value = (decimal)PlaybackState2.MarginBottom;
+        ShowBorder.Checked = PlaybackState2.IsCaptionVisible;
+        // The stored caption value is turned into a full path before it becomes the dialog's
+        // initial file name.
+        ImageFileDialog.FileName = ThumbnailGenerator.ResolveFullPath(PlaybackState2.CaptionFormat);
+        colorDialogHighlight.Color = PlaybackState2.ProgressColor;
+        WaterMarkOpacityTrackBar.Value = PlaybackState2.ProgressHeight;
+        LogoPreview.Tag = PlaybackState2.ProgressWidth;
+        LogoPreview.Image = gridImages.Images[PlaybackState2.ProgressWidth];
+        EnableSounds.Checked = PlaybackState2.IsProgressVisible;
+        fontDialogTitle.Font = PlaybackState2.LabelFont;
+        DetailsColorDialog.Color = PlaybackState2.LabelColor;
+        BannerPreview.Tag = PlaybackState2.LabelSpacing;
+        BannerPreview.Image = gridImages.Images[PlaybackState2.LabelSpacing];
+        DetailsFileNameCheckBox.Checked = PlaybackState2.IsLabelVisible;
+        DetailsBitrateCheckBox.Checked = PlaybackState2.IsTimestampVisible;
+        DetailsFileSizeCheckBox.Checked = PlaybackState2.IsGridLines;
+        ConfirmExit.Checked = PlaybackState2.IsFrameBorder;
+        DetailsResolutionCheckBox.Checked = PlaybackState2.IsShowName;
+        DetailsDurationCheckBox.Checked = PlaybackState2.IsShowSize;
+        AutoComplete.Checked = PlaybackState2.IsShowDuration;
+        DetailsAudioCheckBox.Checked = PlaybackState2.IsShowCodec;
+        CustomTextCheck.Checked = PlaybackState2.IsShowBitrate;
+        DetailsCommentTextBox.Text = PlaybackState2.OutputFormat;
+        ConfirmDelete.Checked = PlaybackState2.IsOverwrite;
+        CutEdgesCheckBox.Checked = PlaybackState2.IsSkipShort;
+        CursorPreview.Tag = PlaybackState2.MinimumDuration;
+        CursorPreview.Image = sextImages.Images[PlaybackState2.MinimumDuration];
+        AllowResize.Checked = PlaybackState2.IsSkipBlack;
+        HighlightColorDialog.Color = PlaybackState2.BorderColor;
+        ShowGridLines.Checked = PlaybackState2.IsBorderEnabled;
+        BorderColorDialog.Color = PlaybackState2.GridColor;
+
+        // Dependent controls are refreshed only after every checkbox and value above is set,
+        // because each handler reads the current state of the controls.
+        RunSetupSteps();
+    }
+
+    /// <summary>
+    /// Calls each change handler with null sender and args to bring visibility, enabled state and
+    /// link positions in line with the loaded values. Each handler must therefore tolerate null
+    /// arguments.
+    /// </summary>
+    private void RunSetupSteps()
+    {
+        RefreshPreview();
+        // The handler order matters where one handler calls another; the nested calls run with the
+        // checkbox states that are already loaded.
+        OnCropCheckChanged(null, null);
+        ShowOpacityValue(null, null);
+        ShowSpacingValue(null, null);
+        ShowSizeValue(null, null);
+        OnSecondCheckChanged(null, null);
+        OnMainCheckChanged(null, null);
+        OnThumbnailCheckChanged(null, null);
+        OnAgiCheckChanged(null, null);
+        OnAinCheckChanged(null, null);
+        OnAipCheckChanged(null, null);
+        ApplyGlowState(null, null);
+        ApplyShadowState(null, null);
+        ApplyDetailsState(null, null);
+        ApplyTimerState(null, null);
+        OnCustomTextCheckChanged(null, null);
+        OnScaleCheckChanged(null, null);
+        OnSizeOverrideChanged(null, null);
+        UpdateLimitState(null, null);
+        UpdateRefreshState(null, null);
+        UpdatePageCacheState(null, null);
+        OnLayoutRadioChanged(null, null);
+
+        // The swatches are painted a second time here from the dialog colors. This pass is what
+        // keeps a swatch matching its dialog after this runs from anywhere other than
+        // ApplySettings.
+        SetControlBackColor(panelDuration, GetColorDialogColor(BackColorDialog));
+        SetControlBackColor(panelSpacing, GetColorDialogColor(AccentColorDialog));
+        SetControlBackColor(panelMargin, GetColorDialogColor(ShadowColorDialog));
+        SetControlBackColor(panelQuality, GetColorDialogColor(colorDialogHighlight));
+        SetControlBackColor(panelFontSize, GetColorDialogColor(GlowColorDialog));
+        SetControlBackColor(panelAccent, GetColorDialogColor(ShadowContourColorDialog));
+        SetControlBackColor(panelSmoothingB, GetColorDialogColor(HighlightColorDialog));
+        SetControlBackColor(panelSmoothingC, GetColorDialogColor(BorderColorDialog));
+        SetControlBackColor(panelCompression, GetColorDialogColor(DetailsColorDialog));
+    }
+
+    /// <summary>
+    /// Shows and enables the option group that depends on AutoStart, and shifts the two links so
+    /// they line up with whether the extra group is shown.
+    /// </summary>
+    private void OnThumbnailCheckChanged(object sender, System.EventArgs e)
+    {
+        if (GetCheckBoxState(AutoStart) == System.Windows.Forms.CheckState.Checked)
+        {
+            SetControlVisible(panelGroupD, true);
+            SetControlEnabled(FontLabel, true);
+            SetControlEnabled(linkFont, true);
+            SetControlEnabled(TimeOpacityTrackBar, true);
+            SetControlVisible(IconPreview, true);
+            SetControlEnabled(linkAccent, true);
+            // Offsets are design pixels scaled by ScaleX; at a ScaleX of 1.5, 61 becomes 91. The
+            // cast truncates, so 58 × 1.25 = 72.5 gives 72.
+            SetControlLeft(linkAccent, (int)(61f * PlaybackState2.ScaleX));
+            SetControlLeft(linkFont, (int)(58f * PlaybackState2.ScaleX));
+            SetControlEnabled(CompactMode, true);
+            // The nested border state is refreshed only while the group is active; when it is off,
+            // that state is left as it was.
+            ApplyBorderState(null, null);
+
+            // The early return keeps the disabling steps below from running.
+            return;
+        }
+        SetControlVisible(panelGroupD, false);
+        SetControlEnabled(FontLabel, false);
+        SetControlEnabled(linkFont, false);
+        SetControlEnabled(TimeOpacityTrackBar, false);
+        SetControlVisible(IconPreview, false);
+        SetControlEnabled(linkAccent, false);
+        SetControlLeft(linkAccent, (int)(41f * PlaybackState2.ScaleX));
+        SetControlEnabled(CompactMode, false);
+        // Both links share the same offset of 41 when the group is hidden.
+        SetControlLeft(linkFont, (int)(41f * PlaybackState2.ScaleX));
+    }
+
+    /// <summary>
+    /// Mirrors the shadow option: enabling it shows panelGroupA, enables its inputs and moves
+    /// linkSpacing from 180 to 197 design pixels.
+    /// </summary>
+    private void OnAgiCheckChanged(object sender, System.EventArgs e)
+    {
+        if (GetCheckBoxState(DropShadowCheckBox) == System.Windows.Forms.CheckState.Checked)
+        {
+            SetControlEnabled(ShadowOffsetUpDown, true);
+            SetControlEnabled(ShadowContourCheckBox, true);
+            SetControlLeft(linkSpacing, (int)(197f * PlaybackState2.ScaleX));
+            SetControlEnabled(linkSpacing, true);
+            SetControlVisible(panelGroupA, true);
+            SetControlEnabled(BrightnessSlider, true);
+            // The auto-hide state depends on controls enabled just above, so it is refreshed only
+            // after they are enabled.
+            ApplyAutoHideState(null, null);
+
+            return;
+        }
+        SetControlEnabled(ShadowOffsetUpDown, false);
+        SetControlEnabled(ShadowContourCheckBox, false);
+        SetControlEnabled(linkSpacing, false);
+        SetControlLeft(linkSpacing, (int)(180f * PlaybackState2.ScaleX));
+        SetControlVisible(panelGroupA, false);
+        SetControlEnabled(BrightnessSlider, false);
+    }
+
+    /// <summary>
+    /// Toggles panelGroupH with AllowResize. An indeterminate check state counts as unchecked here.
+    /// </summary>
+    private void OnAinCheckChanged(object sender, System.EventArgs e)
+    {
+        if (GetCheckBoxState(AllowResize) != System.Windows.Forms.CheckState.Checked)
+        {
+            SetControlVisible(panelGroupH, false);
+            SetControlEnabled(linkSmoothingD, false);
+            SetControlLeft(linkSmoothingD, (int)(180f * PlaybackState2.ScaleX));
+        }
+        else
+        {
+            SetControlVisible(panelGroupH, true);
+            SetControlEnabled(linkSmoothingD, true);
+            SetControlLeft(linkSmoothingD, (int)(197f * PlaybackState2.ScaleX));
+        }
+    }
+
+    /// <summary>
+    /// Toggles panelGroupG with ShowGridLines and moves linkSmoothingC between 40 and 57 design
+    /// pixels, scaled by ScaleX.
+    /// </summary>
+    private void OnAipCheckChanged(object sender, System.EventArgs e)
+    {
+        if (GetCheckBoxState(ShowGridLines) == System.Windows.Forms.CheckState.Checked)
+        {
+            SetControlVisible(panelGroupG, true);
+            SetControlEnabled(linkSmoothingC, true);
+            SetControlLeft(linkSmoothingC, (int)(57f * PlaybackState2.ScaleX));
+            return;
+        }
+        SetControlVisible(panelGroupG, false);
+        SetControlEnabled(linkSmoothingC, false);
+        SetControlLeft(linkSmoothingC, (int)(40f * PlaybackState2.ScaleX));
+    }
+}

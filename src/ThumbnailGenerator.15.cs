@@ -1,0 +1,199 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Windows.Forms;
+
+public partial class ThumbnailGenerator
+{
+    /// <summary>
+    /// Строит лист превью, раскладывая изображение по ячейкам сетки
+    /// </summary>
+    /// <param name="e">Источник изображения</param>
+    /// <param name="i">Длительность</param>
+    /// <returns>Готовый лист</returns>
+    public static Bitmap TileImage(Bitmap e, double i) {
+        if (e == null) {
+            return null;
+        }
+
+        int sourceWidth = bwu(e);
+        int sourceHeight = bwv(e);
+        double aspect = (double)sourceWidth / (double)sourceHeight;
+        int headerHeight = MeasureTextHeight();
+        // Without looping the duration is split into FrameWidth*FrameHeight+1 equal steps and the
+        // first cell starts one step in, so neither the very start nor the very end is used. For
+        // example, a duration of 100 with a 3x3 grid gives a step of 10 and cell times 10 through
+        // 90.
+        double step = i / (PlaybackState2.FrameWidth * PlaybackState2.FrameHeight + 1);
+        double time = step;
+        int rows = PlaybackState2.FrameHeight;
+        double startOffset = 0d;
+
+        // In looping mode cells are Saturation apart starting at Sharpness, and the row count
+        // follows from the duration rather than FrameHeight. The FrameWidth and Saturation checks
+        // keep the division below from dividing by zero.
+        if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0 && PlaybackState2.FrameWidth != 0) {
+            startOffset = PlaybackState2.Sharpness;
+            rows = (int)bvr((i - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
+            step = PlaybackState2.Saturation;
+            time = startOffset;
+            // Drops a row when the last full row would start past the duration by more than one
+            // step.
+            if (!(PlaybackState2.FrameWidth * (rows - 1) * PlaybackState2.Saturation + step - startOffset <= i + PlaybackState2.Saturation)) {
+                rows--;
+            }
+        }
+
+        bsa();
+
+        int sheetWidth, sheetHeight, cellWidth, cellHeight;
+        // Screen fitting is only done when neither IsDragging nor IsLooping is set. It first sizes
+        // cells to the work area width, then shrinks both sides by the same scale if the grid plus
+        // header would be taller than the primary screen.
+        if (PlaybackState2.IsTopmost && !PlaybackState2.IsDragging && !PlaybackState2.IsLooping) {
+            Rectangle workArea = bxd(bxc());
+            sheetWidth = workArea.Width;
+            Rectangle screenBounds = Screen.PrimaryScreen.Bounds;
+            sheetHeight = screenBounds.Height;
+            // Brightness is the horizontal gap, taken FrameWidth+1 times, and ThreadCount is the
+            // outer margin. The same terms must appear in the sheet size and in the cell position
+            // below, or the cells drift.
+            cellWidth = (sheetWidth - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
+            cellHeight = (int)(cellWidth / aspect);
+            double gridHeight = cellHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount;
+            if (gridHeight <= sheetHeight - headerHeight) {
+                sheetHeight = (int)gridHeight + headerHeight;
+                sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+            } else {
+                // The scale is the height left for cells per row divided by the current cell
+                // height. Flooring both sides can make the grid slightly narrower than the work
+                // area.
+                double scale = (double)(sheetHeight - headerHeight - PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) - PlaybackState2.ThreadCount) / (double)PlaybackState2.FrameHeight / cellHeight;
+                cellWidth = (int)Math.Floor(cellWidth * scale);
+                cellHeight = (int)Math.Floor(cellHeight * scale);
+                sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+                sheetHeight = cellHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount + headerHeight;
+            }
+        } else {
+            if (PlaybackState2.IsFullscreen) {
+                cellWidth = PlaybackState2.BitRate;
+                cellHeight = (int)(cellWidth / aspect);
+            } else {
+                cellWidth = PlaybackState2.BitRate;
+                cellHeight = PlaybackState2.Volume;
+            }
+            // IsDragging overrides both sizing modes and draws cells at the source size.
+            if (PlaybackState2.IsDragging) {
+                cellWidth = sourceWidth;
+                cellHeight = sourceHeight;
+            }
+            sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+            // Uses rows, not FrameHeight, so a looping sheet gets exactly as many rows as the
+            // duration needs.
+            sheetHeight = cellHeight * rows + PlaybackState2.Contrast * (rows + 1) + PlaybackState2.ThreadCount;
+            sheetHeight += headerHeight;
+        }
+
+        bsb();
+        PlaybackState2.ThumbnailBitmap = new Bitmap(sheetWidth, sheetHeight);
+        PlaybackState2.ThumbnailGraphics = Graphics.FromImage((Image)PlaybackState2.ThumbnailBitmap);
+        PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+        DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
+
+        PlaybackState2.PendingCount = PlaybackState2.Brightness <= 8 ? 8 : PlaybackState2.Brightness + 1;
+        PlaybackState2.RetryCount = 8;
+        int top = ResolveValue(headerHeight);
+
+        int column = -1;
+        int row = -1;
+        bool markerDrawn = false;
+
+        for (int rowIndex = 0; rowIndex < rows; rowIndex++) {
+            row++;
+            column = -1;
+            for (int colIndex = 0; colIndex < PlaybackState2.FrameWidth; colIndex++) {
+                // Cells past the duration stay empty. Since column is not advanced, the rest of
+                // the row is skipped as well.
+                if (time > i) {
+                    continue;
+                }
+                column++;
+
+                if (FeatureFlags.Flag37) {
+                    if (!FeatureFlags.Flag40) {
+                        PlaybackState2.BufferBitmap = new Bitmap(cellWidth, cellHeight);
+                    } else {
+                        PlaybackState2.BufferBitmap = new Bitmap(sourceWidth, sourceHeight);
+                    }
+                    PlaybackState2.BufferGraphics = Graphics.FromImage((Image)PlaybackState2.BufferBitmap);
+                    PlaybackState2.BufferGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                }
+
+                double cellTime = time;
+                time += step;
+                Bitmap frame = (Bitmap)e.Clone();
+
+                bsa();
+                // Half of ThreadCount is the offset on each side, and top moves the grid below the
+                // header.
+                Rectangle cell = new Rectangle(column * cellWidth + PlaybackState2.Brightness * (column + 1) + PlaybackState2.ThreadCount / 2, top + row * cellHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
+                bsc(cell);
+
+                if (PlaybackState2.IsMarginFixed) {
+                    DrawBevelBox(cell);
+                }
+
+                if (PlaybackState2.IsOutlined) {
+                    Bitmap processed = CloneBitmap(frame, 0f, 1f);
+                    DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref processed, cell, true);
+                    processed.Dispose();
+                } else {
+                    DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
+                }
+
+                if (PlaybackState2.IsSkipBlack) {
+                    DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
+                }
+
+                if (PlaybackState2.IsBold) {
+                    DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, cellTime);
+                }
+
+                if (PlaybackState2.IsShadowed && PlaybackState2.LayoutManager != null && !markerDrawn) {
+                    // The marker goes on cell number MarginLeft, counted from one, or on the last
+                    // cell if that is never reached. markerDrawn keeps it to a single marker.
+                    if (PlaybackState2.FrameWidth * rowIndex + colIndex == PlaybackState2.MarginLeft - 1
+                        || (rowIndex == rows - 1 && colIndex == PlaybackState2.FrameWidth - 1)) {
+                        markerDrawn = true;
+                        PlaybackState2.ThumbnailGraphics.DrawImage((Image)(Bitmap)MainForm.ActiveDialog.alu.Image.Clone(), cell.X, cell.Y);
+                    }
+                }
+
+                // Each clone is disposed per cell, so only one copy of the source is alive at a
+                // time.
+                frame.Dispose();
+                GC.Collect();
+
+                if (PlaybackState2.BufferBitmap != null) {
+                    PlaybackState2.BufferBitmap.Dispose();
+                }
+            }
+        }
+
+        if (PlaybackState2.IsCaptionVisible) {
+            DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
+        }
+
+        LayoutFields(headerHeight, sheetWidth, sheetHeight, string.Concat((object)sourceWidth, (object)Module1.gk<string>(939475467u), (object)sourceHeight), i);
+
+        if (PlaybackState2.IsBorderEnabled) {
+            DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), top);
+        }
+
+        // The result is a clone, so the caller still has its image after ReleaseRenderers runs.
+        Bitmap result = (Bitmap)PlaybackState2.ThumbnailBitmap.Clone();
+        ReleaseRenderers();
+        return result;
+    }
+}

@@ -1,0 +1,229 @@
+public partial class ThumbnailGenerator {
+    public static string ResolveOutputPath(string path, int index, bool flag, int size, double position, bool option, bool alternate = false) {
+        string counter = PadWithZeros(-1, 4);
+        System.IO.FileInfo fileInfo = bsd(path);
+        string baseName = bze(fileInfo);
+        string outputDir = bzf(fileInfo);
+        fileInfo = null;
+        if (FeatureFlags.Flag44 && bsn(FeatureFlags.Text01, "")) {
+            if (FeatureFlags.Flag45) {
+                try {
+                    string sourceDir = bsq(path);
+                    outputDir = bsg(FeatureFlags.Text01, bzg(sourceDir, 2, bsi(sourceDir) - 2));
+                    System.IO.DirectoryInfo targetDir = bzh(outputDir);
+                    if (!bzi(targetDir)) {
+                        bzl(targetDir);
+                    }
+                } catch (System.Exception) {
+                    if (outputDir != null) {
+                        Logger.Log(bsr(Module1.gj<string>(2472654924u), outputDir, Module1.gn<string>(129007138u)), 2);
+                    }
+                    Logger.Log(Module1.gl<string>(722166132u), 2);
+                    bsl(Module1.gl<string>(722166132u));
+                }
+            } else {
+                outputDir = FeatureFlags.Text01;
+            }
+        }
+        if (index >= 0) {
+            if (AppState.Clips[index].jpe == 1) {
+                baseName = AppState.Clips[index].jpg;
+            }
+            if (AppState.Clips[index].jpe == 2) {
+                System.IO.DirectoryInfo clipDir = bzh(path);
+                if (!bsn(bsh(bzj(clipDir)), "")) {
+                    char driveLetter = bsj(bsh(bzk(clipDir)), 0);
+                    baseName = string.Concat(driveLetter.ToString(), Module1.gn<string>(1947964774u), baseName);
+                } else {
+                    baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
+                }
+                clipDir = null;
+            }
+            if (AppState.Clips[index].jpe == 4) {
+                try {
+                    baseName = System.IO.Path.GetFileNameWithoutExtension(baseName);
+                } catch {
+                }
+            }
+        }
+        try {
+            string suffix = Module1.gj<string>(3733564411u);
+            if (FeatureFlags.Number03 == 2) {
+                suffix = Module1.gm<string>(1498676384u);
+            } else if (FeatureFlags.Number03 == 3) {
+                suffix = Module1.gj<string>(3021555455u);
+            } else if (FeatureFlags.Number03 == 4) {
+                suffix = Module1.gn<string>(1414663598u);
+            }
+            if (FeatureFlags.Flag49 && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
+                baseName = System.IO.Path.ChangeExtension(baseName, "");
+                if (baseName.Length > 0) {
+                    baseName = baseName.Remove(baseName.Length - 1, 1);
+                }
+            }
+            string resolved = ResolveEntryPath(suffix, flag, index, outputDir, baseName, counter, position, false, alternate);
+            if (FeatureFlags.Flag50) {
+                return resolved;
+            }
+            if (FeatureFlags.Flag48) {
+                suffix = Module1.gn<string>(540909715u);
+                resolved = ResolveEntryPath(suffix, flag, index, outputDir, baseName, counter, position, false, alternate);
+                return resolved;
+            }
+            if (FeatureFlags.Flag47) {
+                return resolved;
+            }
+        } catch (System.Exception) {
+            if (FeatureFlags.Flag44) {
+                if (outputDir != null) {
+                    Logger.Log(Module1.gl<string>(3259984326u) + outputDir + Module1.gn<string>(129007138u), 2);
+                    System.Console.WriteLine(Module1.gn<string>(357580542u) + outputDir + Module1.gk<string>(2586073207u));
+                }
+                Logger.Log(Module1.gm<string>(3680838671u), 2);
+                System.Console.WriteLine(Module1.gn<string>(1497985013u));
+            } else {
+                if (path != null) {
+                    Logger.Log(Module1.gj<string>(2100610954u) + path + Module1.gl<string>(3578147546u), 2);
+                    System.Console.WriteLine(Module1.gk<string>(1883699986u) + path + Module1.gn<string>(129007138u));
+                }
+                Logger.Log(Module1.gm<string>(4018473714u), 2);
+                System.Console.WriteLine(Module1.gk<string>(1813812941u));
+            }
+            return null;
+        }
+        return null;
+    }
+
+    public static void ReportEntry(string path, int index) {
+        FileEntry entry = BuildResolvedFile(path, index, true, -1, -1d, false);
+        if (entry == null) {
+            return;
+        }
+        if (PlaybackState2.IsPipeConnected) {
+            if (entry.Extension != null) {
+                byz(PlaybackState2.PipeWriter, bsg(Module1.gl<string>(3981933760u), entry.Extension));
+            }
+            if (entry.Name != null) {
+                byz(PlaybackState2.PipeWriter, bsg(Module1.gj<string>(2812619910u), entry.Name));
+            }
+            if (entry.Directory != null) {
+                byz(PlaybackState2.PipeWriter, bsg(Module1.gn<string>(890881718u), entry.Directory));
+            }
+            bza(PlaybackState2.PipeWriter);
+            bzb(PlaybackState2.Pipe);
+        }
+        if (entry.Extension != null) {
+            Logger.Log(bsr(Module1.gk<string>(1944413304u), entry.Extension, Module1.gk<string>(2586073207u)), 2);
+        }
+        if (entry.Name != null) {
+            Logger.Log(bsr(Module1.gk<string>(2500006893u), entry.Name, Module1.gn<string>(129007138u)), 2);
+        }
+        if (entry.Directory != null) {
+            Logger.Log(bsr(Module1.gn<string>(336079401u), entry.Directory, Module1.gl<string>(3578147546u)), 2);
+        }
+        if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48) {
+            AppState.Clips[index].jpn = entry.Extension;
+        }
+    }
+
+    public static FileEntry BuildResolvedFile(string path, int index, bool flag, int size, double position, bool option) {
+        string entryName = null;
+        string secondaryPath = null;
+        string primaryPath = null;
+        FileEntry result = null;
+        string counter = PadWithZeros(-1, 4);
+        System.IO.FileInfo fileInfo = bsd(path);
+        string baseName = bze(fileInfo);
+        string outputDir = bzf(fileInfo);
+        fileInfo = null;
+        if (FeatureFlags.Flag44 && bsn(FeatureFlags.Text01, "")) {
+            if (FeatureFlags.Flag45) {
+                try {
+                    string sourceDir = bsq(path);
+                    outputDir = bsg(FeatureFlags.Text01, bzg(sourceDir, 2, bsi(sourceDir) - 2));
+                    System.IO.DirectoryInfo targetDir = bzh(outputDir);
+                    if (!bzi(targetDir)) {
+                        bzl(targetDir);
+                    }
+                } catch (System.Exception) {
+                    if (outputDir != null) {
+                        Logger.Log(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gm<string>(1379457136u)), 2);
+                        bsl(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gn<string>(129007138u)));
+                    }
+                    Logger.Log(Module1.gm<string>(2918573834u), 2);
+                    bsl(Module1.gn<string>(1838437720u));
+                }
+            } else {
+                outputDir = FeatureFlags.Text01;
+            }
+        }
+        if (index >= 0) {
+            if (AppState.Clips[index].jpe == 1) {
+                baseName = AppState.Clips[index].jpg;
+            }
+            if (AppState.Clips[index].jpe == 2) {
+                System.IO.DirectoryInfo clipDir = bzh(path);
+                if (!bsn(bsh(bzj(clipDir)), "")) {
+                    char driveLetter = bsj(bsh(bzk(clipDir)), 0);
+                    baseName = string.Concat(driveLetter.ToString(), Module1.gm<string>(2647245620u), baseName);
+                } else {
+                    baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
+                }
+                clipDir = null;
+            }
+            if (AppState.Clips[index].jpe == 4) {
+                try {
+                    baseName = System.IO.Path.GetFileNameWithoutExtension(baseName);
+                } catch {
+                }
+            }
+        }
+        try {
+            string format = Module1.gn<string>(3962123128u);
+            if (FeatureFlags.Number03 == 2) {
+                format = Module1.gl<string>(2097519370u);
+            } else if (FeatureFlags.Number03 == 3) {
+                format = Module1.gk<string>(1534264761u);
+            } else if (FeatureFlags.Number03 == 4) {
+                format = Module1.gn<string>(1414663598u);
+            }
+            if (FeatureFlags.Flag49 && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
+                baseName = System.IO.Path.ChangeExtension(baseName, "");
+                if (baseName.Length > 0) {
+                    baseName = baseName.Remove(baseName.Length - 1, 1);
+                }
+            }
+            string resolved = ResolveEntryPath(format, flag, index, outputDir, baseName, counter, position, false, false);
+            if (FeatureFlags.Flag50) {
+                primaryPath = resolved;
+            }
+            if (FeatureFlags.Flag48) {
+                format = Module1.gn<string>(540909715u);
+                resolved = ResolveEntryPath(format, flag, index, outputDir, baseName, counter, position, false, false);
+                secondaryPath = resolved;
+            }
+            if (FeatureFlags.Flag47) {
+                entryName = ResolveName(path, index);
+            }
+            result = new FileEntry(secondaryPath, primaryPath, entryName);
+        } catch (System.Exception) {
+            if (FeatureFlags.Flag44) {
+                if (outputDir != null) {
+                    Logger.Log(Module1.gn<string>(357580542u) + outputDir + Module1.gj<string>(637217841u), 2);
+                    System.Console.WriteLine(Module1.gj<string>(2635763349u) + outputDir + Module1.gj<string>(637217841u));
+                }
+                Logger.Log(Module1.gl<string>(438275727u), 2);
+                System.Console.WriteLine(Module1.gk<string>(960323718u));
+            } else {
+                if (path != null) {
+                    Logger.Log(Module1.gn<string>(1231334425u) + path + Module1.gj<string>(637217841u), 2);
+                    System.Console.WriteLine(Module1.gl<string>(2445042419u) + path + Module1.gk<string>(2586073207u));
+                }
+                Logger.Log(Module1.gn<string>(219495600u), 2);
+                System.Console.WriteLine(Module1.gl<string>(1975167068u));
+            }
+            result = null;
+        }
+        return result;
+    }
+}
