@@ -43,11 +43,11 @@ public static class AppState
 		return num;
 	}
 
-	public static void Register(ThumbnailEntry entry)
+	public static void AddClip(ThumbnailEntry entry)
 	{
 		// Ids start at 0 and are kept in FileSize, which is also the dictionary key.
 		entry.FileSize = AppState.NextId();
-		AppState.entries.Add(entry.FileSize, entry);
+		AppState.Clips.Add(entry.FileSize, entry);
 	}
 
 	private static long NextId()
@@ -57,19 +57,19 @@ public static class AppState
 		return num;
 	}
 
-	public static void Unregister(long del)
+	public static void RemoveClip(long del)
 	{
-		ThumbnailEntry entry = AppState.entries[del];
-		AppState.entries.Remove(del);
+		ThumbnailEntry entry = AppState.Clips[del];
+		AppState.Clips.Remove(del);
 	}
 
-	public static void UnregisterAll(long[] da)
+	public static void RemoveClips(long[] da)
 	{
 		foreach (long key in da)
 		{
 			// An unknown key throws here, and keys before it stay removed.
-			ThumbnailEntry entry = AppState.entries[key];
-			AppState.entries.Remove(key);
+			ThumbnailEntry entry = AppState.Clips[key];
+			AppState.Clips.Remove(key);
 		}
 	}
 
@@ -86,24 +86,24 @@ public static class AppState
 	static AppState()
 	{
 		AppState.nextId = 0L;
-		AppState.entries = new Dictionary<long, ThumbnailEntry>();
-		AppState.majorVersion = 2;
-		AppState.minorVersion = 2;
-		AppState.Table = AppState.CreateTable();
+		AppState.Clips = new Dictionary<long, ThumbnailEntry>();
+		AppState.FirstSortOrder = 2;
+		AppState.SecondSortOrder = 2;
+		AppState.ClipTable = AppState.CreateTable();
 		AppState.Probe = new MediaInfoReader();
 		AppState.currentSource = null;
 	}
 
 
-	public static Dictionary<long, ThumbnailEntry> entries;
+	public static Dictionary<long, ThumbnailEntry> Clips;
 
-	public static int statusCode;
+	public static int SortColumn;
 
-	public static int majorVersion;
+	public static int FirstSortOrder;
 
-	public static int minorVersion;
+	public static int SecondSortOrder;
 
-	public static DataTable Table;
+	public static DataTable ClipTable;
 
 	public static MediaInfoReader Probe;
 

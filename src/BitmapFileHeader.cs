@@ -1,18 +1,18 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Pack = 1 keeps the fields at 14 bytes with no padding after marker.
+/// Pack = 1 keeps the fields at 14 bytes with no padding after Type.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct BitmapFileHeader
 {
-	public ushort marker;
+	public ushort Type;
 	
-	public uint length;
+	public uint Size;
 	
-	public ushort checksum;
+	public ushort Reserved1;
 	
-	public ushort version;
+	public ushort Reserved2;
 	
-	public uint offset;
+	public uint OffBits;
 }

@@ -276,12 +276,12 @@ public static class ReflectionHelpers
     // sets a non-public flag property of the grid:
     public static void SetGridFlag(this DataGridView e, bool value)
     {
-        // GetProperty returns null when no non-public instance property has this name. SetValue
-        // then throws NullReferenceException.
+        // GetProperty returns null when no non-public instance property has this name, as with a
+        // hidden name (see README); the flag is then left as it is.
         PropertyInfo property = GetPropertyInfo(GetTypeOf(e), Module1.gn<string>(1416318098u),
           BindingFlags.Instance | BindingFlags.NonPublic);
         // The bool is boxed to object. SetValue throws if the property's type does not accept it.
-        SetPropertyValue(property, e, value, null);
+        if (property != null) SetPropertyValue(property, e, value, null);
     }
     // sets a non-public flag property of the list box:
     public static void SetListBoxFlag(this ListBox e, bool value)
@@ -289,7 +289,7 @@ public static class ReflectionHelpers
         // Same lookup as for the grid, but on the runtime type of the list box.
         PropertyInfo property = GetPropertyInfo(GetTypeOf(e), Module1.gm<string>(4200032384u),
           BindingFlags.Instance | BindingFlags.NonPublic);
-        SetPropertyValue(property, e, value, null);
+        if (property != null) SetPropertyValue(property, e, value, null);
     }
     internal static Type GetTypeOf(Object target)
     {

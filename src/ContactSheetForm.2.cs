@@ -32,7 +32,7 @@ public partial class ContactSheetForm : Form
         // The renderer's raw frame comes back bottom-up, so the 180-degree turn plus horizontal
         // flip amounts to a vertical flip that makes it display upright.
         IntPtr by = PlaybackState2.Renderer.GrabFrame();
-        System.Drawing.Bitmap o = PlaybackState2.Renderer.FrameToBitmap(by);
+        System.Drawing.Bitmap o = PlaybackState2.Renderer.ToBitmap(by);
 
         RotateImage(o, System.Drawing.RotateFlipType.Rotate180FlipX);
 

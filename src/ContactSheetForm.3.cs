@@ -63,7 +63,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         double position = default;
         // The cast gives null when the renderer does not expose IMediaPosition, and then the
         // update is skipped.
-        DirectShowLib.IMediaPosition mediaPosition = (object)PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+        DirectShowLib.IMediaPosition mediaPosition = (object)PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
         if ((object)mediaPosition != null) {
             GetCurrentPosition(mediaPosition, ref position);
             SetText(StatusLabel, ThumbnailGenerator.FormatSecondsAsDuration(position));
@@ -78,9 +78,9 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
     private void ApplyLocalizedText(object sender, System.EventArgs e) {
         SetToolStripItemText(CopyMenuItem, ConfigInitializer.hyu);
         SetText(LeftButton, ConfigInitializer.hys);
-        // Only the first four characters of the text are shown; the text must hold at least four
-        // or the call may throw.
-        SetText(FooterButton, ExtractSubstring(ConfigInitializer.icr, 0, 4));
+        // Only the first four characters of the text are shown; a shorter text (the texts start
+        // empty) is shown whole.
+        SetText(FooterButton, ExtractSubstring(ConfigInitializer.icr, 0, System.Math.Min(4, ConfigInitializer.icr.Length)));
         SetText(FooterRightButton, ConfigInitializer.hxu);
         // When Number08 equals 6, this text replaces the one set just above.
         if (FeatureFlags.Number08 == 6) {
@@ -95,7 +95,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         SetToolStripItemText(MenuItemSave, ConcatText(ConfigInitializer.ifs, Module1.gj<string>(2555988038u)));
         SetToolStripItemText(MenuItemOpen, ConcatText(ConfigInitializer.ifs, Module1.gm<string>(2616878958u)));
         SetToolStripItemText(MenuItemExport, ConcatText(ConfigInitializer.ifs, Module1.gj<string>(47917200u)));
-        SetToolStripItemText(bar, ConcatText(ConfigInitializer.ica, Module1.gm<string>(1294320220u)));
+        SetToolStripItemText(MenuItemLoad, ConcatText(ConfigInitializer.ica, Module1.gm<string>(1294320220u)));
         SetText(FooterLabel, ConfigInitializer.igy);
         SetToolStripItemText(MenuItemClose, ConcatText(ConfigInitializer.ifs, Module1.gl<string>(1623203381u)));
     }
@@ -242,24 +242,24 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         // The rate is stored before it is applied, so playbackRate changes even when the renderer
         // gives no IMediaPosition.
         playbackRate = 1d;
-        mediaPosition = (object)PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+        mediaPosition = (object)PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
         SetPlaybackRate(mediaPosition, playbackRate);
     }
     private void SetSpeedDouble(object sender, System.EventArgs e) {
         playbackRate = 2d;
         DirectShowLib.IMediaPosition mediaPosition;
-        mediaPosition = (object)PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+        mediaPosition = (object)PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
         SetPlaybackRate(mediaPosition, playbackRate);
     }
     private void SetSpeedFivefold(object sender, System.EventArgs e) {
         DirectShowLib.IMediaPosition mediaPosition = default;
         playbackRate = 5d;
-        mediaPosition = (object)PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+        mediaPosition = (object)PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
         SetPlaybackRate(mediaPosition, playbackRate);
     }
     private void SetSpeedTenfold(object sender, System.EventArgs e) {
         playbackRate = 10d;
-        DirectShowLib.IMediaPosition mediaPosition = (object)PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+        DirectShowLib.IMediaPosition mediaPosition = (object)PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
         SetPlaybackRate(mediaPosition, playbackRate);
     }
     private void CancelPendingDialog(object sender, System.EventArgs e) {

@@ -242,7 +242,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
 
         try
         {
-            mediaPosition = PlaybackState2.Renderer.egq as DirectShowLib.IMediaPosition;
+            mediaPosition = PlaybackState2.Renderer.FilterGraph as DirectShowLib.IMediaPosition;
 
             GetDuration(mediaPosition, ref mediaDuration);
         }
@@ -265,10 +265,10 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
 
         double position = step;
         int videoWidth = (int)ThumbnailGenerator.ParseAmount(GetText(this));
-        int videoHeight = PlaybackState2.Renderer.egv;
+        int videoHeight = PlaybackState2.Renderer.VideoHeight;
 
-        PlaybackState2.Renderer.eha();
-        PlaybackState2.Renderer.ehc();
+        PlaybackState2.Renderer.Run();
+        PlaybackState2.Renderer.Pause();
 
         for (int row = 0; row < rowCount; row++)
         {
@@ -280,12 +280,12 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                     continue;
 
                 SetCurrentPosition(mediaPosition, position);
-                PausePlayback(PlaybackState2.Renderer.egr);
+                PausePlayback(PlaybackState2.Renderer.MediaControl);
 
                 eventCode = 0;
                 firstParam = System.IntPtr.Zero;
                 secondParam = System.IntPtr.Zero;
-                GetMediaEvent(PlaybackState2.Renderer.egs, ref eventCode, ref firstParam, ref secondParam, 1);
+                GetMediaEvent(PlaybackState2.Renderer.MediaEvent, ref eventCode, ref firstParam, ref secondParam, 1);
 
                 waitCount = 0;
                 maxWaits = 8;
@@ -305,41 +305,41 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                 // EventCode.Paused before the frame is read.
                 while (eventCode != DirectShowLib.EventCode.Paused)
                 {
-                    GetMediaEvent(PlaybackState2.Renderer.egs, ref eventCode, ref firstParam, ref secondParam, 1000);
+                    GetMediaEvent(PlaybackState2.Renderer.MediaEvent, ref eventCode, ref firstParam, ref secondParam, 1000);
                     waitCount++;
 
                     // Once the limit is passed the dialog result is set to Cancel, but the loop
                     // condition is still only the Paused event.
                     if (waitCount > maxWaits)
                     {
-                        FreeMediaEventParams(PlaybackState2.Renderer.egs, eventCode, firstParam, secondParam);
+                        FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                         SetDialogResult(CurrentInstance, System.Windows.Forms.DialogResult.Cancel);
                     }
                 }
 
                 // Event parameters are released after every wait, matching each GetMediaEvent
                 // call.
-                FreeMediaEventParams(PlaybackState2.Renderer.egs, eventCode, firstParam, secondParam);
+                FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                 SetCurrentPosition(mediaPosition, position);
 
-                PausePlayback(PlaybackState2.Renderer.egr);
-                GetMediaEvent(PlaybackState2.Renderer.egs, ref eventCode, ref firstParam, ref secondParam, 1);
+                PausePlayback(PlaybackState2.Renderer.MediaControl);
+                GetMediaEvent(PlaybackState2.Renderer.MediaEvent, ref eventCode, ref firstParam, ref secondParam, 1);
 
                 waitCount = 0;
 
                 while (eventCode != DirectShowLib.EventCode.Paused)
                 {
-                    GetMediaEvent(PlaybackState2.Renderer.egs, ref eventCode, ref firstParam, ref secondParam, 1000);
+                    GetMediaEvent(PlaybackState2.Renderer.MediaEvent, ref eventCode, ref firstParam, ref secondParam, 1000);
                     waitCount++;
 
                     if (waitCount > maxWaits)
                     {
-                        FreeMediaEventParams(PlaybackState2.Renderer.egs, eventCode, firstParam, secondParam);
+                        FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                         SetDialogResult(CurrentInstance, System.Windows.Forms.DialogResult.Cancel);
                     }
                 }
 
-                FreeMediaEventParams(PlaybackState2.Renderer.egs, eventCode, firstParam, secondParam);
+                FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                 SetText(SlotLabels[cell], ThumbnailGenerator.FormatSecondsAsDuration(position));
 
                 Entries[cell].Position = position;
@@ -348,9 +348,9 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                 // Position advances only for captured cells, so labels and Entries hold the time
                 // actually sought for that cell.
                 position += step;
-                frameBuffer = PlaybackState2.Renderer.ehe();
+                frameBuffer = PlaybackState2.Renderer.GrabFrame();
 
-                frame = PlaybackState2.Renderer.ehf(frameBuffer);
+                frame = PlaybackState2.Renderer.ToBitmap(frameBuffer);
                 // Rotate180FlipX flips the grabbed buffer vertically before it is stored.
                 RotateImage(frame, System.Drawing.RotateFlipType.Rotate180FlipX);
 

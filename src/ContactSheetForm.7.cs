@@ -38,7 +38,8 @@ public partial class ContactSheetForm : Form
 
     internal static void SetFilter(FileDialog dialog, string filter)
     {
-        dialog.Filter = filter;
+        // Hidden strings (see README) are no valid filter: the dialog then goes on without one.
+        if (filter.IndexOf('|') >= 0) dialog.Filter = filter;
     }
 
     internal static void SetText(Control control, string text)

@@ -102,7 +102,7 @@ public partial class ContactSheetForm : Form
 
 	private System.Windows.Forms.Label FooterLabel;
 
-	private System.Windows.Forms.ToolStripMenuItem MenuItemExtra;
+	private System.Windows.Forms.ToolStripMenuItem MenuItemLoad;
 
 	private System.Windows.Forms.ToolStripSeparator MenuSeparator2;
 
@@ -345,18 +345,18 @@ public partial class ContactSheetForm : Form
 					// Each cell stays at its placeholder image and an inactive entry at position
 					// -1 unless the clip has a frame and a marker at this index. Markers must have
 					// at least frameIndex + 1 items whenever Frames does.
-					if (AppState.Clips[clipId] != null) if (AppState.Clips[clipId].Frames != null) if (AppState.Clips[clipId].Frames.Count > 0) 
+					if (AppState.Clips[clipId] != null) if (AppState.Clips[clipId].Thumbnails != null) if (AppState.Clips[clipId].Thumbnails.Count > 0) 
 					{
-						if (frameIndex < AppState.Clips[clipId].Frames.Count) if (AppState.Clips[clipId].Frames[frameIndex] != null) if (AppState.Clips[clipId].Markers != null) if (AppState.Clips[clipId].Markers.Count > 0)
+						if (frameIndex < AppState.Clips[clipId].Thumbnails.Count) if (AppState.Clips[clipId].Thumbnails[frameIndex] != null) if (AppState.Clips[clipId].Frames != null) if (AppState.Clips[clipId].Frames.Count > 0)
 						{
-							if (!AppState.Clips[clipId].Markers[frameIndex].IsActive) SetText(SlotLabels[index], emptyLabelText); else SetText(SlotLabels[index], ThumbnailGenerator.FormatSecondsAsDuration(AppState.Clips[clipId].Markers[frameIndex].Position));
+							if (!AppState.Clips[clipId].Frames[frameIndex].IsActive) SetText(SlotLabels[index], emptyLabelText); else SetText(SlotLabels[index], ThumbnailGenerator.FormatSecondsAsDuration(AppState.Clips[clipId].Frames[frameIndex].Position));
 							// The cell keeps its own copy in Frames and shows a second copy, so
 							// disposing or replacing the shown image leaves the stored frame
 							// untouched.
-							Frames[index] = (Bitmap)CloneImage(AppState.Clips[clipId].Frames[frameIndex]);
+							Frames[index] = (Bitmap)CloneImage(AppState.Clips[clipId].Thumbnails[frameIndex]);
 							SetImage(ThumbnailBoxes[index], (Bitmap)CloneImage(Frames[index]));
-							Entries[index].Position = AppState.Clips[clipId].Markers[frameIndex].Position;
-							Entries[index].IsActive = AppState.Clips[clipId].Markers[frameIndex].IsActive;
+							Entries[index].Position = AppState.Clips[clipId].Frames[frameIndex].Position;
+							Entries[index].IsActive = AppState.Clips[clipId].Frames[frameIndex].IsActive;
 						}
 					}
 				}

@@ -20,9 +20,7 @@ public partial class DesignerForm : Form
 			SetRadioButtonChecked(Choice3, false);
 			SetRadioButtonChecked(Choice4, false);
 			SetRadioButtonChecked(Choice5, false);
-			// The sixth preset button is the field named has. Its case below and OnChoice6Enter
-			// use the same field, so all three must change together.
-			SetRadioButtonChecked(has, false);
+			SetRadioButtonChecked(Choice6, false);
 			SetRadioButtonChecked(Choice7, false);
 			SetRadioButtonChecked(Choice8, false);
 			SetRadioButtonChecked(Choice9, false);
@@ -69,7 +67,7 @@ public partial class DesignerForm : Form
 			SetRadioButtonChecked(Choice5, true);
 			break;
 		case 6:
-			SetRadioButtonChecked(has, true);
+			SetRadioButtonChecked(Choice6, true);
 			break;
 		case 7:
 			SetRadioButtonChecked(Choice7, true);
@@ -287,7 +285,7 @@ public partial class DesignerForm : Form
 
 	private void OnChoice6Enter(object sender, MouseEventArgs e)
 	{
-		SetRadioButtonChecked(has, true);
+		SetRadioButtonChecked(Choice6, true);
 		RenderBoard(ThumbnailLayout.ComputeOffset(6));
 	}
 

@@ -105,10 +105,11 @@ public class FolderPickerForm : Form
       driveNode = new TreeNode(text, imageIndex, imageIndex);
       driveNode.Tag = drive;
       // A ready drive gets one placeholder child so it shows an expand arrow. The real subfolders
-      // are loaded only when the node is first expanded.
+      // are loaded only when the node is first expanded. It carries the same text as a folder's
+      // placeholder, the one OnTreeBeforeExpand looks for.
       if (driveInfo.IsReady)
       {
-        driveNode.Nodes.Add(Module1.gl<string>(1736083972u));
+        driveNode.Nodes.Add(Module1.gk<string>(2525692501u));
       }
       FolderTree.Nodes.Add(driveNode);
       index++;

@@ -40,6 +40,14 @@ public class FrameCollection : IDisposable
     {
     }
 
+    public int Count
+    {
+        get
+        {
+            return frames.Count;
+        }
+    }
+
     public void Dispose()
     {
         foreach (Frame frame in frames)
@@ -161,17 +169,17 @@ public class FrameCollection : IDisposable
             if (MainForm.div != null)
             {
                 // While paused, polls every 100 ms and leaves the wait early if a cancel arrives.
-                while (MainForm.div.ekj)
+                while (MainForm.div.StopRequested)
                 {
                     Thread.Sleep(100);
-                    if (MainForm.div.ekn())
+                    if (MainForm.div.PollCancellation())
                     {
                         break;
                     }
                 }
                 // Cancelling stops adding frames, but the frames already written are still saved
                 // before the cancel is handled below.
-                if (MainForm.div.ekn())
+                if (MainForm.div.PollCancellation())
                 {
                     break;
                 }
@@ -208,7 +216,7 @@ public class FrameCollection : IDisposable
             return;
         }
         // A cancel discovered after saving removes the file that was just written.
-        if (MainForm.div == null || !MainForm.div.ekn())
+        if (MainForm.div == null || !MainForm.div.PollCancellation())
         {
             continue2 = true;
             return;

@@ -49,6 +49,28 @@ public class GifLzwEncoder {
 	int accum_count;
 	byte[] accum;
 
+	/// <summary>
+	/// Takes one frame's palette indexes, row by row; colorDepth is the palette's bit count.
+	/// </summary>
+	public GifLzwEncoder( int width, int height, byte[] pixels, int colorDepth )
+	{
+		imageWidth = width;
+		imageHeight = height;
+		this.pixels = pixels;
+		initCodeSize = Math.Max( 2, colorDepth );
+		max_bits = MaxBits;
+		max_max_code = 1 << MaxBits;
+		hash_size = HashSize;
+		hash_table = new int[ HashSize ];
+		code_table = new int[ HashSize ];
+		accum = new byte[ 256 ];
+		masks = new int[ 17 ];
+		for ( int i = 0; i < masks.Length; i++ )
+		{
+			masks[i] = ( 1 << i ) - 1;
+		}
+	}
+
 	void add_byte( byte b, Stream outStream )
 	{
 		accum[ accum_count++ ] = b;

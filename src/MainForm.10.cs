@@ -20,8 +20,8 @@ public partial class MainForm : Form
         // the hints.
         if (LoadTimer != null)
         {
-            dxh(LoadTimer);
-            LoadTimer = dwf();
+            DisposeComponent(LoadTimer);
+            LoadTimer = CreateTimer();
         }
         foreach (ToolTip toolTip in TooltipList)
         {
@@ -29,9 +29,9 @@ public partial class MainForm : Form
             // so both calls must keep giving the same answer.
             if (FindControl(toolTip) != null)
             {
-                ecw(toolTip, FindControl(toolTip));
-                ecx(toolTip, false);
-                ecy(toolTip, 32766);
+                HideToolTip(toolTip, FindControl(toolTip));
+                SetToolTipTag(toolTip, false);
+                SetAutoPopDelay(toolTip, 32766);
             }
         }
     }
@@ -144,7 +144,7 @@ public partial class MainForm : Form
         {
             toolTip = TooltipSlot22;
         }
-        else if (control == dom)
+        else if (control == ResetPicture)
         {
             toolTip = TooltipSlot23;
         }
@@ -205,7 +205,7 @@ public partial class MainForm : Form
         }
         else if (control == FooterBox)
         {
-            // FooterBox, HeaderBox and dpi share slot 35, and the reverse lookup gives dpi, not
+            // FooterBox, HeaderBox and BadgePicture share slot 35, and the reverse lookup gives BadgePicture, not
             // the first of them.
             toolTip = TooltipSlot35;
         }
@@ -213,14 +213,14 @@ public partial class MainForm : Form
         {
             toolTip = TooltipSlot35;
         }
-        else if (control == dpi)
+        else if (control == BadgePicture)
         {
             toolTip = TooltipSlot35;
         }
         // A null text means lookup only. An empty string is not null, so it is still passed on.
         if (toolTip != null && text != null)
         {
-            ecz(toolTip, control, text);
+            SetToolTipText(toolTip, control, text);
         }
         return toolTip;
     }
@@ -325,7 +325,7 @@ public partial class MainForm : Form
         }
         else if (toolTip == TooltipSlot23)
         {
-            return dom;
+            return ResetPicture;
         }
         else if (toolTip == TooltipSlot24)
         {
@@ -373,7 +373,7 @@ public partial class MainForm : Form
         }
         else if (toolTip == TooltipSlot35)
         {
-            return dpi;
+            return BadgePicture;
         }
         // Returned for any hint not listed above. ReleaseToolTips then leaves that hint untouched.
         return null;

@@ -236,12 +236,12 @@ public partial class MainForm : Form
 		// initial one, goes to 2 first.
 		if (AppState.FirstSortOrder != 2)
 		{
-			AppState.Table.DefaultView.Sort = Module1.gj<string>(2661029192u);
+			AppState.ClipTable.DefaultView.Sort = Module1.gj<string>(2661029192u);
 			AppState.FirstSortOrder = 2;
 		}
 		else
 		{
-			AppState.Table.DefaultView.Sort = Module1.gn<string>(3752111167u);
+			AppState.ClipTable.DefaultView.Sort = Module1.gn<string>(3752111167u);
 			AppState.FirstSortOrder = 1;
 		}
 		AppState.SortColumn = 1;
@@ -253,12 +253,12 @@ public partial class MainForm : Form
 	{
 		if (AppState.SecondSortOrder != 2)
 		{
-			AppState.Table.DefaultView.Sort = Module1.gl<string>(4019607764u);
+			AppState.ClipTable.DefaultView.Sort = Module1.gl<string>(4019607764u);
 			AppState.SecondSortOrder = 2;
 		}
 		else
 		{
-			AppState.Table.DefaultView.Sort = Module1.gj<string>(3377620860u);
+			AppState.ClipTable.DefaultView.Sort = Module1.gj<string>(3377620860u);
 			AppState.SecondSortOrder = 1;
 		}
 		AppState.SortColumn = 2;

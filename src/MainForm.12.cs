@@ -29,8 +29,8 @@ public partial class MainForm : Form
 				return;
 			}
 			ReindexRows(count);
-			dyp();
-			dyf(Grid);
+			CollectGarbage();
+			FocusControl(Grid);
 			UpdateControlStates();
 			return;
 		}
@@ -87,7 +87,7 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		DataRowCollection rows = AppState.dhi.Rows;
+		DataRowCollection rows = AppState.ClipTable.Rows;
 		int top = int.MaxValue;
 		foreach (long id in un)
 		{
@@ -116,7 +116,7 @@ public partial class MainForm : Form
 			}
 			// The row is rebuilt from its values and inserted one position earlier. For example, a
 			// row at index 3 ends up at index 2.
-			DataRow copy = AppState.dhi.NewRow();
+			DataRow copy = AppState.ClipTable.NewRow();
 			copy.ItemArray = row.ItemArray;
 			rows.Remove(row);
 			rows.InsertAt(copy, index - 1);
@@ -153,7 +153,7 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		DataRowCollection rows = AppState.dhi.Rows;
+		DataRowCollection rows = AppState.ClipTable.Rows;
 		int bottom = -1;
 		foreach (long id in un)
 		{
@@ -181,7 +181,7 @@ public partial class MainForm : Form
 			}
 			// The row is rebuilt from its values and inserted one position later. For example, a
 			// row at index 2 ends up at index 3.
-			DataRow copy = AppState.dhi.NewRow();
+			DataRow copy = AppState.ClipTable.NewRow();
 			copy.ItemArray = row.ItemArray;
 			rows.Remove(row);
 			rows.InsertAt(copy, index + 1);
@@ -213,7 +213,7 @@ public partial class MainForm : Form
 			Process process = new Process();
 			process.StartInfo.FileName = AppState.Clips[e].FilePath;
 			process.Start();
-			eel(process);
+			CloseProcess(process);
 			process.Dispose();
 		}
 		catch
@@ -261,7 +261,7 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		if (eeo(i))
+		if (IsDisposing(i))
 		{
 			return;
 		}

@@ -21,36 +21,36 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 	try
 	{
 		// Negative column indexes (header cells) get no tooltip.
-		if (edq(e) < 0)
+		if (GetCellEventColumnIndex(e) < 0)
 		{
 			return tooltip;
 		}
-		if (edq(e) == eaj(edu(eds(Grid), Module1.gm<string>(1899178242u))))
+		if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(1899178242u))))
 		{
 			// The clip index comes from a hidden cell value on the row, not from the row index, so
 			// tooltips stay correct after the grid is sorted.
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gl<string>(2115659517u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gl<string>(2115659517u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.hwt);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hwt);
 			tooltip = entry.FilePath;
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gm<string>(2630411196u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(2630411196u))))
 		{
-			ees(HelpTooltip, ConfigInitializer.hyu);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hyu);
 			tooltip = Module1.gl<string>(2205605062u);
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gk<string>(545337818u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(545337818u))))
 		{
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gm<string>(2828139069u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gm<string>(2828139069u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.idu);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.idu);
 			tooltip = entry.SizeText;
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gk<string>(1902881039u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(1902881039u))))
 		{
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gn<string>(95157303u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.hwu);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hwu);
 			// These checks are independent ifs, so at most one status matches; an unmatched status
 			// leaves the tooltip empty.
 			if (entry.Status == RenderBeanReturnCode.Aborted)
@@ -83,14 +83,14 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 				parts[2] = ConfigInitializer.hyg;
 				parts[3] = Module1.gj<string>(1351579080u);
 				parts[4] = entry.ExtraInfo;
-				tooltip = dyg(parts);
+				tooltip = ConcatAll(parts);
 			}
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gj<string>(697276173u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gj<string>(697276173u))))
 		{
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gn<string>(95157303u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.hxa);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hxa);
 			if (!entry.NeedsRender)
 			{
 				tooltip = ConfigInitializer.hwx;
@@ -100,11 +100,11 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 				tooltip = ConfigInitializer.hww;
 			}
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gj<string>(338980339u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gj<string>(338980339u))))
 		{
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gk<string>(2325706080u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gk<string>(2325706080u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.hzk);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hzk);
 			// Progress values outside 0 to 4 leave the tooltip empty.
 			if (entry.Progress == 0)
 			{
@@ -122,18 +122,18 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 			{
 				// At stage 3 the source path is appended only when present; a null path adds an
 				// empty string.
-				tooltip = dwo(ConfigInitializer.hzo, entry.SourcePath != null ? dwo(Module1.gn<string>(1961711419u), entry.SourcePath) : "");
+				tooltip = ConcatStrings(ConfigInitializer.hzo, entry.SourcePath != null ? ConcatStrings(Module1.gn<string>(1961711419u), entry.SourcePath) : "");
 			}
 			if (entry.Progress == 4)
 			{
 				tooltip = ConfigInitializer.hzp;
 			}
 		}
-		else if (edq(e) == eaj(edu(eds(Grid), Module1.gn<string>(2675989519u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gn<string>(2675989519u))))
 		{
-			long index = (long)ebt(ean(eam(eal(dym(Grid), edn(e))), Module1.gm<string>(2828139069u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gm<string>(2828139069u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
-			ees(HelpTooltip, ConfigInitializer.hwy);
+			SetToolTipTitle(HelpTooltip, ConfigInitializer.hwy);
 			// GetLoadState is called once per comparison, so it is evaluated up to three times for
 			// one tooltip.
 			if (entry.GetLoadState() == 0L)
@@ -142,11 +142,11 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 			}
 			if (entry.GetLoadState() == 1L)
 			{
-				tooltip = dwo(ConfigInitializer.hwz, Module1.gl<string>(4208049203u));
+				tooltip = ConcatStrings(ConfigInitializer.hwz, Module1.gl<string>(4208049203u));
 			}
 			if (entry.GetLoadState() == 2L)
 			{
-				tooltip = dwo(ConfigInitializer.hwz, Module1.gn<string>(2547423873u));
+				tooltip = ConcatStrings(ConfigInitializer.hwz, Module1.gn<string>(2547423873u));
 			}
 		}
 	}
@@ -163,38 +163,38 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 private void OnTimerTick(object sender, EventArgs e)
 {
 	Timer timer = (Timer)sender;
-	CellState2 state = (CellState2)edf(timer);
-	ecw(HelpTooltip, state.eji);
+	CellState2 state = (CellState2)GetTimerTag(timer);
+	HideToolTip(HelpTooltip, state.eji);
 	// The tooltip is skipped when its text is empty or while the grid context menu is open, so the
 	// two never overlap.
-	if (!eet(state.eji) && !eeu(GridContextMenu))
+	if (!IsControlDisposed(state.eji) && !IsDropDownVisible(GridContextMenu))
 	{
-		eev(HelpTooltip, state.ejh, state.eji, state.ejj);
+		ShowToolTip(HelpTooltip, state.ejh, state.eji, state.ejj);
 	}
-	ebz(timer, false);
-	dxh(timer);
+	SetTimerEnabled(timer, false);
+	DisposeComponent(timer);
 }
 
 private void UpdateLabels(object sender, EventArgs e)
 {
-	dwu(dot, eac(ThumbnailBox));
-	dwu(ToggleOnPicture, eac(ThumbnailBox));
+	SetControlVisible(NoteLabel, IsControlVisible(ThumbnailBox));
+	SetControlVisible(ToggleOnPicture, IsControlVisible(ThumbnailBox));
 }
 
 private void OnRefreshClick(object sender, EventArgs e)
 {
 	ThumbnailGenerator.ShowExpiryNotice();
-	dyf(Grid);
+	FocusControl(Grid);
 }
 
 private void ShowLinkUnderline(object sender, EventArgs e)
 {
-	edh(HelpLink3, LinkBehavior.AlwaysUnderline);
+	SetLinkBehavior(HelpLink3, LinkBehavior.AlwaysUnderline);
 }
 
 private void HideLinkUnderline(object sender, EventArgs e)
 {
-	edh(HelpLink3, LinkBehavior.HoverUnderline);
+	SetLinkBehavior(HelpLink3, LinkBehavior.HoverUnderline);
 }
 
 private void OnMouseUpClick(object sender, MouseEventArgs e)
@@ -206,25 +206,25 @@ private void OnDragEnter(object sender, DragEventArgs e)
 {
 	// Drag and drop is ignored while the refresh timer is running, so new input cannot arrive
 	// mid-run.
-	if (eae(RefreshTimer2))
+	if (IsTimerEnabled(RefreshTimer2))
 	{
 		return;
 	}
-	if (ebo(ebn(e), DataFormats.FileDrop, false))
+	if (IsDataPresent(GetDragData(e), DataFormats.FileDrop, false))
 	{
-		ebp(e, DragDropEffects.All);
+		SetDragEffect(e, DragDropEffects.All);
 	}
 }
 
 private void OnDragDrop(object sender, DragEventArgs e)
 {
-	if (eae(RefreshTimer2))
+	if (IsTimerEnabled(RefreshTimer2))
 	{
 		return;
 	}
 	// Folders are loaded one at a time. The grid data source is detached while each folder is read
 	// and rebound afterwards, and loose files are batched into a single load at the end.
-	string[] array = (string[])ebq(ebn(e), DataFormats.FileDrop);
+	string[] array = (string[])GetDataOf(GetDragData(e), DataFormats.FileDrop);
 	List<string> list = new List<string>();
 	string[] array2 = array;
 	for (int num = 0; num < array2.Length; num++)
@@ -232,16 +232,16 @@ private void OnDragDrop(object sender, DragEventArgs e)
 		string text = array2[num];
 		try
 		{
-			FileInfo fileInfo = dxi(text);
-			if ((ebr(fileInfo) & FileAttributes.Directory) == FileAttributes.Directory)
+			FileInfo fileInfo = CreateFileInfo(text);
+			if ((GetFileAttributes(fileInfo) & FileAttributes.Directory) == FileAttributes.Directory)
 			{
-				dyc(Grid);
-				dyd(Grid, null);
+				SuspendControlLayout(Grid);
+				SetGridDataSource(Grid, null);
 				ShowPathDialog(text);
-				dyd(Grid, AppState.dhi);
+				SetGridDataSource(Grid, AppState.ClipTable);
 				ColumnLayoutHelper.ApplyColumnLayout(Grid);
-				dye(Grid);
-				dxe(Grid);
+				ResumeControlLayout(Grid);
+				BringControlToFront(Grid);
 				UpdateControlStates();
 			}
 			else
@@ -253,33 +253,33 @@ private void OnDragDrop(object sender, DragEventArgs e)
 		{
 			// A path that cannot be inspected is reported and logged; the rest of the drop still
 			// goes ahead.
-			dws(Module1.gj<string>(4094212528u));
+			WriteLine(Module1.gj<string>(4094212528u));
 			Logger.Log(Module1.gk<string>(83649684u), 2);
 		}
 	}
 	if (list.Count > 0)
 	{
 		LoadFiles(list);
-		dyd(Grid, AppState.dhi);
+		SetGridDataSource(Grid, AppState.ClipTable);
 		ColumnLayoutHelper.ApplyColumnLayout(Grid);
-		dye(Grid);
-		dxe(Grid);
+		ResumeControlLayout(Grid);
+		BringControlToFront(Grid);
 	}
 	else
 	{
 		UpdateControlStates();
-		dyf(Grid);
+		FocusControl(Grid);
 	}
 }
 
 private void OnTitleBarMouseDown(object sender, MouseEventArgs e)
 {
-	if (edi(e) == MouseButtons.Left)
+	if (GetMouseButton(e) == MouseButtons.Left)
 	{
 		ReleaseCapture();
 		// 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After capture is released, this lets a
 		// left-drag on the custom title bar move the window.
-		SendMessage(eew(), 161, 2, 0);
+		SendMessage(GetWindowHandle(), 161, 2, 0);
 	}
 }
 
@@ -289,9 +289,9 @@ private void OnStopClick(object sender, EventArgs e)
 	{
 		if (ActiveDialog.Callbacks != null)
 		{
-			if (eac(ActiveDialog.Callbacks))
+			if (IsControlVisible(ActiveDialog.Callbacks))
 			{
-				eex(ActiveDialog.Callbacks);
+				ActivateForm(ActiveDialog.Callbacks);
 			}
 		}
 	}
@@ -303,14 +303,14 @@ private void OnLoadSettings(object sender, EventArgs e)
 	{
 		try
 		{
-			eey(FeatureFlags.Text01, true);
+			SetClipboardData(FeatureFlags.Text01, true);
 		}
 		catch
 		{
 		}
 		if (FeatureFlags.Flag44)
 		{
-			eez(Module1.gl<string>(603215019u), FeatureFlags.Text01);
+			StartProcessWithArgs(Module1.gl<string>(603215019u), FeatureFlags.Text01);
 		}
 	}
 	catch
@@ -329,7 +329,7 @@ public void OnBrowseClick(object sender, EventArgs e)
 	try
 	{
 		// If the remembered folder no longer exists, the dialog starts empty.
-		if (!dxv(text))
+		if (!DirectoryExists(text))
 		{
 			text = "";
 		}
@@ -337,10 +337,10 @@ public void OnBrowseClick(object sender, EventArgs e)
 	catch
 	{
 	}
-	dxw(FolderDialog, text);
+	SetFolderSelectedPath(FolderDialog, text);
 	if (SelectedPaths.Count == 0)
 	{
-		if (!dxx(text))
+		if (!IsNullOrEmptyString(text))
 		{
 			SelectedPaths.Add(text);
 		}
@@ -351,15 +351,15 @@ public void OnBrowseClick(object sender, EventArgs e)
 	{
 		SecondaryConfig.ReloadTree();
 		SelectedPaths.Clear();
-		LastDialogResult = dxg(SecondaryConfig);
+		LastDialogResult = ShowFormDialog(SecondaryConfig);
 		if (LastDialogResult == DialogResult.Ignore)
 		{
 			flag = true;
 			if (SelectedPaths.Count > 0)
 			{
-				dxw(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
+				SetFolderSelectedPath(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
 			}
-			LastDialogResult = dxy(FolderDialog);
+			LastDialogResult = ShowCommonDialog(FolderDialog);
 		}
 	}
 	catch
@@ -369,9 +369,9 @@ public void OnBrowseClick(object sender, EventArgs e)
 			flag = true;
 			if (SelectedPaths.Count > 0)
 			{
-				dxw(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
+				SetFolderSelectedPath(FolderDialog, SelectedPaths[SelectedPaths.Count - 1]);
 			}
-			LastDialogResult = dxy(FolderDialog);
+			LastDialogResult = ShowCommonDialog(FolderDialog);
 		}
 	}
 	// Only an OK result with at least one path stores the folder for the next session and
@@ -381,24 +381,24 @@ public void OnBrowseClick(object sender, EventArgs e)
 		if (flag)
 		{
 			SelectedPaths.Clear();
-			SelectedPaths.Add(dxz(FolderDialog));
+			SelectedPaths.Add(GetFolderSelectedPath(FolderDialog));
 		}
-		else if (dya(SecondaryConfig.FolderTree) != null)
+		else if (GetSelectedNode(SecondaryConfig.FolderTree) != null)
 		{
 			try
 			{
-				TreeNode node = dya(SecondaryConfig.FolderTree);
+				TreeNode node = GetSelectedNode(SecondaryConfig.FolderTree);
 				string item;
-				if (dyb(node) != null)
+				if (GetNodeTag(node) != null)
 				{
-					item = (string)dyb(node);
+					item = (string)GetNodeTag(node);
 				}
 				else
 				{
 					item = "";
 				}
 				text = item;
-				if (dxv(text))
+				if (DirectoryExists(text))
 				{
 					SelectedPaths.Add(text);
 				}
@@ -418,7 +418,7 @@ public void OnBrowseClick(object sender, EventArgs e)
 
 private void OnLinkClick(object sender, MouseEventArgs e)
 {
-	if (eac(HelpLink))
+	if (IsControlVisible(HelpLink))
 	{
 		ShowSelectedItem(sender, null);
 	}
@@ -426,9 +426,9 @@ private void OnLinkClick(object sender, MouseEventArgs e)
 
 public void ApplyLocalizedText()
 {
-	dxq(HelpLink2, PlaybackState2.ThumbnailDirectory);
-	dxq(ProgressLabel, PlaybackState2.FileExtension);
-	dxq(DetailsLink, PlaybackState2.OutputDirectory);
-	dww(BannerPicture, PlaybackState2.TotalFrames);
+	SetControlText(HelpLink2, PlaybackState2.ThumbnailDirectory);
+	SetControlText(ProgressLabel, PlaybackState2.FileExtension);
+	SetControlText(DetailsLink, PlaybackState2.OutputDirectory);
+	SetControlWidth(BannerPicture, PlaybackState2.TotalFrames);
 }
 }

@@ -9,7 +9,7 @@ public partial class MainForm : Form
     public void ResetLayout()
     {
         ThumbnailGenerator.WriteProgressBar(0d);
-        SetPicture(BannerPicture, PlaybackState2.TotalFrames);
+        SetControlWidth(BannerPicture, PlaybackState2.TotalFrames);
         ProgressLabel.Text = "";
         ExitLink.Visible = false;
         ContactLink.Visible = false;
@@ -26,7 +26,7 @@ public partial class MainForm : Form
         PlaybackState2.OutputDirectory = "";
         DetailsLink.Text = PlaybackState2.OutputDirectory;
         UpdateRenderResults();
-        UpdateStatusArea();
+        ApplySkipStatus();
 
         // Closing is deferred until the job has finished and the layout is reset; the close
         // request only set IsClosing.
@@ -55,11 +55,11 @@ public partial class MainForm : Form
         // The four stop controls are switched off and the panel redrawn before the caption
         // changes, then switched back on after re-centring, so the panel is repainted with the new
         // text and position.
-        SetControlState(ExitLink, false);
-        SetControlState(BottomPicture, false);
-        SetControlState(ContactLink, false);
-        SetControlState(ErrorPicture, false);
-        RedrawControl(ResultsPanel);
+        SetControlEnabledState(ExitLink, false);
+        SetControlEnabledState(BottomPicture, false);
+        SetControlEnabledState(ContactLink, false);
+        SetControlEnabledState(ErrorPicture, false);
+        RefreshControl(ResultsPanel);
 
         // Each call toggles the pending stop; a second call withdraws the request and restores the
         // normal caption.
@@ -76,13 +76,13 @@ public partial class MainForm : Form
 
         // Recentred because the two captions can differ in width.
         ContactLink.Left = ErrorPicture.Left + 34 + (ErrorPicture.Width - 34 - ContactLink.Width) / 2;
-        ApplyLinkStyle(ContactLink, GetLinkStyle());
-        SetControlState(ExitLink, true);
+        SetLinkBehavior(ContactLink, GetLinkStyle());
+        SetControlEnabledState(ExitLink, true);
 
-        SetControlState(BottomPicture, true);
-        SetControlState(ContactLink, true);
-        SetControlState(ErrorPicture, true);
-        RedrawControl(ResultsPanel);
+        SetControlEnabledState(BottomPicture, true);
+        SetControlEnabledState(ContactLink, true);
+        SetControlEnabledState(ErrorPicture, true);
+        RefreshControl(ResultsPanel);
     }
 
     private void HandleMouseEnter(object sender, MouseEventArgs e)
@@ -121,9 +121,9 @@ public partial class MainForm : Form
         // A new BackgroundJob is created on every start, so div always refers to the latest run;
         // ResetLayout is its completion action and restores the window.
         div = new BackgroundJob(new BackgroundJob.WorkItemHandler(ProcessVideos), new BackgroundJob.CompletedAction(ResetLayout), new BackgroundJob.ProgressAction(ApplyLocalizedText));
-        RunOnUiThread(this, new Action(StartJob));
+        InvokeControl(this, new Action(LayoutLinks));
 
-        UpdateStatusArea();
+        ApplySkipStatus();
         ContactLink.Left = ErrorPicture.Left + 34 + (ErrorPicture.Width - 34 - ContactLink.Width) / 2;
         ContactLink.Visible = true;
         ExitLink.Visible = true;
@@ -163,7 +163,7 @@ public partial class MainForm : Form
             {
             }
 
-            RefreshGrid(Grid);
+            RefreshControl(Grid);
         }
         else
         {
@@ -187,9 +187,9 @@ public partial class MainForm : Form
         {
             try
             {
-                if (File.Exists(PlaybackState2.OutputPath))
+                if (File.Exists(PlaybackState2.TitleText))
                 {
-                    LoadImageFile(PlaybackState2.OutputPath);
+                    LoadImageFile(PlaybackState2.TitleText);
                 }
             }
             catch
@@ -212,7 +212,7 @@ public partial class MainForm : Form
         // Each checkbox change is saved at once, so the setting survives even if the app exits
         // mid-run.
         SettingsStore.Save();
-        RefreshGrid(Grid);
+        RefreshControl(Grid);
     }
 
     private void OnAutoInstallChanged(object sender, EventArgs e)
@@ -227,7 +227,7 @@ public partial class MainForm : Form
         }
 
         SettingsStore.Save();
-        RefreshGrid(Grid);
+        RefreshControl(Grid);
     }
 
     protected override void Dispose(bool disposing)

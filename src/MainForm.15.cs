@@ -1543,7 +1543,7 @@ public partial class MainForm: Form
 		this.FormClosing += new FormClosingEventHandler(HandleFormClosing);
 		this.Load += new EventHandler(OnEmptyEvent);
 		this.Shown += new EventHandler(HandleFormLoad);
-		this.KeyDown += new KeyEventHandler(HandleGridKeyDown);
+		this.KeyDown += new KeyEventHandler(HandleAltArrowKey);
 		this.MouseDown += new MouseEventHandler(OnTitleBarMouseDown);
 
 		ContentPanel.ResumeLayout(false);

@@ -16,27 +16,27 @@ public partial class MainForm : Form
 		int nameOffset;
 		int retryOffset;
 		ThumbnailOptions options;
-		dwu(RefreshLink, false);
-		dwu(RateLink, false);
+		SetControlVisible(RefreshLink, false);
+		SetControlVisible(RateLink, false);
 		try
 		{
 			if (SettingsStore.bjq())
 			{
-				dwu(RateLink, true);
+				SetControlVisible(RateLink, true);
 			}
 		}
 		catch (System.Exception)
 		{
 			Logger.Log(Module1.gj<string>(3510519508u), 2);
-			dws(Module1.gk<string>(3686752072u));
+			WriteLine(Module1.gk<string>(3686752072u));
 		}
 
-		dww(MinimizeButtonPicture, (int)(dwv(MinimizeButtonPicture) * PlaybackState2.ScaleX));
-		dwy(MinimizeButtonPicture, (int)(dwx(MinimizeButtonPicture) * PlaybackState2.ScaleX));
-		dww(IconPicture, (int)(dwv(IconPicture) * PlaybackState2.ScaleX));
-		dwy(IconPicture, (int)(dwx(IconPicture) * PlaybackState2.ScaleX));
-		dwy(SpinnerPicture, (int)(dwx(SpinnerPicture) * PlaybackState2.ScaleX));
-		ThumbnailGenerator.ScaleFontsRecursive(dxf(this));
+		SetControlWidth(MinimizeButtonPicture, (int)(GetControlWidth(MinimizeButtonPicture) * PlaybackState2.ScaleX));
+		SetControlHeight(MinimizeButtonPicture, (int)(GetControlHeight(MinimizeButtonPicture) * PlaybackState2.ScaleX));
+		SetControlWidth(IconPicture, (int)(GetControlWidth(IconPicture) * PlaybackState2.ScaleX));
+		SetControlHeight(IconPicture, (int)(GetControlHeight(IconPicture) * PlaybackState2.ScaleX));
+		SetControlHeight(SpinnerPicture, (int)(GetControlHeight(SpinnerPicture) * PlaybackState2.ScaleX));
+		ThumbnailGenerator.ScaleFontsRecursive(GetControlCollection(this));
 
 		// Offsets are scaled then cast to int, which truncates. At ScaleX 1.3, gap is (int)26.0 =
 		// 26; at 1.25 it is 25.
@@ -53,161 +53,161 @@ public partial class MainForm : Form
 			linkWidth = (int)(38f * PlaybackState2.ScaleX);
 		}
 
-		dww(BannerPicture, 0);
+		SetControlWidth(BannerPicture, 0);
 		// The three panels are created here because ApplyLayout, ArrangeControls,
 		// LoadContactDetails and LoadSettingsFile use them at the end of this method.
 		ActiveDialog = new SettingsPanel();
-		dwz(ActiveDialog.ResetPanel, this);
-		dwu(ActiveDialog.ResetPanel, true);
+		SetControlParent(ActiveDialog.ResetPanel, this);
+		SetControlVisible(ActiveDialog.ResetPanel, true);
 		ExportService = new OptionsPanel();
-		dwz(ExportService.Panel07, this);
-		dwu(ExportService.Panel07, true);
+		SetControlParent(ExportService.Panel07, this);
+		SetControlVisible(ExportService.Panel07, true);
 		FileScanner = new InfoCard();
-		dwz(FileScanner.ContentPanel, this);
-		dwu(FileScanner.ContentPanel, true);
+		SetControlParent(FileScanner.ContentPanel, this);
+		SetControlVisible(FileScanner.ContentPanel, true);
 
 		if (PlaybackState2.ScaleY != 1d)
 		{
-			dww(OverlayPanel, 239);
+			SetControlWidth(OverlayPanel, 239);
 		}
 		else
 		{
-			dww(OverlayPanel, 240);
+			SetControlWidth(OverlayPanel, 240);
 		}
-		dwz(PreviewPicture, dns);
-		dxa(PreviewPicture, (int)(14f * PlaybackState2.ScaleX));
-		dxb(PreviewPicture, 1);
-		dwz(SubtitleLabel, IconPicture);
-		dxa(SubtitleLabel, (int)(40f * PlaybackState2.ScaleX));
-		dxb(SubtitleLabel, (int)(8f * PlaybackState2.ScaleX));
-		dxa(VersionLink, (int)(22f * PlaybackState2.ScaleX));
-		dxb(VersionLink, (int)(24f * PlaybackState2.ScaleX));
-		dwz(VersionLink, IconPicture);
-		dwz(ThumbnailPicture, IconPicture);
+		SetControlParent(PreviewPicture, LoadingPicture);
+		SetControlLeftPosition(PreviewPicture, (int)(14f * PlaybackState2.ScaleX));
+		SetControlTopPosition(PreviewPicture, 1);
+		SetControlParent(SubtitleLabel, IconPicture);
+		SetControlLeftPosition(SubtitleLabel, (int)(40f * PlaybackState2.ScaleX));
+		SetControlTopPosition(SubtitleLabel, (int)(8f * PlaybackState2.ScaleX));
+		SetControlLeftPosition(VersionLink, (int)(22f * PlaybackState2.ScaleX));
+		SetControlTopPosition(VersionLink, (int)(24f * PlaybackState2.ScaleX));
+		SetControlParent(VersionLink, IconPicture);
+		SetControlParent(ThumbnailPicture, IconPicture);
 		// ThumbnailPicture is placed from VersionLink's final position and width, so VersionLink
 		// must be positioned first.
-		dxa(ThumbnailPicture, dxc(VersionLink) + dwv(VersionLink) + (int)(3f * PlaybackState2.ScaleX));
+		SetControlLeftPosition(ThumbnailPicture, GetControlLeft(VersionLink) + GetControlWidth(VersionLink) + (int)(3f * PlaybackState2.ScaleX));
 		if (PlaybackState2.ScaleX != 1d)
 		{
 			// At unscaled size the picture sits one pixel lower than VersionLink's offset. At any
 			// other scale it sits one pixel higher.
-			dxb(ThumbnailPicture, dxd(VersionLink) - 1);
+			SetControlTopPosition(ThumbnailPicture, GetControlTop(VersionLink) - 1);
 		}
 		else
 		{
-			dxb(ThumbnailPicture, dxd(VersionLink) + 1);
+			SetControlTopPosition(ThumbnailPicture, GetControlTop(VersionLink) + 1);
 		}
 
-		dwz(ShowStartLink, MinimizeButtonPicture);
-		dwz(OpenSourceLink, MinimizeButtonPicture);
-		dwz(HelpLink, MinimizeButtonPicture);
-		dwz(ExportLink, MinimizeButtonPicture);
-		dwz(SettingsLink, MinimizeButtonPicture);
-		dxa(ExportLink, linkWidth);
-		dxa(SettingsLink, linkWidth);
-		dwz(BackLink, MinimizeButtonPicture);
-		dxa(ShowStartLink, linkWidth);
-		dxa(OpenSourceLink, linkWidth);
-		dxa(HelpLink, linkWidth);
-		dxa(CancelLink, linkWidth);
-		dwz(CancelLink, MinimizeButtonPicture);
-		dxb(HelpLink, top);
+		SetControlParent(ShowStartLink, MinimizeButtonPicture);
+		SetControlParent(OpenSourceLink, MinimizeButtonPicture);
+		SetControlParent(HelpLink, MinimizeButtonPicture);
+		SetControlParent(ExportLink, MinimizeButtonPicture);
+		SetControlParent(SettingsLink, MinimizeButtonPicture);
+		SetControlLeftPosition(ExportLink, linkWidth);
+		SetControlLeftPosition(SettingsLink, linkWidth);
+		SetControlParent(BackLink, MinimizeButtonPicture);
+		SetControlLeftPosition(ShowStartLink, linkWidth);
+		SetControlLeftPosition(OpenSourceLink, linkWidth);
+		SetControlLeftPosition(HelpLink, linkWidth);
+		SetControlLeftPosition(CancelLink, linkWidth);
+		SetControlParent(CancelLink, MinimizeButtonPicture);
+		SetControlTopPosition(HelpLink, top);
 		// Each link is stacked below the one above it, so HelpLink must be set before
 		// OpenSourceLink, and OpenSourceLink before ShowStartLink.
-		dxb(OpenSourceLink, dxd(HelpLink) + gap);
-		dxb(ShowStartLink, dxd(OpenSourceLink) + gap);
-		dxb(BackLink, top);
-		dxa(BackLink, linkWidth);
-		dxb(ExportLink, top);
-		dxb(SettingsLink, top);
-		dxb(CancelLink, top + gap);
+		SetControlTopPosition(OpenSourceLink, GetControlTop(HelpLink) + gap);
+		SetControlTopPosition(ShowStartLink, GetControlTop(OpenSourceLink) + gap);
+		SetControlTopPosition(BackLink, top);
+		SetControlLeftPosition(BackLink, linkWidth);
+		SetControlTopPosition(ExportLink, top);
+		SetControlTopPosition(SettingsLink, top);
+		SetControlTopPosition(CancelLink, top + gap);
 
-		dwz(TitleLabel, SpinnerPicture);
-		dxa(TitleLabel, (int)(10f * PlaybackState2.ScaleX));
+		SetControlParent(TitleLabel, SpinnerPicture);
+		SetControlLeftPosition(TitleLabel, (int)(10f * PlaybackState2.ScaleX));
 		titleOffset = 43;
 		// At ScaleX 1.5 this is (int)64.5 = 64 pixels below top.
-		dxb(TitleLabel, top + (int)(titleOffset * PlaybackState2.ScaleX));
+		SetControlTopPosition(TitleLabel, top + (int)(titleOffset * PlaybackState2.ScaleX));
 
-		dwz(BuildLabel, SpinnerPicture);
+		SetControlParent(BuildLabel, SpinnerPicture);
 		if (PlaybackState2.UseBuffer)
 		{
-			dxb(BuildLabel, top + (int)(0f * PlaybackState2.ScaleX));
+			SetControlTopPosition(BuildLabel, top + (int)(0f * PlaybackState2.ScaleX));
 			// This overrides the value set on the line above, so with UseBuffer the final value is
 			// -3 regardless of top.
-			dxb(BuildLabel, -3);
-			dxa(BuildLabel, (int)(41f * PlaybackState2.ScaleX));
+			SetControlTopPosition(BuildLabel, -3);
+			SetControlLeftPosition(BuildLabel, (int)(41f * PlaybackState2.ScaleX));
 		}
 		else
 		{
-			dxb(BuildLabel, top + (int)(0f * PlaybackState2.ScaleX));
-			dxa(BuildLabel, (int)(42f * PlaybackState2.ScaleX));
+			SetControlTopPosition(BuildLabel, top + (int)(0f * PlaybackState2.ScaleX));
+			SetControlLeftPosition(BuildLabel, (int)(42f * PlaybackState2.ScaleX));
 		}
-		dxe(BuildLabel);
+		BringControlToFront(BuildLabel);
 
-		dwz(DetailLabel, SpinnerPicture);
-		dxa(DetailLabel, (int)(14f * PlaybackState2.ScaleX));
+		SetControlParent(DetailLabel, SpinnerPicture);
+		SetControlLeftPosition(DetailLabel, (int)(14f * PlaybackState2.ScaleX));
 		if (PlaybackState2.UseBuffer)
 		{
-			dxb(DetailLabel, top + (int)(11f * PlaybackState2.ScaleX));
-			dxa(DetailLabel, (int)(13f * PlaybackState2.ScaleX));
+			SetControlTopPosition(DetailLabel, top + (int)(11f * PlaybackState2.ScaleX));
+			SetControlLeftPosition(DetailLabel, (int)(13f * PlaybackState2.ScaleX));
 		}
 		else
 		{
-			dxb(DetailLabel, top + (int)(13f * PlaybackState2.ScaleX));
+			SetControlTopPosition(DetailLabel, top + (int)(13f * PlaybackState2.ScaleX));
 		}
-		dxe(DetailLabel);
+		BringControlToFront(DetailLabel);
 
-		dwz(ExitLink2, SpinnerPicture);
-		dxa(ExitLink2, (int)(24f * PlaybackState2.ScaleX));
-		dxb(ExitLink2, top + (int)(25f * PlaybackState2.ScaleX));
-		dwz(NameLabel, dns);
-		dxa(NameLabel, (int)(0f * PlaybackState2.ScaleX));
+		SetControlParent(ExitLink2, SpinnerPicture);
+		SetControlLeftPosition(ExitLink2, (int)(24f * PlaybackState2.ScaleX));
+		SetControlTopPosition(ExitLink2, top + (int)(25f * PlaybackState2.ScaleX));
+		SetControlParent(NameLabel, LoadingPicture);
+		SetControlLeftPosition(NameLabel, (int)(0f * PlaybackState2.ScaleX));
 		nameOffset = 41;
 		// At exactly unscaled size one extra unit is added: 42 instead of 41. Scaled, it is 41 *
 		// ScaleX, truncated.
 		if (PlaybackState2.ScaleX == 1d)
 		{
-			dxb(NameLabel, top + (int)((nameOffset + 1) * PlaybackState2.ScaleX));
+			SetControlTopPosition(NameLabel, top + (int)((nameOffset + 1) * PlaybackState2.ScaleX));
 		}
 		else
 		{
-			dxb(NameLabel, top + (int)(nameOffset * PlaybackState2.ScaleX));
+			SetControlTopPosition(NameLabel, top + (int)(nameOffset * PlaybackState2.ScaleX));
 		}
 
-		dwz(RetryLink, dns);
-		dxa(RetryLink, (int)(11f * PlaybackState2.ScaleX));
+		SetControlParent(RetryLink, LoadingPicture);
+		SetControlLeftPosition(RetryLink, (int)(11f * PlaybackState2.ScaleX));
 		retryOffset = 23;
 		// Same adjustment as NameLabel: 24 at unscaled size, otherwise 23 * ScaleX.
 		if (PlaybackState2.ScaleX == 1d)
 		{
-			dxb(RetryLink, top + (int)((retryOffset + 1) * PlaybackState2.ScaleX));
+			SetControlTopPosition(RetryLink, top + (int)((retryOffset + 1) * PlaybackState2.ScaleX));
 		}
 		else
 		{
-			dxb(RetryLink, top + (int)(retryOffset * PlaybackState2.ScaleX));
+			SetControlTopPosition(RetryLink, top + (int)(retryOffset * PlaybackState2.ScaleX));
 		}
 
-		dwz(PathLabel, dns);
+		SetControlParent(PathLabel, LoadingPicture);
 		if (PlaybackState2.UseBuffer)
 		{
-			dxb(PathLabel, top + (int)(9f * PlaybackState2.ScaleX));
-			dxa(PathLabel, (int)(41f * PlaybackState2.ScaleX));
+			SetControlTopPosition(PathLabel, top + (int)(9f * PlaybackState2.ScaleX));
+			SetControlLeftPosition(PathLabel, (int)(41f * PlaybackState2.ScaleX));
 		}
 		else
 		{
-			dxb(PathLabel, top + (int)(11f * PlaybackState2.ScaleX));
-			dxa(PathLabel, (int)(41f * PlaybackState2.ScaleX));
+			SetControlTopPosition(PathLabel, top + (int)(11f * PlaybackState2.ScaleX));
+			SetControlLeftPosition(PathLabel, (int)(41f * PlaybackState2.ScaleX));
 		}
-		dxe(PathLabel);
+		BringControlToFront(PathLabel);
 
-		dxe(PrimaryButton);
-		dxe(SecondaryButton);
-		dxe(AboutLink);
-		dxe(ContentPanel);
-		dxe(HeaderPicture);
-		dxe(OptionPicture4);
-		dxe(FillerPicture);
-		dxe(HelpLink3);
+		BringControlToFront(PrimaryButton);
+		BringControlToFront(SecondaryButton);
+		BringControlToFront(AboutLink);
+		BringControlToFront(ContentPanel);
+		BringControlToFront(HeaderPicture);
+		BringControlToFront(OptionPicture4);
+		BringControlToFront(FillerPicture);
+		BringControlToFront(HelpLink3);
 
 		UpdateControlStates();
 		RefreshLayout();
@@ -216,8 +216,8 @@ public partial class MainForm : Form
 		if (PlaybackState2.IsPipeReading)
 		{
 			options = new ThumbnailOptions();
-			dxg(options);
-			dxh(options);
+			ShowFormDialog(options);
+			DisposeComponent(options);
 		}
 		else
 		{
@@ -241,14 +241,14 @@ public partial class MainForm : Form
 			VideoThumbnailsMaker.Beans.SettingsBean bean;
 			try
 			{
-				file = dxi(PlaybackState2.Caption);
+				file = CreateFileInfo(PlaybackState2.Caption);
 			}
 			catch (System.Exception)
 			{
 				Logger.Log(Module1.gl<string>(2957504760u), 2);
-				dws(Module1.gm<string>(3534441038u));
+				WriteLine(Module1.gm<string>(3534441038u));
 			}
-			// If dxi threw, file stays null and no load is attempted.
+			// If CreateFileInfo threw, file stays null and no load is attempted.
 			if (file != null)
 			{
 				try
@@ -267,7 +267,7 @@ public partial class MainForm : Form
 					catch (System.Exception)
 					{
 						Logger.Log(Module1.gm<string>(638683270u), 2);
-						dws(Module1.gm<string>(4209711124u));
+						WriteLine(Module1.gm<string>(4209711124u));
 					}
 				}
 				finally
@@ -286,23 +286,23 @@ public partial class MainForm : Form
 	{
 		if (PlaybackState2.ThumbnailHeight == 1)
 		{
-			dxj(ThumbnailBox, (object)1);
-			dxm(ThumbnailBox, dxl(dxk(GridImages), 0));
+			SetControlTag(ThumbnailBox, (object)1);
+			SetPictureBoxImage(ThumbnailBox, GetImageAt(GetImageCollection(GridImages), 0));
 		}
 		else if (PlaybackState2.ThumbnailHeight == 2)
 		{
-			dxj(ThumbnailBox, (object)2);
-			dxm(ThumbnailBox, dxl(dxk(GridImages), 1));
+			SetControlTag(ThumbnailBox, (object)2);
+			SetPictureBoxImage(ThumbnailBox, GetImageAt(GetImageCollection(GridImages), 1));
 		}
 		else if (PlaybackState2.ThumbnailHeight == 3)
 		{
-			dxj(ThumbnailBox, (object)3);
-			dxm(ThumbnailBox, dxl(dxk(GridImages), 2));
+			SetControlTag(ThumbnailBox, (object)3);
+			SetPictureBoxImage(ThumbnailBox, GetImageAt(GetImageCollection(GridImages), 2));
 		}
 		else if (PlaybackState2.ThumbnailHeight == 4)
 		{
-			dxj(ThumbnailBox, (object)4);
-			dxm(ThumbnailBox, dxl(dxk(GridImages), 3));
+			SetControlTag(ThumbnailBox, (object)4);
+			SetPictureBoxImage(ThumbnailBox, GetImageAt(GetImageCollection(GridImages), 3));
 		}
 	}
 	private void ApplySkipStatus()
@@ -311,28 +311,28 @@ public partial class MainForm : Form
 		// at index 1.
 		if (PlaybackState2.ThumbnailOptions == ThumbnailResult.False)
 		{
-			dxj(FillerPicture, (object)ThumbnailResult.False);
-			dxm(FillerPicture, dxl(dxk(NavImagesA), 2));
+			SetControlTag(FillerPicture, (object)ThumbnailResult.False);
+			SetPictureBoxImage(FillerPicture, GetImageAt(GetImageCollection(NavImagesA), 2));
 		}
 		else if (PlaybackState2.ThumbnailOptions == ThumbnailResult.ReadOnly)
 		{
-			dxj(FillerPicture, (object)ThumbnailResult.ReadOnly);
-			dxm(FillerPicture, dxl(dxk(NavImagesA), 13));
+			SetControlTag(FillerPicture, (object)ThumbnailResult.ReadOnly);
+			SetPictureBoxImage(FillerPicture, GetImageAt(GetImageCollection(NavImagesA), 13));
 		}
 		else if (PlaybackState2.ThumbnailOptions == ThumbnailResult.Skipped)
 		{
-			dxj(FillerPicture, (object)ThumbnailResult.Skipped);
-			dxm(FillerPicture, dxl(dxk(NavImagesA), 12));
+			SetControlTag(FillerPicture, (object)ThumbnailResult.Skipped);
+			SetPictureBoxImage(FillerPicture, GetImageAt(GetImageCollection(NavImagesA), 12));
 		}
 		else if (PlaybackState2.ThumbnailOptions == ThumbnailResult.NonProcessed)
 		{
-			dxj(FillerPicture, (object)ThumbnailResult.NonProcessed);
-			dxm(FillerPicture, dxl(dxk(NavImagesA), 0));
+			SetControlTag(FillerPicture, (object)ThumbnailResult.NonProcessed);
+			SetPictureBoxImage(FillerPicture, GetImageAt(GetImageCollection(NavImagesA), 0));
 		}
 		else
 		{
-			dxj(FillerPicture, (object)ThumbnailResult.True);
-			dxm(FillerPicture, dxl(dxk(NavImagesA), 1));
+			SetControlTag(FillerPicture, (object)ThumbnailResult.True);
+			SetPictureBoxImage(FillerPicture, GetImageAt(GetImageCollection(NavImagesA), 1));
 		}
 		// Runs after the image is set, so the message is built with the current status.
 		BuildStatusMessage();
@@ -342,80 +342,80 @@ public partial class MainForm : Form
 		// ApplyOutputFormat runs right after so the format box reflects the reset height.
 		PlaybackState2.ThumbnailHeight = FeatureFlags.Number01;
 		ApplyOutputFormat();
-		dwu(ThumbnailBox, true);
-		dwu(GlowPicture, false);
-		dwu(EdgePicture, false);
-		dwu(DividerPicture, false);
-		dwu(AccentPicture, false);
-		dwu(HighlightPicture, false);
-		dwu(DockPicture, false);
-		dwu(OptionPicture2, false);
-		dwu(RefreshLink, false);
-		dxo(ArchiveCheck, false);
-		dxo(ActionButton, false);
-		dxo(FormatComboBox, false);
-		dxo(VersionLink, false);
-		dxo(ShowStartLink, false);
-		dxo(HelpLink, false);
-		dxo(LicenseLink, false);
-		dwu(BorderPicture, false);
-		dxo(OpenSourceLink, false);
-		dwu(IconPicture2, false);
-		dxn(ResultsPanel);
-		dxo(SupportLink, false);
-		dxo(AutoInstallBox, false);
-		dxp(OpenMenuItem, false);
-		dxo(PrimaryButton, false);
-		dwu(dom, false);
-		dwu(ActionButton, false);
-		dxo(SecondaryButton, false);
-		dxo(ExportCheck, false);
-		dwu(FooterPanel, false);
-		dwu(HomeLink, false);
-		dwu(CheckPicture, false);
-		dxp(SaveMenuItem, false);
-		dxo(AutoStartCheck, false);
-		dwu(CursorPicture, false);
-		dxo(MinimizeToTrayCheck, false);
-		dxo(CompactModeCheck, false);
-		dxo(NotifyCheck, false);
-		dxn(dlm);
+		SetControlVisible(ThumbnailBox, true);
+		SetControlVisible(GlowPicture, false);
+		SetControlVisible(EdgePicture, false);
+		SetControlVisible(DividerPicture, false);
+		SetControlVisible(AccentPicture, false);
+		SetControlVisible(HighlightPicture, false);
+		SetControlVisible(DockPicture, false);
+		SetControlVisible(OptionPicture2, false);
+		SetControlVisible(RefreshLink, false);
+		SetControlEnabled(ArchiveCheck, false);
+		SetControlEnabled(ActionButton, false);
+		SetControlEnabled(FormatComboBox, false);
+		SetControlEnabled(VersionLink, false);
+		SetControlEnabled(ShowStartLink, false);
+		SetControlEnabled(HelpLink, false);
+		SetControlEnabled(LicenseLink, false);
+		SetControlVisible(BorderPicture, false);
+		SetControlEnabled(OpenSourceLink, false);
+		SetControlVisible(IconPicture2, false);
+		RefreshControl(ResultsPanel);
+		SetControlEnabled(SupportLink, false);
+		SetControlEnabled(AutoInstallBox, false);
+		SetToolStripItemEnabled(OpenMenuItem, false);
+		SetControlEnabled(PrimaryButton, false);
+		SetControlVisible(ResetPicture, false);
+		SetControlVisible(ActionButton, false);
+		SetControlEnabled(SecondaryButton, false);
+		SetControlEnabled(ExportCheck, false);
+		SetControlVisible(FooterPanel, false);
+		SetControlVisible(HomeLink, false);
+		SetControlVisible(CheckPicture, false);
+		SetToolStripItemEnabled(SaveMenuItem, false);
+		SetControlEnabled(AutoStartCheck, false);
+		SetControlVisible(CursorPicture, false);
+		SetControlEnabled(MinimizeToTrayCheck, false);
+		SetControlEnabled(CompactModeCheck, false);
+		SetControlEnabled(NotifyCheck, false);
+		RefreshControl(StatusLabel2);
 	}
 	private void UpdateRenderResults()
 	{
-		dwu(ThumbnailBox, false);
-		dwu(RefreshLink, false);
+		SetControlVisible(ThumbnailBox, false);
+		SetControlVisible(RefreshLink, false);
 		// RefreshLink ends up on if at least one clip succeeded or was skipped. With no clips, or
 		// only failures, it stays off.
 		foreach (long key in AppState.Clips.Keys)
 		{
 			if (AppState.Clips[key].Status == VideoThumbnailsMaker.RenderBeanReturnCode.Success || AppState.Clips[key].Status == VideoThumbnailsMaker.RenderBeanReturnCode.Skip)
 			{
-				dwu(RefreshLink, true);
+				SetControlVisible(RefreshLink, true);
 			}
 		}
-		dxq(ContactLink, ConfigInitializer.hyk);
-		dwu(HomeLink, true);
-		dwu(CheckPicture, true);
+		SetControlText(ContactLink, ConfigInitializer.hyk);
+		SetControlVisible(HomeLink, true);
+		SetControlVisible(CheckPicture, true);
 		// Cleared before the controls below are set back to true at the end of the job.
 		PlaybackState2.IsEnabled = false;
-		dxn(ResultsPanel);
-		dwu(ExitLink, false);
-		dwu(BottomPicture, false);
-		dxn(ResultsPanel);
-		dwu(ContactLink, false);
-		dxo(MinimizeToTrayCheck, true);
-		dxo(CompactModeCheck, true);
-		dxo(NotifyCheck, true);
-		dxo(ExportCheck, true);
-		dxo(ArchiveCheck, true);
-		dxo(AutoInstallBox, true);
-		dxo(PrimaryButton, true);
-		dxo(SecondaryButton, true);
-		dwu(ActionButton, true);
-		dxo(ActionButton, true);
-		dxo(FormatComboBox, true);
-		dxo(VersionLink, true);
+		RefreshControl(ResultsPanel);
+		SetControlVisible(ExitLink, false);
+		SetControlVisible(BottomPicture, false);
+		RefreshControl(ResultsPanel);
+		SetControlVisible(ContactLink, false);
+		SetControlEnabled(MinimizeToTrayCheck, true);
+		SetControlEnabled(CompactModeCheck, true);
+		SetControlEnabled(NotifyCheck, true);
+		SetControlEnabled(ExportCheck, true);
+		SetControlEnabled(ArchiveCheck, true);
+		SetControlEnabled(AutoInstallBox, true);
+		SetControlEnabled(PrimaryButton, true);
+		SetControlEnabled(SecondaryButton, true);
+		SetControlVisible(ActionButton, true);
+		SetControlEnabled(ActionButton, true);
+		SetControlEnabled(FormatComboBox, true);
+		SetControlEnabled(VersionLink, true);
 	}
 	private void EmptyHookOne()
 	{

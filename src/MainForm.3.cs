@@ -14,17 +14,17 @@ public partial class MainForm : Form
 		List<DirectoryInfo> list = new List<DirectoryInfo>();
 		foreach (string current in e)
 		{
-			list.Add(GetDirectoryInfo(current));
+			list.Add(CreateDirectoryInfo(current));
 		}
 		ArrayList arrayList = CreateArrayList();
 		// Any earlier wait dialog is released before a new one replaces the shared field.
 		if (MainForm.CurrentWaitDialog != null)
 		{
-			ReleaseWaitDialog(MainForm.CurrentWaitDialog);
+			DisposeComponent(MainForm.CurrentWaitDialog);
 		}
 		MainForm.CurrentWaitDialog = new LoadingDialog(new LoadingDialog.DirectoryVisitor(ThumbnailGenerator.ScanDirectoryInto), ref arrayList, list);
 		LoadingDialog dialog = MainForm.CurrentWaitDialog;
-		Rectangle rectangle = GetScreenArea(GetPrimaryScreen());
+		Rectangle rectangle = GetScreenBounds(GetPrimaryScreen());
 		// Centres the dialog on the primary screen, then moves it 20 pixels up and left.
 		int x = (rectangle.Width - MainForm.CurrentWaitDialog.Width) / 2 - 20;
 		Rectangle bounds = Screen.PrimaryScreen.Bounds;
@@ -36,15 +36,15 @@ public partial class MainForm : Form
 	private void ShowPathDialog(string e)
 	{
 		EmptyHookOne();
-		DirectoryInfo directoryInfo = GetDirectoryInfo(e);
+		DirectoryInfo directoryInfo = CreateDirectoryInfo(e);
 		ArrayList arrayList = CreateArrayList();
 		if (MainForm.CurrentWaitDialog != null)
 		{
-			ReleaseWaitDialog(MainForm.CurrentWaitDialog);
+			DisposeComponent(MainForm.CurrentWaitDialog);
 		}
 		MainForm.CurrentWaitDialog = new LoadingDialog(new LoadingDialog.DirectoryVisitor(ThumbnailGenerator.ScanDirectoryInto), ref arrayList, directoryInfo);
 		LoadingDialog dialog = MainForm.CurrentWaitDialog;
-		Rectangle rectangle = GetScreenArea(GetPrimaryScreen());
+		Rectangle rectangle = GetScreenBounds(GetPrimaryScreen());
 		int x = (rectangle.Width - MainForm.CurrentWaitDialog.Width) / 2 - 20;
 		Rectangle bounds = Screen.PrimaryScreen.Bounds;
 		dialog.SetDesktopLocation(x, (bounds.Height - MainForm.CurrentWaitDialog.Height) / 2 - 20);
@@ -75,8 +75,8 @@ public partial class MainForm : Form
 			bool flag = false;
 			try
 			{
-				FileInfo fileInfo = GetFileInfo(e[num2]);
-				if (TextDiffers(GetExtension(fileInfo), string.Empty) && ThumbnailGenerator.ContainsEntry(GetExtension(fileInfo)))
+				FileInfo fileInfo = CreateFileInfo(e[num2]);
+				if (IsStringNotEqual(GetFileExtension(fileInfo), string.Empty) && ThumbnailGenerator.ContainsEntry(GetFileExtension(fileInfo)))
 				{
 					flag = true;
 				}
@@ -84,7 +84,7 @@ public partial class MainForm : Form
 			catch
 			{
 				Logger.Log(EncodedText.Lookup2<string>(2754202077u), 2);
-				ShowMessage(EncodedText.Lookup4<string>(4084390978u));
+				WriteLine(EncodedText.Lookup4<string>(4084390978u));
 			}
 			if (flag)
 			{
@@ -109,10 +109,10 @@ public partial class MainForm : Form
 		catch
 		{
 		}
-		SetSelectedPath(this.FolderPicker, text);
+		SetFolderSelectedPath(this.FolderPicker, text);
 		// Seeds the pending list with the stored folder only when it still exists and nothing was
 		// added while the path was set.
-		if (MainForm.PendingPaths.Count == 0 && !IsBlank(text))
+		if (MainForm.PendingPaths.Count == 0 && !IsNullOrEmptyString(text))
 		{
 			MainForm.PendingPaths.Add(text);
 		}
@@ -122,7 +122,7 @@ public partial class MainForm : Form
 		{
 			MainForm.Exporter.ReloadTree();
 			MainForm.PendingPaths.Clear();
-			num = ShowFolderPickerForm(MainForm.Exporter);
+			num = ShowFormDialog(MainForm.Exporter);
 			// Ignore from the folder picker form falls back to the common folder dialog, seeded
 			// with the last pending path.
 			if (num == DialogResult.Ignore)
@@ -130,7 +130,7 @@ public partial class MainForm : Form
 				flag = true;
 				if (MainForm.PendingPaths.Count > 0)
 				{
-					SetSelectedPath(this.FolderPicker, MainForm.PendingPaths[MainForm.PendingPaths.Count - 1]);
+					SetFolderSelectedPath(this.FolderPicker, MainForm.PendingPaths[MainForm.PendingPaths.Count - 1]);
 				}
 				num = ShowCommonDialog(this.FolderPicker);
 			}
@@ -144,7 +144,7 @@ public partial class MainForm : Form
 				flag = true;
 				if (MainForm.PendingPaths.Count > 0)
 				{
-					SetSelectedPath(this.FolderPicker, MainForm.PendingPaths[MainForm.PendingPaths.Count - 1]);
+					SetFolderSelectedPath(this.FolderPicker, MainForm.PendingPaths[MainForm.PendingPaths.Count - 1]);
 				}
 				num = ShowCommonDialog(this.FolderPicker);
 			}
@@ -155,9 +155,9 @@ public partial class MainForm : Form
 		{
 			if (flag)
 			{
-				SettingsStore.SetValue(EncodedText.Lookup5<string>(654664118u), GetSelectedPath(this.FolderPicker));
+				SettingsStore.SetValue(EncodedText.Lookup5<string>(654664118u), GetFolderSelectedPath(this.FolderPicker));
 				MainForm.PendingPaths.Clear();
-				MainForm.PendingPaths.Add(GetSelectedPath(this.FolderPicker));
+				MainForm.PendingPaths.Add(GetFolderSelectedPath(this.FolderPicker));
 			}
 			else if (MainForm.PendingPaths.Count > 0)
 			{
@@ -185,17 +185,17 @@ public partial class MainForm : Form
 			{
 				// The grid is detached from its data source while scanning and reattached
 				// afterwards, so rows added meanwhile are drawn once at the end.
-				SuspendGridLayout(this.Grid);
+				SuspendControlLayout(this.Grid);
 				SetGridDataSource(this.Grid, null);
 				this.ShowDirectoryDialog(MainForm.PendingPaths);
 				SetGridDataSource(this.Grid, AppState.ClipTable);
 				ColumnLayoutHelper.ApplyColumnLayout(this.Grid);
-				ResumeGridLayout(this.Grid);
-				RefreshGrid(this.Grid);
+				ResumeControlLayout(this.Grid);
+				RefreshControl(this.Grid);
 				this.UpdateControlStates();
 			}
 		}
-		FocusGrid(this.Grid);
+		FocusControl(this.Grid);
 	}
 
 	private void BrowseFiles(object e, LinkLabelLinkClickedEventArgs i)
@@ -208,25 +208,25 @@ public partial class MainForm : Form
 		parts[2] = EncodedText.Lookup3<string>(1495938093u);
 		parts[3] = text;
 		parts[4] = EncodedText.Lookup4<string>(3079834147u);
-		SetFilter(dialog, ConcatText(parts));
-		SetInitialDirectory(this.FilePicker, SettingsStore.GetValue(EncodedText.Lookup5<string>(654664118u)));
+		SetFileDialogFilter(dialog, ConcatAll(parts));
+		SetFileDialogInitialDirectory(this.FilePicker, SettingsStore.GetValue(EncodedText.Lookup5<string>(654664118u)));
 		if (ShowCommonDialog(this.FilePicker) == DialogResult.OK)
 		{
-			SuspendGridLayout(this.Grid);
+			SuspendControlLayout(this.Grid);
 			SetGridDataSource(this.Grid, null);
-			SettingsStore.SetValue(EncodedText.Lookup4<string>(214053476u), GetParentFolder(GetFileName(this.FilePicker)));
-			string[] array = GetFileNames(this.FilePicker);
+			SettingsStore.SetValue(EncodedText.Lookup4<string>(214053476u), GetDirectoryName(GetFileDialogFileName(this.FilePicker)));
+			string[] array = GetFileDialogFileNames(this.FilePicker);
 			if (array != null)
 			{
 				MainForm.LoadFiles(array.ToList<string>());
 			}
 			SetGridDataSource(this.Grid, AppState.ClipTable);
 			ColumnLayoutHelper.ApplyColumnLayout(this.Grid);
-			ResumeGridLayout(this.Grid);
-			RefreshGrid(this.Grid);
+			ResumeControlLayout(this.Grid);
+			RefreshControl(this.Grid);
 			this.UpdateControlStates();
 		}
-		FocusGrid(this.Grid);
+		FocusControl(this.Grid);
 	}
 
 	/// <summary>
@@ -298,8 +298,8 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		ClearGrid(this.Grid);
-		MainForm.ReindexRows(num);
+		SelectAllGridRows(this.Grid);
+		ReindexRows(num);
 		RefreshControl(this.Grid);
 		this.UpdateControlStates();
 		RefreshControl(this.SiteLink);
@@ -309,23 +309,23 @@ public partial class MainForm : Form
 	private void ShowSelectedItem(object e, LinkLabelLinkClickedEventArgs i)
 	{
 		// Nothing happens when no grid row is selected.
-		long i2 = CountRows(GetGridRows(this.Grid), DataGridViewElementStates.Selected);
+		long i2 = GetRowCountByStates(GetGridRows(this.Grid), DataGridViewElementStates.Selected);
 		if (i2 == 0L)
 		{
 			return;
 		}
 		// The confirmation is skipped only when SenderMatches accepts the sender; every other
 		// sender is asked first.
-		if (!SenderMatches(EncodedText.Lookup2<string>(1724243856u), e))
+		if (!ObjectEquals(EncodedText.Lookup2<string>(1724243856u), e))
 		{
 			if (this.ConfirmAction(i2) != DialogResult.OK)
 			{
 				return;
 			}
 		}
-		MainForm.ReindexRows(i2);
-		RemoveSelectedEntries();
-		FocusGrid(this.Grid);
+		ReindexRows(i2);
+		CollectGarbage();
+		FocusControl(this.Grid);
 		this.UpdateControlStates();
 	}
 
@@ -341,9 +341,9 @@ public partial class MainForm : Form
 				if (MainForm.PendingAction == null)
 				{
 					// The delegate is created once and reused on later calls.
-					MainForm.PendingAction = new Action(UpdateActiveGrid);
+					MainForm.PendingAction = new Action(RefreshActiveGrid);
 				}
-				InvokeOnGrid(grid, MainForm.PendingAction);
+				InvokeControl(grid, MainForm.PendingAction);
 			}
 			catch (ObjectDisposedException)
 			{
@@ -353,8 +353,8 @@ public partial class MainForm : Form
 
 	public static void OpenWindow(string e)
 	{
-		Form form = CreateHostForm();
-		SetFormVisibility(form, false);
+		Form form = CreateForm();
+		SetControlVisible(form, false);
 		PlaybackState2.Renderer = new ComCleaner(form, e);
 	}
 

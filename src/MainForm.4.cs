@@ -19,7 +19,7 @@ public partial class MainForm : Form
         bool failed;
 
         MainForm.TaskArgs args = new MainForm.TaskArgs();
-        args.Name = path;
+        args.Path = path;
 
         result = 0;
         failed = false;
@@ -28,14 +28,14 @@ public partial class MainForm : Form
             if (mode == 0 || mode == 1)
             {
                 ThumbnailGenerator.BuildGraph(IntPtr.Zero, ThumbnailGenerator.GetActiveMode());
-                result = dys(PlaybackState2.FilterGraph, args.Name, null);
+                result = RenderFile(PlaybackState2.FilterGraph, args.Path, null);
             }
             else if (mode == -1)
             {
                 // When flag is set the cache check is skipped and handled is forced to false, so
                 // the media is always reopened directly.
                 if (!flag)
-                    handled = CheckAccess(args.Name, index);
+                    handled = CheckAccess(args.Path, index);
                 else
                     handled = false;
 
@@ -44,24 +44,24 @@ public partial class MainForm : Form
                     if (!flag)
                     {
                         runner = new MainForm.ThreadRunner();
-                        runner.Context = args;
-                        runner.Error = null;
-                        thread = dyu(new ThreadStart(runner.egj));
-                        dyv(thread);
+                        runner.Capture = args;
+                        runner.Error2 = null;
+                        thread = CreateThread(new ThreadStart(runner.InvokeCapturing));
+                        StartThread(thread);
                         // Busy-waits on the calling thread until the worker finishes; the worker's
-                        // exception is captured in runner.Error and rethrown here so the catch
+                        // exception is captured in runner.Error2 and rethrown here so the catch
                         // blocks below handle it like a local failure.
-                        while (dyw(thread))
+                        while (IsThreadAlive(thread))
                         {
                         }
-                        if (runner.Error != null)
-                            throw runner.Error;
+                        if (runner.Error2 != null)
+                            throw runner.Error2;
                     }
                     else
                     {
                         // With flag set, the renderer is created on this thread instead of through
                         // the worker thread.
-                        PlaybackState2.Renderer = new ComCleaner(dyt(), args.Name);
+                        PlaybackState2.Renderer = new ComCleaner(CreatePanel(), args.Path);
                     }
                 }
             }
@@ -71,14 +71,14 @@ public partial class MainForm : Form
             {
                 failed = true;
                 Logger.Log(Module1.gk<string>(8091683u), 2);
-                dws(Module1.gn<string>(3037833067u));
+                WriteLine(Module1.gn<string>(3037833067u));
             }
         }
         catch (AccessViolationException)
         {
             failed = true;
             Logger.Log(Module1.gk<string>(1393156085u), 2);
-            dws(Module1.gl<string>(1205268644u));
+            WriteLine(Module1.gl<string>(1205268644u));
         }
         catch (Exception)
         {
@@ -87,11 +87,11 @@ public partial class MainForm : Form
             if (mode != -1)
             {
                 Logger.Log(Module1.gn<string>(4040152596u), 2);
-                dws(Module1.gn<string>(4040152596u));
+                WriteLine(Module1.gn<string>(4040152596u));
             }
             else
             {
-                dws(Module1.gj<string>(3133892826u));
+                WriteLine(Module1.gj<string>(3133892826u));
             }
         }
 
@@ -128,7 +128,7 @@ public partial class MainForm : Form
         // Validated before skip so an unsupported mode throws even when generation would be
         // skipped.
         if (PlaybackState2.RenderMode != 0 && PlaybackState2.RenderMode != 1 && PlaybackState2.RenderMode != -1)
-            throw dyx(Module1.gm<string>(1032281181u));
+            throw CreateException(Module1.gm<string>(1032281181u));
 
         if (skip)
         {
@@ -143,31 +143,31 @@ public partial class MainForm : Form
         else
             result = ThumbnailGenerator.GenerateThumbnails2(ref e, path, index, flag);
 
-        if (result == ThumbnailResult.Completed || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
+        if (result == ThumbnailResult.False || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
             success = true;
 
         if (success)
         {
             if (result == ThumbnailResult.Aborted)
             {
-                Logger.Log(dyy(Module1.gl<string>(294877771u), path == null ? "" : path, Module1.gj<string>(637217841u)), 1);
-                dws(dyy(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gn<string>(129007138u)));
+                Logger.Log(ConcatThree(Module1.gl<string>(294877771u), path == null ? "" : path, Module1.gj<string>(637217841u)), 1);
+                WriteLine(ConcatThree(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gn<string>(129007138u)));
             }
             else if (result == ThumbnailResult.ReadOnly)
             {
                 Logger.Log(Module1.gj<string>(3845901782u), 2);
                 Logger.Log(Module1.gk<string>(1845670492u), 1);
-                dws(Module1.gj<string>(3659879797u));
+                WriteLine(Module1.gj<string>(3659879797u));
             }
             else if (PlaybackState2.RenderMode == -1)
             {
-                Logger.Log(dwo(Module1.gl<string>(3806719482u), withSuffix ? Module1.gk<string>(157039500u) : ""), 2);
-                dws(dwo(Module1.gn<string>(2016474946u), withSuffix ? Module1.gk<string>(157039500u) : ""));
+                Logger.Log(ConcatStrings(Module1.gl<string>(3806719482u), withSuffix ? Module1.gk<string>(157039500u) : ""), 2);
+                WriteLine(ConcatStrings(Module1.gn<string>(2016474946u), withSuffix ? Module1.gk<string>(157039500u) : ""));
             }
             else
             {
-                Logger.Log(dwo(Module1.gm<string>(1428929541u), withSuffix ? Module1.gk<string>(157039500u) : ""), 2);
-                dws(dwo(Module1.gk<string>(1280903176u), withSuffix ? Module1.gm<string>(579669953u) : ""));
+                Logger.Log(ConcatStrings(Module1.gm<string>(1428929541u), withSuffix ? Module1.gk<string>(157039500u) : ""), 2);
+                WriteLine(ConcatStrings(Module1.gk<string>(1280903176u), withSuffix ? Module1.gm<string>(579669953u) : ""));
             }
         }
 
@@ -181,7 +181,7 @@ public partial class MainForm : Form
         // Only modes 4 and 5 are accepted; mode 5 is passed to the generator as its boolean
         // option.
         if (PlaybackState2.RenderMode != 4 && PlaybackState2.RenderMode != 5)
-            throw dyx(Module1.gl<string>(3684367180u));
+            throw CreateException(Module1.gl<string>(3684367180u));
 
         // The auto-play test here is the reverse of HandleWork: GenerateThumbnails runs when
         // auto-play is off.
@@ -190,31 +190,31 @@ public partial class MainForm : Form
         else
             result = ThumbnailGenerator.ExtractThumbnails(ref e, path, index, flag, PlaybackState2.RenderMode == 5);
 
-        if (result == ThumbnailResult.Completed || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
+        if (result == ThumbnailResult.False || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
             success = true;
 
         if (success)
         {
             if (result == ThumbnailResult.Aborted)
             {
-                Logger.Log(dyy(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gm<string>(1379457136u)), 1);
-                dws(dyy(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gm<string>(1379457136u)));
+                Logger.Log(ConcatThree(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gm<string>(1379457136u)), 1);
+                WriteLine(ConcatThree(Module1.gm<string>(4004689739u), path == null ? "" : path, Module1.gm<string>(1379457136u)));
             }
             else if (result == ThumbnailResult.ReadOnly)
             {
                 Logger.Log(Module1.gn<string>(3966350477u), 2);
                 Logger.Log(Module1.gl<string>(4276594833u), 1);
-                dws(Module1.gl<string>(828385766u));
+                WriteLine(Module1.gl<string>(828385766u));
             }
             else if (PlaybackState2.RenderMode == 4)
             {
-                Logger.Log(dwo(Module1.gj<string>(435217291u), withSuffix ? Module1.gn<string>(1980750011u) : ""), 2);
-                dws(dwo(Module1.gm<string>(3089123322u), withSuffix ? Module1.gm<string>(579669953u) : ""));
+                Logger.Log(ConcatStrings(Module1.gj<string>(435217291u), withSuffix ? Module1.gn<string>(1980750011u) : ""), 2);
+                WriteLine(ConcatStrings(Module1.gm<string>(3089123322u), withSuffix ? Module1.gm<string>(579669953u) : ""));
             }
             else
             {
-                Logger.Log(dwo(Module1.gj<string>(2752683432u), withSuffix ? Module1.gm<string>(579669953u) : ""), 2);
-                dws(dwo(Module1.gj<string>(2752683432u), withSuffix ? Module1.gn<string>(1980750011u) : ""));
+                Logger.Log(ConcatStrings(Module1.gj<string>(2752683432u), withSuffix ? Module1.gm<string>(579669953u) : ""), 2);
+                WriteLine(ConcatStrings(Module1.gj<string>(2752683432u), withSuffix ? Module1.gn<string>(1980750011u) : ""));
             }
         }
 
@@ -276,22 +276,22 @@ public partial class MainForm : Form
                 if (PlaybackState2.RenderMode == 0)
                 {
                     Logger.Log(Module1.gj<string>(3646131661u), 2);
-                    dws(Module1.gm<string>(617995348u));
+                    WriteLine(Module1.gm<string>(617995348u));
                 }
                 else if (PlaybackState2.RenderMode == -1)
                 {
                     Logger.Log(Module1.gj<string>(4009010207u), 2);
-                    dws(Module1.gj<string>(4009010207u));
+                    WriteLine(Module1.gj<string>(4009010207u));
                 }
                 else if (PlaybackState2.RenderMode == 4)
                 {
                     Logger.Log(Module1.gk<string>(1933904991u), 2);
-                    dws(Module1.gn<string>(435610010u));
+                    WriteLine(Module1.gn<string>(435610010u));
                 }
                 else if (PlaybackState2.RenderMode == 5)
                 {
                     Logger.Log(Module1.gn<string>(2045032834u), 2);
-                    dws(Module1.gj<string>(2934122705u));
+                    WriteLine(Module1.gj<string>(2934122705u));
                 }
             }
         }

@@ -54,7 +54,7 @@ public partial class MainForm : Form
 			SettingsStore.Load();
 		}
 
-		// Reset every clip before the run: the old preview file is deleted, the status goes back
+		// Reset every clip before the run: the old preview image is disposed, the status goes back
 		// to Non_Processed and the clip is active again, so nothing from a previous run leaks into
 		// this one.
 		PlaybackState2.RecentFiles.Clear();
@@ -62,7 +62,7 @@ public partial class MainForm : Form
 		foreach (int p in AppState.Clips.Keys) {
 			AppState.Clips[p].HasPreview = false;
 			if (AppState.Clips[p].Preview != null) {
-				File.Delete(AppState.Clips[p].Preview);
+				DisposeImage(AppState.Clips[p].Preview);
 			}
 			AppState.Clips[p].Preview = null;
 			AppState.Clips[p].Status = VideoThumbnailsMaker.RenderBeanReturnCode.Non_Processed;
@@ -569,7 +569,7 @@ public partial class MainForm : Form
 							// A page where no clip succeeded is not written, and the run outcome
 							// is marked Skipped.
 							if (anySuccess) {
-								if (FeatureFlags.Flag58 && ThumbnailGenerator.TryReadFrame(sheetPath, -1, false, page + 1, -1d, true, true))
+								if (FeatureFlags.Flag58 && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, false, page + 1, -1d, true, true))
 									_r = ThumbnailResult.True;
 								else
 									_r = ThumbnailGenerator.SaveThumbnail(ref picture, sheetPath, -1, false, page + 1, -1d, true, true, vb);
@@ -616,7 +616,7 @@ public partial class MainForm : Form
 							}
 
 							ThumbnailResult _r = ThumbnailResult.True;
-							if (FeatureFlags.Flag58 && ThumbnailGenerator.TryReadFrame(sheetPath, -1, true, -1, -1d, false, false)) {
+							if (FeatureFlags.Flag58 && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, true, -1, -1d, false, false)) {
 								_r = ThumbnailResult.True;
 							} else if (anySuccess) {
 								_r = ThumbnailGenerator.SaveThumbnail(ref picture, sheetPath, -1, true, -1, -1d, false, false, vb2);

@@ -28,35 +28,35 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         // The saved options are copied into the controls before the colour and visibility checks
         // below, because those checks read the freshly restored state.
-        dxw(FolderDialog, FeatureFlags.Text01);
-        eaw(AutoStartCheck, FeatureFlags.Flag44);
-        eaw(MinimizeToTrayCheck, FeatureFlags.Flag37);
-        eaw(CompactModeCheck, FeatureFlags.Flag41);
-        eaw(NotifyCheck, FeatureFlags.Flag45);
-        eaw(ExportCheck, FeatureFlags.Flag58);
-        eaw(ArchiveCheck, FeatureFlags.Flag62);
-        eaw(AutoInstallBox, FeatureFlags.Flag59);
-        if (eax(ExportCheck))
+        SetFolderSelectedPath(FolderDialog, FeatureFlags.Text01);
+        SetCheckBoxChecked(AutoStartCheck, FeatureFlags.Flag44);
+        SetCheckBoxChecked(MinimizeToTrayCheck, FeatureFlags.Flag37);
+        SetCheckBoxChecked(CompactModeCheck, FeatureFlags.Flag41);
+        SetCheckBoxChecked(NotifyCheck, FeatureFlags.Flag45);
+        SetCheckBoxChecked(ExportCheck, FeatureFlags.Flag58);
+        SetCheckBoxChecked(ArchiveCheck, FeatureFlags.Flag62);
+        SetCheckBoxChecked(AutoInstallBox, FeatureFlags.Flag59);
+        if (IsCheckBoxChecked(ExportCheck))
         {
-            eay(ExportCheck, System.Drawing.Color.FromArgb(200, 20, 20));
+            SetControlForeColor(ExportCheck, System.Drawing.Color.FromArgb(200, 20, 20));
         }
         else
         {
-            eay(ExportCheck, Color.DimGray);
+            SetControlForeColor(ExportCheck, Color.DimGray);
         }
         if (FeatureFlags.Flag44)
         {
-            dxq(StatusLabel2, FeatureFlags.Text01);
+            SetControlText(StatusLabel2, FeatureFlags.Text01);
             // The Graphics object is created only for measuring and is disposed in the finally
             // block even if measuring throws.
-            var graphics = eaz(this);
+            var graphics = CreateControlGraphics(this);
             try
             {
-                var size = ebb(graphics, FeatureFlags.Text01, eba(StatusLabel2), dwv(StatusLabel2));
+                var size = MeasureTextWithWidth(graphics, FeatureFlags.Text01, GetControlFont(StatusLabel2), GetControlWidth(StatusLabel2));
                 // The arrow starts 8 pixels after the measured end of the folder text. The text is
                 // measured with the label's own font, so a long path pushes the arrow right
                 // instead of overlapping it.
-                ArrowPicture.Left = dxc(StatusLabel2) + (int)size.Width + 8;
+                ArrowPicture.Left = GetControlLeft(StatusLabel2) + (int)size.Width + 8;
                 ArrowPicture.Visible = true;
 
                 // The cursor picture sits directly against the arrow's right edge, so it must be
@@ -101,32 +101,32 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnSyncCheckChanged(object sender, EventArgs args)
     {
-        if (ebc(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
+        if (GetCheckState(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag44 = true;
             SettingsStore.bjb();
             RefreshLayout();
-            dxo(NotifyCheck, true);
-            dyf(Grid);
+            SetControlEnabled(NotifyCheck, true);
+            FocusControl(Grid);
         }
         else
         {
             FeatureFlags.Flag44 = false;
-            dxo(NotifyCheck, false);
+            SetControlEnabled(NotifyCheck, false);
         }
     }
     private void OnFolderLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs args)
     {
-        if (dxy(FolderDialog) == System.Windows.Forms.DialogResult.OK)
+        if (ShowCommonDialog(FolderDialog) == System.Windows.Forms.DialogResult.OK)
         {
-            FeatureFlags.Text01 = dxz(FolderDialog);
+            FeatureFlags.Text01 = GetFolderSelectedPath(FolderDialog);
             RefreshLayout();
             SettingsStore.bjb();
         }
     }
     private void OnShowHiddenChanged(object sender, EventArgs args)
     {
-        if (ebc(MinimizeToTrayCheck) == System.Windows.Forms.CheckState.Checked)
+        if (GetCheckState(MinimizeToTrayCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag37 = true;
             SettingsStore.bjb();
@@ -135,11 +135,11 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             FeatureFlags.Flag37 = false;
         }
-        dyf(Grid);
+        FocusControl(Grid);
     }
     private void OnSyncCheckMouseUp(object sender, System.Windows.Forms.MouseEventArgs args)
     {
-        if (ebc(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
+        if (GetCheckState(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
         {
             OnBrowseClick(sender, args);
             if (LastDialogResult == System.Windows.Forms.DialogResult.OK)
@@ -152,7 +152,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 // If the browse dialog did not return OK, the box is unchecked and the flag is
                 // cleared and saved. This keeps the stored option from claiming a feature that has
                 // no chosen target.
-                eaw(AutoStartCheck, false);
+                SetCheckBoxChecked(AutoStartCheck, false);
                 FeatureFlags.Flag44 = false;
                 SettingsStore.bjb();
                 RefreshLayout();
@@ -161,27 +161,27 @@ public partial class MainForm : System.Windows.Forms.Form
     }
     private void OnCompactModeChanged(object sender, EventArgs args)
     {
-        if (ebc(CompactModeCheck) == System.Windows.Forms.CheckState.Checked)
+        if (GetCheckState(CompactModeCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag41 = true;
-            dxo(FormatComboBox, true);
-            dwu(OptionPicture4, true);
-            dwu(FillerPicture, true);
+            SetControlEnabled(FormatComboBox, true);
+            SetControlVisible(OptionPicture4, true);
+            SetControlVisible(FillerPicture, true);
             SettingsStore.bjb();
             RefreshLayout();
-            dyf(Grid);
+            FocusControl(Grid);
         }
         else
         {
             FeatureFlags.Flag41 = false;
-            dxo(FormatComboBox, false);
-            dwu(OptionPicture4, false);
-            dwu(FillerPicture, false);
+            SetControlEnabled(FormatComboBox, false);
+            SetControlVisible(OptionPicture4, false);
+            SetControlVisible(FillerPicture, false);
         }
     }
     private void OnVerifyChanged(object sender, EventArgs args)
     {
-        if (ebc(NotifyCheck) == System.Windows.Forms.CheckState.Checked)
+        if (GetCheckState(NotifyCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag45 = true;
             SettingsStore.bjb();
@@ -190,68 +190,68 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             FeatureFlags.Flag45 = false;
         }
-        dyf(Grid);
+        FocusControl(Grid);
     }
     private void UpdateViewState(object sender, EventArgs args)
     {
-        dxq(HelpLink2, PlaybackState2.ThumbnailDirectory);
-        dxq(DetailsLink, PlaybackState2.OutputDirectory);
+        SetControlText(HelpLink2, PlaybackState2.ThumbnailDirectory);
+        SetControlText(DetailsLink, PlaybackState2.OutputDirectory);
         // DetailsLink is positioned from HelpLink2's values plus a 5-pixel gap, so both labels
         // must hold their new text before this line runs.
-        dxa(DetailsLink, dxc(HelpLink2) + dwv(HelpLink2) + 5);
-        dxq(doc, PlaybackState2.FileExtension);
+        SetControlLeftPosition(DetailsLink, GetControlLeft(HelpLink2) + GetControlWidth(HelpLink2) + 5);
+        SetControlText(PathTextBox, PlaybackState2.FileExtension);
         if (PlaybackState2.IsShadowed)
         {
             // Number04 chooses which single panel is shown (1, 2 or 3). Any other value hides all
             // three.
             if (FeatureFlags.Number04 == 1)
             {
-                dwu(dpi, true);
-                dwu(HeaderBox, false);
-                dwu(FooterBox, false);
-                dxe(dpi);
+                SetControlVisible(BadgePicture, true);
+                SetControlVisible(HeaderBox, false);
+                SetControlVisible(FooterBox, false);
+                BringControlToFront(BadgePicture);
             }
             else if (FeatureFlags.Number04 == 2)
             {
-                dwu(dpi, false);
-                dwu(HeaderBox, true);
-                dwu(FooterBox, false);
-                dxe(HeaderBox);
+                SetControlVisible(BadgePicture, false);
+                SetControlVisible(HeaderBox, true);
+                SetControlVisible(FooterBox, false);
+                BringControlToFront(HeaderBox);
             }
             else if (FeatureFlags.Number04 == 3)
             {
-                dwu(dpi, false);
-                dwu(HeaderBox, false);
-                dwu(FooterBox, true);
-                dxe(FooterBox);
+                SetControlVisible(BadgePicture, false);
+                SetControlVisible(HeaderBox, false);
+                SetControlVisible(FooterBox, true);
+                BringControlToFront(FooterBox);
             }
             else
             {
-                dwu(dpi, false);
-                dwu(HeaderBox, false);
-                dwu(FooterBox, false);
+                SetControlVisible(BadgePicture, false);
+                SetControlVisible(HeaderBox, false);
+                SetControlVisible(FooterBox, false);
             }
         }
         else
         {
-            dwu(dpi, false);
-            dwu(HeaderBox, false);
-            dwu(FooterBox, false);
+            SetControlVisible(BadgePicture, false);
+            SetControlVisible(HeaderBox, false);
+            SetControlVisible(FooterBox, false);
         }
 
-        var graphics = eaz(this);
+        var graphics = CreateControlGraphics(this);
         try
         {
-            dxq(doc, PlaybackState2.FileExtension);
+            SetControlText(PathTextBox, PlaybackState2.FileExtension);
             // Text wider than the box, less a 3-pixel margin, puts the caret near the end so the
             // tail of the extension stays visible. Otherwise the caret returns to the start.
-            if (ebd(graphics, PlaybackState2.FileExtension, eba(doc)).Width > doc.Width - 3)
+            if (MeasureText(graphics, PlaybackState2.FileExtension, GetControlFont(PathTextBox)).Width > PathTextBox.Width - 3)
             {
-                doc.SelectionStart = doc.Text.Length - 1;
+                PathTextBox.SelectionStart = PathTextBox.Text.Length - 1;
             }
             else
             {
-                doc.SelectionStart = 0;
+                PathTextBox.SelectionStart = 0;
             }
         }
         finally
@@ -277,7 +277,7 @@ public partial class MainForm : System.Windows.Forms.Form
             if (div.IsCompleted)
             {
                 RefreshTimer2.Enabled = false;
-                dpi.Visible = false;
+                BadgePicture.Visible = false;
                 HeaderBox.Visible = false;
                 FooterBox.Visible = false;
                 Grid.ContextMenuStrip = GridContextMenu;

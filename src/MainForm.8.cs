@@ -24,7 +24,7 @@ using VideoThumbnailsMaker.Beans;
                 AppState.Clips[id].Settings = null;
             }
             TableOperations.FillRows(ids.ToList<long>());
-            RefreshGrid(Grid);
+            RefreshControl(Grid);
             // If the first save fails, the store is recreated and saved once more. The result of
             // that second save is not checked.
             if (!SettingsStore.Save())
@@ -42,8 +42,8 @@ using VideoThumbnailsMaker.Beans;
             {
                 return;
             }
-            PrepareDialog(ImportFileDialog, PlaybackState2.StatusPrefix);
-            SetDialogPath(ImportFileDialog, SettingsStore.GetValue("路径"));
+            SetFileDialogFilter(ImportFileDialog, PlaybackState2.StatusPrefix);
+            SetFileDialogInitialDirectory(ImportFileDialog, SettingsStore.GetValue("路径"));
             if (ImportFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -67,7 +67,7 @@ using VideoThumbnailsMaker.Beans;
                 }
             }
             TableOperations.FillRows(ids.ToList<long>());
-            RefreshGrid(Grid);
+            RefreshControl(Grid);
         }
 
         private void RefreshEntryLabels()
@@ -166,7 +166,7 @@ using VideoThumbnailsMaker.Beans;
                 try
                 {
                     AppState.Clips[id].Progress = 1;
-                    DirectoryInfo folder = GetDirectory(AppState.Clips[id].FilePath);
+                    DirectoryInfo folder = CreateDirectoryInfo(AppState.Clips[id].FilePath);
                     // A parent folder named "TT" is not used as a label. The drive letter of the
                     // root is used in its place, so all such clips share one label per drive.
                     if (GetName(GetParentDirectory(folder)) != "TT")

@@ -50,16 +50,16 @@ public partial class MainForm : Form
                     Module1.gm<string>(3194810332u),
                     selectedIds.Length.ToString(),
                     Module1.gj<string>(3517332649u));
-                dialog.MessageLabel.Text = AppState.Clips[id].jpf;
+                dialog.MessageLabel.Text = AppState.Clips[id].FilePath;
                 // Status 3 means a custom output name is already stored, so the stored path is
-                // shown as is; otherwise the file name of jpg gets the default suffix.
-                if (AppState.Clips[id].jpe != 3)
+                // shown as is; otherwise the file name of SourcePath gets the default suffix.
+                if (AppState.Clips[id].Progress != 3)
                 {
-                    dialog.InputBox.Text = Path.GetFileName(AppState.Clips[id].jpg) + suffix;
+                    dialog.InputBox.Text = Path.GetFileName(AppState.Clips[id].SourcePath) + suffix;
                 }
                 else
                 {
-                    dialog.InputBox.Text = AppState.Clips[id].jpg;
+                    dialog.InputBox.Text = AppState.Clips[id].SourcePath;
                 }
 
                 // Cancelling skips only this clip; the loop moves on to the next selected one.
@@ -122,12 +122,12 @@ public partial class MainForm : Form
                 // or not the file test passed.
                 if (dialog.InputBox.Text == "")
                 {
-                    AppState.Clips[id].jpe = 0;
+                    AppState.Clips[id].Progress = 0;
                 }
                 else if (accepted)
                 {
-                    AppState.Clips[id].jpe = 3;
-                    AppState.Clips[id].jpg = dialog.InputBox.Text;
+                    AppState.Clips[id].Progress = 3;
+                    AppState.Clips[id].SourcePath = dialog.InputBox.Text;
                 }
 
                 dialog.Dispose();
@@ -147,8 +147,8 @@ public partial class MainForm : Form
         // Runs only while ActiveIndex is 1, and ActiveIndex is set to 1 afterwards in every case.
         if (ActiveIndex == 1)
         {
-            ebz(FadeTimer, false);
-            eca(ActiveJob);
+            SetTimerEnabled(FadeTimer, false);
+            HideControl(ActiveJob);
             if (FeatureFlags.Flag60)
             {
                 try
@@ -158,8 +158,8 @@ public partial class MainForm : Form
                     bool restored = SettingsStore.bjc();
                     if (restored)
                     {
-                        dwh(this, FeatureFlags.Number09);
-                        dwi(this, FeatureFlags.Number10);
+                        SetControlLeft(this, FeatureFlags.Number09);
+                        SetControlTop(this, FeatureFlags.Number10);
                     }
                 }
                 catch
@@ -168,9 +168,9 @@ public partial class MainForm : Form
             }
             else
             {
-                Rectangle area = dwk(dwj());
-                // The window is centred on the area from dwk horizontally and on the primary
-                // screen vertically, both shifted 20 pixels up and left.
+                Rectangle area = GetScreenBounds(GetPrimaryScreen());
+                // The window is centred on the area from GetScreenBounds horizontally and on the
+                // primary screen vertically, both shifted 20 pixels up and left.
                 int x = (area.Width - Width) / 2 - 20;
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
                 SetDesktopLocation(x, (screen.Height - Height) / 2 - 20);
@@ -188,39 +188,39 @@ public partial class MainForm : Form
     {
         if (LogoPictureBox != null)
         {
-            if (dzv(LogoPictureBox) != null)
+            if (GetPictureBoxImage(LogoPictureBox) != null)
             {
-                if (ecb(dzv(LogoPictureBox)) != null)
+                if (GetImageTag(GetPictureBoxImage(LogoPictureBox)) != null)
                 {
                     try
                     {
                         // The logo image's stream is handled before the image itself is passed to
-                        // dzb.
-                        ecc((MemoryStream)ecb(dzv(LogoPictureBox)));
-                        ecd((MemoryStream)ecb(dzv(LogoPictureBox)));
+                        // DisposeImage.
+                        CloseStream((MemoryStream)GetImageTag(GetPictureBoxImage(LogoPictureBox)));
+                        DisposeStream((MemoryStream)GetImageTag(GetPictureBoxImage(LogoPictureBox)));
                     }
                     catch
                     {
                     }
                 }
 
-                dzb(dzv(LogoPictureBox));
+                DisposeImage(GetPictureBoxImage(LogoPictureBox));
             }
 
-            dxh(LogoPictureBox);
+            DisposeComponent(LogoPictureBox);
         }
 
         if (BodyPanel != null)
         {
-            dxh(BodyPanel);
+            DisposeComponent(BodyPanel);
         }
 
         if (ParentForm != null)
         {
-            dxh(ParentForm);
+            DisposeComponent(ParentForm);
         }
 
-        dyp();
+        CollectGarbage();
     }
 
     private void CleanUpOnClose(object sender, EventArgs e)
@@ -242,11 +242,11 @@ public partial class MainForm : Form
 
         for (int index = 0; index < selectedIds.Length; index++)
         {
-            AppState.Clips[selectedIds[index]].jpe = status;
+            AppState.Clips[selectedIds[index]].Progress = status;
         }
 
         TableOperations.FillRows(selectedIds.ToList());
-        dxn(Grid);
+        RefreshControl(Grid);
     }
 
     private void MarkAsDone(object sender, EventArgs e)
@@ -256,81 +256,81 @@ public partial class MainForm : Form
 
     private void ReloadMapData(object sender, EventArgs e)
     {
-        int selectedCount = dyn(dym(Grid), DataGridViewElementStates.Selected);
+        int selectedCount = GetRowCountByStates(GetGridRows(Grid), DataGridViewElementStates.Selected);
         // Editing a layout needs exactly one selected row; with none or several, nothing happens.
         if (selectedCount != 1)
         {
             return;
         }
 
-        long id = (long)ebt(ean(eam(ebs(eah(Grid), 0)), Module1.gl<string>(2115659517u)));
+        long id = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), Module1.gl<string>(2115659517u)));
         // When gtm returns false the layout editor is not opened; the welcome dialog is shown
         // instead and its text is saved only if shorter than 500 characters.
         if (!Logger.gtm())
         {
             WelcomeDialog welcome = new WelcomeDialog();
-            if (dxg(welcome) == DialogResult.OK && ecg(ecf(ece(welcome.DetailsText))) < 500)
+            if (ShowFormDialog(welcome) == DialogResult.OK && GetStringLength(TrimString(GetControlText(welcome.DetailsText))) < 500)
             {
-                SettingsStore.biw(Module1.gj<string>(2951970477u), ecf(ece(welcome.DetailsText)));
+                SettingsStore.biw(Module1.gj<string>(2951970477u), TrimString(GetControlText(welcome.DetailsText)));
             }
 
-            dxh(welcome);
+            DisposeComponent(welcome);
             return;
         }
 
         ContactSheetForm sheet;
-        // A clip with its own layout in hku uses it; otherwise the layout comes from
+        // A clip with its own layout in Settings uses it; otherwise the layout comes from
         // PlaybackState2.
-        if (AppState.Clips[id].hku != null)
+        if (AppState.Clips[id].Settings != null)
         {
-            if (!AppState.Clips[id].hku.simpleMatrixOrTemplate)
+            if (!AppState.Clips[id].Settings.simpleMatrixOrTemplate)
             {
-                if (!AppState.Clips[id].hku.fullyCustomMatrix)
+                if (!AppState.Clips[id].Settings.fullyCustomMatrix)
                 {
-                    sheet = new ContactSheetForm(AppState.Clips[id].jpf, AppState.Clips[id].hku.xTiles, AppState.Clips[id].hku.yTiles, id, ThumbnailLayout.ComputeOffset(AppState.Clips[id].hku.templateNumber));
+                    sheet = new ContactSheetForm(AppState.Clips[id].FilePath, AppState.Clips[id].Settings.xTiles, AppState.Clips[id].Settings.yTiles, id, ThumbnailLayout.ComputeOffset(AppState.Clips[id].Settings.templateNumber));
                 }
                 else
                 {
-                    sheet = new ContactSheetForm(AppState.Clips[id].jpf, AppState.Clips[id].hku.xTiles, AppState.Clips[id].hku.yTiles, id, AppState.Clips[id].hku.presenceArray);
+                    sheet = new ContactSheetForm(AppState.Clips[id].FilePath, AppState.Clips[id].Settings.xTiles, AppState.Clips[id].Settings.yTiles, id, AppState.Clips[id].Settings.presenceArray);
                 }
             }
             else
             {
-                sheet = new ContactSheetForm(AppState.Clips[id].jpf, AppState.Clips[id].hku.xTiles, AppState.Clips[id].hku.yTiles, id, (int[][])null);
+                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, AppState.Clips[id].Settings.xTiles, AppState.Clips[id].Settings.yTiles, id, (int[][])null);
             }
         }
         else if (!PlaybackState2.IsAutoPlay)
         {
             if (PlaybackState2.IsRepeat)
             {
-                sheet = new ContactSheetForm(AppState.Clips[id].jpf, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, PlaybackState2.ThumbnailGrid);
+                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, PlaybackState2.ThumbnailGrid);
             }
             else
             {
-                sheet = new ContactSheetForm(AppState.Clips[id].jpf, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
+                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
             }
         }
         else
         {
-            sheet = new ContactSheetForm(AppState.Clips[id].jpf, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, (int[][])null);
+            sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, (int[][])null);
         }
 
         // On OK the clip's old frames are released and its markers cleared before the sheet's
         // results are copied.
-        if (dxg(sheet) == DialogResult.OK)
+        if (ShowFormDialog(sheet) == DialogResult.OK)
         {
             EmptyHookOne();
-            AppState.Clips[id].hlb.Clear();
-            AppState.Clips[id].hky.Clear();
-            for (int index = 0; index < AppState.Clips[id].hkz.Count; index++)
+            AppState.Clips[id].Timestamps.Clear();
+            AppState.Clips[id].Frames.Clear();
+            for (int index = 0; index < AppState.Clips[id].Thumbnails.Count; index++)
             {
-                if (AppState.Clips[id].hkz[index] != null)
+                if (AppState.Clips[id].Thumbnails[index] != null)
                 {
-                    dzb(AppState.Clips[id].hkz[index]);
+                    DisposeImage(AppState.Clips[id].Thumbnails[index]);
                 }
             }
 
-            AppState.Clips[id].hkz.Clear();
+            AppState.Clips[id].Thumbnails.Clear();
 
             // Frames and entries are kept only if at least one entry has a position other than -1;
             // otherwise the clip is left with no markers.
@@ -341,24 +341,24 @@ public partial class MainForm : Form
                 {
                     if (sheet.Frames[index] == null)
                     {
-                        AppState.Clips[id].hkz.Add(null);
+                        AppState.Clips[id].Thumbnails.Add(null);
                     }
                     else
                     {
-                        // A copy from ebh is stored, since the sheet's own frames are released
+                        // A copy from CloneImage is stored, since the sheet's own frames are released
                         // just below.
-                        AppState.Clips[id].hkz.Add((Bitmap)ebh(sheet.Frames[index]));
+                        AppState.Clips[id].Thumbnails.Add((Bitmap)CloneImage(sheet.Frames[index]));
                     }
                 }
 
-                AppState.Clips[id].hky.AddRange(sheet.Entries);
+                AppState.Clips[id].Frames.AddRange(sheet.Entries);
             }
 
             for (int index = 0; index < sheet.Frames.Count; index++)
             {
                 if (sheet.Frames[index] != null)
                 {
-                    dzb(sheet.Frames[index]);
+                    DisposeImage(sheet.Frames[index]);
                 }
             }
 
@@ -371,22 +371,22 @@ public partial class MainForm : Form
             {
                 if (sheet.Frames[index] != null)
                 {
-                    dzb(sheet.Frames[index]);
+                    DisposeImage(sheet.Frames[index]);
                 }
             }
         }
 
-        dxh(sheet);
+        DisposeComponent(sheet);
         if (PlaybackState2.Renderer != null)
         {
             PlaybackState2.Renderer.Dispose();
         }
 
         ConfigureControls();
-        dxq(StatusLabel, GetModeName());
+        SetControlText(StatusLabel, GetModeName());
         List<long> changedIds = new List<long>();
         changedIds.Add(id);
         TableOperations.FillRows(changedIds);
-        dxn(Grid);
+        RefreshControl(Grid);
     }
 }

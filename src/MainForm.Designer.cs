@@ -11,19 +11,19 @@ public partial class MainForm : Form
         {
             try
             {
-                FeatureFlags.Number09 = GetFormWidth(this);
-                FeatureFlags.Number10 = GetFormHeight(this);
+                FeatureFlags.Number09 = GetControlWidth(this);
+                FeatureFlags.Number10 = GetControlHeight(this);
                 SettingsStore.Save();
             }
             catch
             {
             }
         }
-        if (RenderJob != null && !RenderJob.IsCompleted)
+        if (RenderJob != null && !RenderJob.HasFinished)
         {
             RenderJob.Cancel();
-            SetFormVisible(this, false);
-            SetCloseCancelled(e, true);
+            SetControlVisible(this, false);
+            SetCancelFlag(e, true);
             IsClosing = true;
             return;
         }
@@ -49,21 +49,21 @@ public partial class MainForm : Form
             {
                 ActiveDialog.SavedSettings = null;
             }
-            DisposeObject(ActiveDialog);
+            DisposeComponent(ActiveDialog);
             ActiveDialog = null;
         }
         if (FileScanner != null)
         {
-            if (GetImage(FileScanner.ProfileIcon) != null)
+            if (GetPictureBoxImage(FileScanner.ProfileIcon) != null)
             {
-                DisposeImage(GetImage(FileScanner.ProfileIcon));
+                DisposeImage(GetPictureBoxImage(FileScanner.ProfileIcon));
             }
-            DisposeObject(FileScanner);
+            DisposeComponent(FileScanner);
             FileScanner = null;
         }
         if (ActiveJob != null)
         {
-            DisposeObject(ActiveJob);
+            DisposeComponent(ActiveJob);
             ActiveJob = null;
         }
         if (PlaybackState2.TitleFont != null)
@@ -84,13 +84,13 @@ public partial class MainForm : Form
             AppState.Clips.Clear();
             AppState.Clips = null;
         }
-        if (PlaybackState2.FrameLabels != null)
+        if (PlaybackState2.PlaylistEntries != null)
         {
-            for (int m = 0; m < PlaybackState2.FrameLabels.Count; m++)
+            for (int m = 0; m < PlaybackState2.PlaylistEntries.Count; m++)
             {
-                PlaybackState2.FrameLabels[m] = null;
+                PlaybackState2.PlaylistEntries[m] = null;
             }
-            PlaybackState2.FrameLabels = null;
+            PlaybackState2.PlaylistEntries = null;
         }
         if (PlaybackState2.FrameIndices != null)
         {
@@ -111,12 +111,12 @@ public partial class MainForm : Form
             }
             PlaybackState2.FrameAnalyzer = null;
         }
-        CompleteShutdown();
+        CollectGarbage();
     }
 
     private void UpdateControlStates()
     {
-        SetControlText(SiteLink, ConcatValues(new object[]
+        SetControlText(SiteLink, ConcatObjectArray(new object[]
         {
             "✅ ",
             ConfigInitializer.ClipsCaption,
@@ -127,12 +127,12 @@ public partial class MainForm : Form
         if (AppState.Clips.Count > 0)
         {
             UpdateIndicators();
-            SetControlVisible(OverlayPicture, true);
+            SetControlVisible(ResetPicture, true);
             SetControlVisible(HighlightPicture, true);
             SetControlVisible(DockPicture, true);
             SetControlVisible(OptionPicture2, true);
-            SetItemEnabled(SaveMenuItem, true);
-            SetItemEnabled(OpenMenuItem, true);
+            SetToolStripItemEnabled(SaveMenuItem, true);
+            SetToolStripItemEnabled(OpenMenuItem, true);
             SetControlVisible(HomeLink, true);
             SetControlVisible(CheckPicture, true);
             if (PlaybackState2.IsEnabled)
@@ -149,9 +149,9 @@ public partial class MainForm : Form
                 }
             }
             RefreshControl(ResultsPanel);
-            SetItemEnabled(MenuOpenItem, true);
-            SetItemEnabled(MenuSaveItem, true);
-            SetItemEnabled(MenuCloseItem, true);
+            SetToolStripItemEnabled(MenuOpenItem, true);
+            SetToolStripItemEnabled(MenuSaveItem, true);
+            SetToolStripItemEnabled(MenuCloseItem, true);
             return;
         }
         SetControlVisible(GlowPicture, false);
@@ -160,25 +160,25 @@ public partial class MainForm : Form
         SetControlVisible(BorderPicture, false);
         SetControlVisible(AccentPicture, false);
         SetControlVisible(IconPicture2, false);
-        SetControlVisible(OverlayPicture, false);
+        SetControlVisible(ResetPicture, false);
         SetControlVisible(HighlightPicture, false);
         SetControlVisible(DockPicture, false);
         SetControlVisible(OptionPicture2, false);
-        SetItemEnabled(SaveMenuItem, false);
-        SetItemEnabled(OpenMenuItem, false);
+        SetToolStripItemEnabled(SaveMenuItem, false);
+        SetToolStripItemEnabled(OpenMenuItem, false);
         SetControlVisible(HomeLink, false);
         SetControlVisible(CheckPicture, false);
         SetControlVisible(FooterPanel, false);
         SetControlVisible(RefreshLink, false);
         RefreshControl(ResultsPanel);
-        SetItemEnabled(FileMenuItem, false);
-        SetItemVisible(FileMenuItem, false);
-        SetItemVisible(MenuSeparator, false);
-        SetItemEnabled(CloseMenuItem, false);
-        SetItemVisible(CloseMenuItem, false);
-        SetItemEnabled(MenuOpenItem, false);
-        SetItemEnabled(MenuSaveItem, false);
-        SetItemEnabled(MenuCloseItem, false);
+        SetToolStripItemEnabled(FileMenuItem, false);
+        SetToolStripItemVisible(FileMenuItem, false);
+        SetToolStripItemVisible(MenuSeparator, false);
+        SetToolStripItemEnabled(CloseMenuItem, false);
+        SetToolStripItemVisible(CloseMenuItem, false);
+        SetToolStripItemEnabled(MenuOpenItem, false);
+        SetToolStripItemEnabled(MenuSaveItem, false);
+        SetToolStripItemEnabled(MenuCloseItem, false);
     }
 
     private void HandleStartLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -228,7 +228,7 @@ public partial class MainForm : Form
         SetControlVisible(SettingsLink, false);
         SetControlVisible(CancelLink, false);
         ExportService.CollectSettings();
-        SetSelectedIndex(FormatComboBox, FeatureFlags.Number05);
+        SetListSelectedIndex(FormatComboBox, FeatureFlags.Number05);
         ConfigInitializer.Initialize(FeatureFlags.Number08);
         ConfigureControls();
         ActiveDialog.ApplyLayout();

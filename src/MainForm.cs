@@ -157,7 +157,7 @@ public partial class MainForm : Form
 
 	public static MessageCallback ReportCallback;
 
-	public static BackgroundJob CurrentBackgroundJob;
+	public static BackgroundJob div;
 
 	public static bool IsClosing;
 
@@ -335,7 +335,7 @@ public partial class MainForm : Form
 
 	private LinkLabel RetryLink;
 
-	private PictureBox StatusIconPicture;
+	private PictureBox LoadingPicture;
 
 	private Label DetailLabel;
 
@@ -355,7 +355,7 @@ public partial class MainForm : Form
 
 	private LinkLabel SettingsLink;
 
-	private EllipsisTextBox OutputPathBox;
+	private EllipsisTextBox PathTextBox;
 
 	private PictureBox CheckPicture;
 
@@ -375,7 +375,7 @@ public partial class MainForm : Form
 
 	private PictureBox HighlightPicture;
 
-	private PictureBox FramePicture;
+	private PictureBox ResetPicture;
 
 	private PictureBox BorderPicture;
 
@@ -389,7 +389,7 @@ public partial class MainForm : Form
 
 	private ToolTip HelpTooltip;
 
-	private Label CaptionLabel;
+	private Label NoteLabel;
 
 	private PictureBox LogoBadge;
 
@@ -419,7 +419,7 @@ public partial class MainForm : Form
 
 	private ImageList OverlayImages;
 
-	private PictureBox MarkerPicture;
+	private PictureBox BadgePicture;
 
 	private LinkLabel DetailsLink;
 
@@ -475,8 +475,8 @@ public partial class MainForm : Form
 	{
 		// The form is placed far off-screen so it stays out of sight while the splash shows and
 		// the slow setup below runs.
-		SetLeft(this, -100000);
-		SetTop(this, -100000);
+		SetControlLeft(this, -100000);
+		SetControlTop(this, -100000);
 		ActiveJob = new SplashForm();
 		Rectangle bounds = GetScreenBounds(GetPrimaryScreen());
 		// This centres the splash on the primary screen, then shifts it 20 px up and left. For
@@ -527,7 +527,7 @@ public partial class MainForm : Form
 		ReleaseToolTips();
 		foreach (ToolTip item in TooltipList)
 		{
-			if (GetToolTipTarget(item) != null)
+			if (FindControl(item) != null)
 			{
 				item.Popup += new PopupEventHandler(OnToolTipPopup);
 			}
@@ -601,7 +601,7 @@ public partial class MainForm : Form
 		string text;
 		try
 		{
-			text = CombinePath(GetDirectoryName(GetAssemblyLocation(GetExecutingAssembly())), Module1.gm<string>(4171385729u));
+			text = ConcatStrings(GetDirectoryName(GetAssemblyLocation(GetExecutingAssembly())), Module1.gm<string>(4171385729u));
 			LibraryPathSetup.SetLibraryPath(text);
 			LoadNativeLibraries();
 			RegisterFormats();
@@ -623,7 +623,7 @@ public partial class MainForm : Form
 		string text = SettingsStore.ReadSession();
 		if (text != null)
 		{
-			string[] array = SplitText(text, new char[] { ';' });
+			string[] array = SplitString(text, new char[] { ';' });
 			// Text that does not split into exactly two parts leaves both values unchanged. They
 			// still get the increment and are rewritten.
 			if (array.Length == 2)

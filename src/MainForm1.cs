@@ -9,79 +9,79 @@ public partial class MainForm : Form
 {
     /// <summary>
     /// Opens a borderless preview window for the clip at index, replacing any preview already open.
-    /// Returns without showing anything when the clip is neither flagged by hkw nor in the ReadOnly
-    /// state, or when it has no hkx image to fall back on.
+    /// Returns without showing anything when the clip is neither flagged by HasPreview nor in the
+    /// ReadOnly state, or when it has no Preview image to fall back on.
     /// </summary>
     void ShowPreview(long index)
     {
         var clip = AppState.Clips[index];
-        if (!clip.hkw && clip.jpd != RenderBeanReturnCode.ReadOnly)
+        if (!clip.HasPreview && clip.Status != RenderBeanReturnCode.ReadOnly)
         {
             return;
         }
 
-        // A file at jpm is preferred over the in-memory hkx image, but only while hkx is still
-        // null and UseProgress is on. If loading it throws, the catch reports the failure and
-        // execution falls through to the jpn and hkx paths below.
-        if (clip.jpm != null && clip.hkx == null && FeatureFlags.UseProgress)
+        // A file at ExtraInfo is preferred over the in-memory Preview image, but only while Preview
+        // is still null and Flag57 is on. If loading it throws, the catch reports the failure
+        // and execution falls through to the Tag and Preview paths below.
+        if (clip.ExtraInfo != null && clip.Preview == null && FeatureFlags.Flag57)
         {
             try
             {
-                if (ecr(clip.jpm))
+                if (FileExists(clip.ExtraInfo))
                 {
-                    LoadImageFile(clip.jpm);
+                    LoadImageFile(clip.ExtraInfo);
                     return;
                 }
             }
             catch
             {
-                dws(gj<string>(3214512435u));
+                WriteLine(gj<string>(3214512435u));
             }
         }
 
-        // A clip in the Skip state shows its jpn file when that file passes ecr, ahead of any hkx
-        // image.
-        if (clip.jpd == RenderBeanReturnCode.Skip && ecr(clip.jpn))
+        // A clip in the Skip state shows its Tag file when that file passes FileExists, ahead of any
+        // Preview image.
+        if (clip.Status == RenderBeanReturnCode.Skip && FileExists(clip.Tag))
         {
-            LoadImageFile(clip.jpn);
+            LoadImageFile(clip.Tag);
             return;
         }
 
-        if (clip.hkx == null)
+        if (clip.Preview == null)
         {
             return;
         }
 
-        // The old picture box, panel and window are handed to dxh before new ones are built, so
-        // two previews never stay open at once.
+        // The old picture box, panel and window are handed to DisposeComponent before new ones are
+        // built, so two previews never stay open at once.
         if (LogoPictureBox != null)
         {
-            dxh(LogoPictureBox);
+            DisposeComponent(LogoPictureBox);
         }
 
         if (BodyPanel != null)
         {
-            dxh(BodyPanel);
+            DisposeComponent(BodyPanel);
         }
 
         if (ParentForm != null)
         {
-            dxh(ParentForm);
+            DisposeComponent(ParentForm);
         }
 
-        dyp();
+        CollectGarbage();
         Bitmap image = null;
-        // The null check is always true here, since a null hkx returned above, so image is never
+        // The null check is always true here, since a null Preview returned above, so image is never
         // null in the scaling code that follows.
-        if (clip.hkx != null)
+        if (clip.Preview != null)
         {
-            image = (Bitmap)ebh(clip.hkx);
+            image = (Bitmap)CloneImage(clip.Preview);
         }
 
         // Each scale stays 1 unless the image exceeds that dimension. Width is limited by the work
-        // area from dwk, while height is limited by the full primary screen bounds.
+        // area from GetScreenBounds, while height is limited by the full primary screen bounds.
         float heightScale = 1f;
-        Rectangle workArea = dwk(dwj());
+        Rectangle workArea = GetScreenBounds(GetPrimaryScreen());
         int maxWidth = workArea.Width;
         float widthScale = 1f;
         Rectangle screen = Screen.PrimaryScreen.Bounds;
@@ -96,8 +96,8 @@ public partial class MainForm : Form
             heightScale = (float)maxHeight / (float)image.Height;
         }
 
-        ParentForm = dyr();
-        ecs(ParentForm, gn<string>(3740606471u));
+        ParentForm = CreateForm();
+        SetControlName(ParentForm, gn<string>(3740606471u));
         ParentForm.ShowInTaskbar = false;
         ParentForm.KeyPreview = true;
         ParentForm.FormBorderStyle = FormBorderStyle.None;
@@ -176,32 +176,32 @@ public partial class MainForm : Form
 
     /// <summary>
     /// Opens a preview of the image file at path, using the same sizing rules as ShowPreview.
-    /// Nothing happens when path is null or fails the ecr check.
+    /// Nothing happens when path is null or fails the FileExists check.
     /// </summary>
     void LoadImageFile(string path)
     {
         if (path != null)
         {
-            if (!ecr(path))
+            if (!FileExists(path))
             {
                 return;
             }
 
             if (ParentForm != null)
             {
-                dxh(ParentForm);
+                DisposeComponent(ParentForm);
             }
 
-            ParentForm = dyr();
-            ecs(ParentForm, gn<string>(3740606471u));
+            ParentForm = CreateForm();
+            SetControlName(ParentForm, gn<string>(3740606471u));
             // MinimumSize of 1x1 lets the window shrink to the scaled image size even when that is
             // very small.
-            ect(ParentForm, FormBorderStyle.None);
+            SetFormBorderStyle(ParentForm, FormBorderStyle.None);
             ParentForm.MinimumSize = new Size(1, 1);
 
             if (BodyPanel != null)
             {
-                dxh(BodyPanel);
+                DisposeComponent(BodyPanel);
             }
 
             BodyPanel = new Panel();
@@ -210,7 +210,7 @@ public partial class MainForm : Form
 
             if (LogoPictureBox != null)
             {
-                dxh(LogoPictureBox);
+                DisposeComponent(LogoPictureBox);
             }
 
             LogoPictureBox = new PictureBox();
@@ -339,10 +339,10 @@ public partial class MainForm : Form
     /// </summary>
     void OpenSelectedPreview(object sender, EventArgs e)
     {
-        int selectedCount = dyn(dym(Grid), DataGridViewElementStates.Selected);
+        int selectedCount = GetRowCountByStates(GetGridRows(Grid), DataGridViewElementStates.Selected);
         if (selectedCount == 1)
         {
-            long index = (long)ebt(ean(eam(ebs(eah(Grid), 0)), gj<string>(602908428u)));
+            long index = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), gj<string>(602908428u)));
             ShowPreview(index);
         }
     }
@@ -356,9 +356,9 @@ public partial class MainForm : Form
     {
         // The chosen format is saved at once through bjb, so it persists without any separate save
         // step.
-        FeatureFlags.Number05 = ecu(FormatComboBox);
+        FeatureFlags.Number05 = GetSelectedIndex(FormatComboBox);
         SettingsStore.bjb();
-        dyf(Grid);
+        FocusControl(Grid);
     }
 
     void HandleNothing(object sender, EventArgs e)
@@ -368,33 +368,33 @@ public partial class MainForm : Form
     void OnFirstLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         ThumbnailGenerator.ShowTrialNotice();
-        dyf(Grid);
+        FocusControl(Grid);
     }
 
     void OnSecondLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
         ThumbnailGenerator.ShowLicenseNotice();
-        dyf(Grid);
+        FocusControl(Grid);
     }
 
     void OnWarningCheckedChanged(object sender, EventArgs e)
     {
-        // When multi-threading is checked, the checkbox is tinted red. When unchecked, it returns
+        // When skipping existing sheets is checked, the checkbox is tinted red. When unchecked, it returns
         // to dim gray. The setting is saved before the layout is refreshed.
-        if (ebc(ExportCheck) == CheckState.Checked)
+        if (GetCheckState(ExportCheck) == CheckState.Checked)
         {
-            FeatureFlags.UseMultiThread = true;
-            eay(ExportCheck, Color.FromArgb(200, 20, 20));
+            FeatureFlags.Flag58 = true;
+            SetControlForeColor(ExportCheck, Color.FromArgb(200, 20, 20));
         }
         else
         {
-            FeatureFlags.UseMultiThread = false;
-            eay(ExportCheck, Color.DimGray);
+            FeatureFlags.Flag58 = false;
+            SetControlForeColor(ExportCheck, Color.DimGray);
         }
 
         SettingsStore.bjb();
         RefreshLayout();
-        dyf(Grid);
+        FocusControl(Grid);
     }
 
     void OnSettingsChanged(object sender, EventArgs e)
@@ -440,7 +440,7 @@ public partial class MainForm : Form
     {
         foreach (ToolTip tip in TooltipList)
         {
-            if (!ecv(tip))
+            if (!IsToolTipActive(tip))
             {
                 continue;
             }
@@ -450,13 +450,13 @@ public partial class MainForm : Form
                 continue;
             }
 
-            if (dty(tip) == null)
+            if (FindControl(tip) == null)
             {
                 continue;
             }
 
-            ecw(tip, dty(tip));
-            ecx(tip, false);
+            HideToolTip(tip, FindControl(tip));
+            SetToolTipTag(tip, false);
         }
     }
 }

@@ -217,7 +217,7 @@ public class MediaFileReport
 				{
 					double total = ThumbnailGenerator.ComputeTotal();
 					double ratio = ThumbnailGenerator.ComputeRatio();
-					string durationMs = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
+					string durationMs = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
 					// Two resolutions are shown only when the render mode is neither 0 nor 1 and
 					// the two computed values actually differ; otherwise a single value is enough.
 					if (PlaybackState2.RenderMode != 0 && PlaybackState2.RenderMode != 1 && total != ratio)
@@ -255,7 +255,7 @@ public class MediaFileReport
 					// The general-stream value is parsed with the invariant culture so a decimal
 					// point reads the same on every locale, then truncated to a whole long before
 					// formatting; a non-numeric value throws and leaves Duration null.
-					this.Duration = Module1.gl<string>(2447498912u) + ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gk<string>(2696658918u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
+					this.Duration = Module1.gl<string>(2447498912u) + ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gk<string>(2696658918u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
 				}
 			}
 			catch (Exception)
@@ -270,8 +270,8 @@ public class MediaFileReport
 			{
 				if (filesCount > 0)
 				{
-					string text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gn<string>(3466899136u), InfoKind.Text, InfoKind.Name);
-					string part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gl<string>(2604124029u), InfoKind.Text, InfoKind.Name);
+					string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(3466899136u), InfoKind.Text, InfoKind.Name);
+					string part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(2604124029u), InfoKind.Text, InfoKind.Name);
 					// Each extra video property is appended only when non-empty, with a separator
 					// only if text already holds something, so the result never starts with a
 					// separator.
@@ -286,7 +286,7 @@ public class MediaFileReport
 							text = text + Module1.gk<string>(2898813524u) + part + Module1.gl<string>(3450882258u);
 						}
 					}
-					part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gn<string>(505184780u), InfoKind.Text, InfoKind.Name);
+					part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(505184780u), InfoKind.Text, InfoKind.Name);
 					if (part != "")
 					{
 						if (text.Length > 0)
@@ -298,7 +298,7 @@ public class MediaFileReport
 							text = part;
 						}
 					}
-					part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gl<string>(3201264668u), InfoKind.Text, InfoKind.Name);
+					part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(3201264668u), InfoKind.Text, InfoKind.Name);
 					if (part != "")
 					{
 						if (text.Length <= 0)
@@ -315,10 +315,10 @@ public class MediaFileReport
 					// once filesCount is positive.
 					if (text == "")
 					{
-						text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gk<string>(1443862077u), InfoKind.Text, InfoKind.Name);
+						text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gk<string>(1443862077u), InfoKind.Text, InfoKind.Name);
 						if (text == "")
 						{
-							text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
+							text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
 						}
 					}
 					if (text == "")
@@ -342,8 +342,8 @@ public class MediaFileReport
 				{
 					// Builds the audio line the same way: each non-empty property joins with its
 					// separator, and the first one present starts the text.
-					string text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gl<string>(3764132492u), InfoKind.Text, InfoKind.Name);
-					string text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
+					string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gl<string>(3764132492u), InfoKind.Text, InfoKind.Name);
+					string text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
 					if (text2 != "")
 					{
 						if (text.Length <= 0)
@@ -355,7 +355,7 @@ public class MediaFileReport
 							text = text + Module1.gk<string>(2898813524u) + text2 + Module1.gk<string>(2828926479u);
 						}
 					}
-					text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(1725853479u), InfoKind.Text, InfoKind.Name);
+					text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(1725853479u), InfoKind.Text, InfoKind.Name);
 					if (text2 != "")
 					{
 						if (text.Length > 0)
@@ -367,7 +367,7 @@ public class MediaFileReport
 							text = text2;
 						}
 					}
-					text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(111230870u), InfoKind.Text, InfoKind.Name);
+					text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(111230870u), InfoKind.Text, InfoKind.Name);
 					if (text2 != "")
 					{
 						if (text.Length <= 0)
@@ -379,7 +379,7 @@ public class MediaFileReport
 							text = text + Module1.gj<string>(3345058800u) + text2 + Module1.gj<string>(3517332649u);
 						}
 					}
-					text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gn<string>(202809257u), InfoKind.Text, InfoKind.Name);
+					text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gn<string>(202809257u), InfoKind.Text, InfoKind.Name);
 					if (text2 != "")
 					{
 						if (text.Length <= 0)
@@ -391,7 +391,7 @@ public class MediaFileReport
 							text = text + Module1.gl<string>(2792565468u) + text2;
 						}
 					}
-					text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(86318856u), InfoKind.Text, InfoKind.Name);
+					text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(86318856u), InfoKind.Text, InfoKind.Name);
 					if (text2 != "")
 					{
 						if (text.Length > 0)
@@ -403,7 +403,7 @@ public class MediaFileReport
 							text = text2;
 						}
 					}
-					text2 = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
+					text2 = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
 					// This property gets a different suffix when it equals one particular value,
 					// both when appended and when it starts the text.
 					if (text2 != "")
@@ -432,7 +432,7 @@ public class MediaFileReport
 					// suffix chosen by comparing it to one value.
 					if (text == "")
 					{
-						text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
+						text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
 						if (text != "")
 						{
 							if (text == Module1.gl<string>(4135984297u))
@@ -497,7 +497,7 @@ public class MediaFileReport
 			{
 				double total = ThumbnailGenerator.ComputeTotal();
 				double ratio = ThumbnailGenerator.ComputeRatio();
-				string getDuration = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gj<string>(2782410133u), InfoKind.Text, InfoKind.Name);
+				string getDuration = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(2782410133u), InfoKind.Text, InfoKind.Name);
 				if (PlaybackState2.RenderMode != 0 && PlaybackState2.RenderMode != 1 && total != ratio)
 				{
 					this.Resolution = string.Concat(new string[]
@@ -528,7 +528,7 @@ public class MediaFileReport
 			{
 				// Same invariant-culture parse and truncation as LoadMediaInfo; on failure
 				// Duration keeps the placeholder.
-				this.Duration = ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gk<string>(2696658918u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
+				this.Duration = ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gk<string>(2696658918u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
 			}
 		}
 		catch (Exception)
@@ -540,8 +540,8 @@ public class MediaFileReport
 		{
 			if (filesCount > 0)
 			{
-				string text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gm<string>(4003886690u), InfoKind.Text, InfoKind.Name);
-				string part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gm<string>(2643002557u), InfoKind.Text, InfoKind.Name);
+				string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(4003886690u), InfoKind.Text, InfoKind.Name);
+				string part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(2643002557u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length > 0)
@@ -553,7 +553,7 @@ public class MediaFileReport
 						text = part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gm<string>(1957388510u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(1957388510u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length > 0)
@@ -565,7 +565,7 @@ public class MediaFileReport
 						text = part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gn<string>(248053488u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(248053488u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length > 0)
@@ -579,10 +579,10 @@ public class MediaFileReport
 				}
 				if (text == "")
 				{
-					text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
+					text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
 					if (text == "")
 					{
-						text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gn<string>(312336311u), InfoKind.Text, InfoKind.Name);
+						text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gn<string>(312336311u), InfoKind.Text, InfoKind.Name);
 					}
 				}
 				// Final fixed text guarantees VideoDetails is non-empty after a successful video
@@ -603,8 +603,8 @@ public class MediaFileReport
 		{
 			if (filesCount > 0)
 			{
-				string text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gn<string>(3466899136u), InfoKind.Text, InfoKind.Name);
-				string part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(1199866508u), InfoKind.Text, InfoKind.Name);
+				string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gn<string>(3466899136u), InfoKind.Text, InfoKind.Name);
+				string part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(1199866508u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length > 0)
@@ -616,7 +616,7 @@ public class MediaFileReport
 						text = part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(319998401u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(319998401u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length <= 0)
@@ -628,7 +628,7 @@ public class MediaFileReport
 						text = text + Module1.gk<string>(1243374669u) + part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(111230870u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(111230870u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length > 0)
@@ -640,7 +640,7 @@ public class MediaFileReport
 						text = part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gm<string>(3213640419u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gm<string>(3213640419u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length <= 0)
@@ -652,7 +652,7 @@ public class MediaFileReport
 						text = text + Module1.gk<string>(1243374669u) + part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gn<string>(874195375u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gn<string>(874195375u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length <= 0)
@@ -664,7 +664,7 @@ public class MediaFileReport
 						text = text + Module1.gj<string>(3875628483u) + part;
 					}
 				}
-				part = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(347519582u), InfoKind.Text, InfoKind.Name);
+				part = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(347519582u), InfoKind.Text, InfoKind.Name);
 				if (part != "")
 				{
 					if (text.Length <= 0)
@@ -689,7 +689,7 @@ public class MediaFileReport
 				}
 				if (text == "")
 				{
-					text = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gm<string>(366552007u), InfoKind.Text, InfoKind.Name);
+					text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gm<string>(366552007u), InfoKind.Text, InfoKind.Name);
 					if (text != "")
 					{
 						if (text == Module1.gn<string>(2751151187u))

@@ -16,25 +16,26 @@ public class MediaInfoReader
     public static extern void MediaInfo_Delete(IntPtr handle);
 
     /// <summary>
-    /// The file name is marshalled as UTF-16, so Unicode paths are passed unchanged.
+    /// The text functions are the library's 8-bit MediaInfoA_* forms: the wide forms take
+    /// wchar_t, 32 bits on Linux. Strings go in and come back as 8-bit text.
     /// </summary>
-    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_Open")]
-    public static extern IntPtr MediaInfo_Open(IntPtr handle, [MarshalAs(UnmanagedType.LPWStr)] string fileName);
+    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfoA_Open")]
+    public static extern IntPtr MediaInfo_Open(IntPtr handle, [MarshalAs(UnmanagedType.LPStr)] string fileName);
 
     [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_Close")]
     public static extern void MediaInfo_Close(IntPtr handle);
 
-    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_Inform")]
+    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfoA_Inform")]
     public static extern IntPtr MediaInfo_Inform(IntPtr handle, IntPtr reserved);
 
-    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_GetI")]
+    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfoA_GetI")]
     public static extern IntPtr MediaInfo_GetI(IntPtr handle, IntPtr streamKind, IntPtr streamNumber, IntPtr parameter, IntPtr infoKind);
 
-    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_Get")]
-    public static extern IntPtr MediaInfo_Get(IntPtr handle, IntPtr streamKind, IntPtr streamNumber, [MarshalAs(UnmanagedType.LPWStr)] string parameter, IntPtr infoKind, IntPtr searchKind);
+    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfoA_Get")]
+    public static extern IntPtr MediaInfo_Get(IntPtr handle, IntPtr streamKind, IntPtr streamNumber, [MarshalAs(UnmanagedType.LPStr)] string parameter, IntPtr infoKind, IntPtr searchKind);
 
-    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_Option")]
-    public static extern IntPtr MediaInfo_Option(IntPtr handle, [MarshalAs(UnmanagedType.LPWStr)] string option, [MarshalAs(UnmanagedType.LPWStr)] string value);
+    [DllImport("MediaInfo.dll", EntryPoint = "MediaInfoA_Option")]
+    public static extern IntPtr MediaInfo_Option(IntPtr handle, [MarshalAs(UnmanagedType.LPStr)] string option, [MarshalAs(UnmanagedType.LPStr)] string value);
 
     [DllImport("MediaInfo.dll", EntryPoint = "MediaInfo_State_Get")]
     public static extern IntPtr MediaInfo_State_Get(IntPtr handle);
@@ -67,6 +68,16 @@ public class MediaInfoReader
     public void Close()
     {
         MediaInfo_Close(handle);
+    }
+
+    /// <summary>
+    /// Deletes the native handle now rather than in the finalizer.
+    /// </summary>
+    public void Release()
+    {
+        MediaInfo_Delete(handle);
+        handle = IntPtr.Zero;
+        GC.SuppressFinalize(this);
     }
 
     public string Inform()
@@ -135,6 +146,6 @@ public class MediaInfoReader
 
     internal static string PointerToString(IntPtr value)
     {
-        return Marshal.PtrToStringUni(value);
+        return Marshal.PtrToStringAnsi(value);
     }
 }

@@ -131,7 +131,7 @@ public class PlaybackState2 {
     public static string FileExtension = null;
     public static int ThumbnailWidth = 0, ThumbnailHeight = 0;
 
-    public static ThumbnailResult ThumbnailOptions = null;
+    public static ThumbnailResult ThumbnailOptions = ThumbnailResult.NonProcessed;
     public static string TitleText = null;
     public static Bitmap ThumbnailBitmap = null, BufferBitmap = null;
     public static Graphics ThumbnailGraphics = null, BufferGraphics = null;
@@ -140,7 +140,7 @@ public class PlaybackState2 {
 
     public static ThumbnailSink Preferences = new ThumbnailSink();
 
-    public static LayoutSettings LayoutManager = new LayoutSettings();
+    public static LayoutSettings2 LayoutManager = new LayoutSettings2();
 
     public static string DefaultFolder = Module1.gk<string>(3243744004u);
     public static int FrameWidth = 0, FrameHeight = 0, BitRate = 0, Volume = 0;

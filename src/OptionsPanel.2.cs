@@ -68,7 +68,7 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl {
             tip = HelpTip28;
         } else if (control == FrameBoxD) {
             tip = HelpTip51;
-        } else if (control == AuxControl) {
+        } else if (control == FrameBoxG) {
             tip = HelpTip38;
         } else if (control == LinkLabel18) {
             tip = HelpTip48;

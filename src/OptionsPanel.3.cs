@@ -4,92 +4,6 @@ using System.Windows.Forms;
 
 public partial class OptionsPanel : UserControl
 {
-	private PictureBox ArrowLeftPicture;
-
-	private PictureBox ArrowRightPicture;
-
-	private CheckBox AutoStartCheck;
-
-	private CheckBox AutoUpdateCheck;
-
-	private CheckBox AutoUpdateCheck2;
-
-	private CheckBox CheckBox28;
-
-	private Label Label06;
-
-	private CheckBox CheckBox22;
-
-	private CheckBox CheckBox23;
-
-	private CheckBox CheckBox24;
-
-	private TrackBar OpacityTrack;
-
-	private CheckBox CheckBox25;
-
-	private CheckBox CheckBox33;
-
-	private LinkLabel LinkLabel04;
-
-	private LinkLabel DetailsLinkLabel;
-
-	private FolderBrowserDialog OutputFolderDialog;
-
-	private CheckBox AccentBox;
-
-	private CheckBox CheckBox41;
-
-	private CheckBox CheckBox42;
-
-	private CheckBox CheckBox43;
-
-	private CheckBox AnimateBox;
-
-	private CheckBox BorderWidthBox;
-
-	private CheckBox BorderStyleBox;
-
-	private CheckBox CheckBox47;
-
-	private CheckBox CheckBox48;
-
-	private CheckBox CheckBox49;
-
-	private CheckBox CheckBox50;
-
-	public ComboBox LanguageCombo;
-
-	private CheckBox AllowRoamingCheck;
-
-	private TextBox CaptionTextBox;
-
-	private CheckBox CheckBox52;
-
-	public CheckBox AutoSaveCheck;
-
-	private CheckBox CheckBox54;
-
-	private PictureBox HelpLinkLabel2;
-
-	private PictureBox PanelRight;
-
-	public ComboBox LanguageCombo2;
-
-	private PictureBox DetailsLinkLabel2;
-
-	private ComboBox ThemeCombo;
-
-	private CheckBox CheckBox55;
-
-	private RadioButton ActualSizeRadio;
-
-	private RadioButton DualModeRadio;
-
-	private RadioButton DefaultModeRadio;
-
-	private OptionsDialog LayoutSource;
-
 	private void LoadOptionState(object sender, LinkLabelLinkClickedEventArgs e)
 	{
 		SetChecked(LayoutSource.Option1, ConversionSettingsCache.FileExt1Enabled);
@@ -200,8 +114,10 @@ public partial class OptionsPanel : UserControl
 		SetText(CaptionTextBox, ConversionSettingsCache.VtmVttString);
 		SetChecked(CheckBox55, ConversionSettingsCache.IncrementalFilenames);
 		// Restores the navigation step images for the saved language id, the same routine the six
-		// navigation items call with 1 to 6.
+		// navigation items call with 1 to 6, and the boxes of the two saved engines.
 		ApplyStepImages(ConversionSettingsCache.LangId);
+		SetPreviewImages(ConversionSettingsCache.SelectedEngineId);
+		HandleModeChange(ConversionSettingsCache.SecondaryEngineId);
 		// Must run last, after every checkbox has been set, because it recomputes enabled states
 		// and the warning colour from the checked values just loaded.
 		UpdateWarningColor();
@@ -300,11 +216,18 @@ public partial class OptionsPanel : UserControl
 	}
 
 	/// <summary>
-	/// The chosen path is not read back here; only the dialog is shown.
+	/// Shows the output folder dialog and leaves its result in MainForm.LastDialogResult, which
+	/// HandleCheckedClick reads; an OK shows the chosen path and the two arrows.
 	/// </summary>
-	private void OnBrowseClick(object sender, LinkLabelLinkClickedEventArgs e)
+	private void OnBrowseClick(object sender, EventArgs e)
 	{
-		ShowDialogResult(OutputFolderDialog);
+		MainForm.LastDialogResult = ShowDialogResult(OutputFolderDialog);
+		if (MainForm.LastDialogResult == DialogResult.OK)
+		{
+			SetText(Label06, GetSelectedPath(OutputFolderDialog));
+			SetVisible(ArrowLeftPicture, true);
+			SetVisible(ArrowRightPicture, true);
+		}
 	}
 
 	/// <summary>

@@ -19,59 +19,59 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 	/// </summary>
 	private void LoadEnvironmentSettings(ref VideoThumbnailsMaker.Beans.EnvironmentBean environment)
 	{
-		environment.fileExt1 = this.IsChecked(this.LayoutSource.ExtensionCheck1);
-		environment.fileExt2 = this.IsChecked(this.LayoutSource.ExtensionCheck2);
-		environment.fileExt3 = this.IsChecked(this.LayoutSource.ExtensionCheck3);
-		environment.fileExt4 = this.IsChecked(this.LayoutSource.ExtensionCheck4);
-		environment.fileExt5 = this.IsChecked(this.LayoutSource.ExtensionCheck5);
-		environment.fileExt6 = this.IsChecked(this.LayoutSource.ExtensionCheck6);
-		environment.fileExt7 = this.IsChecked(this.LayoutSource.ExtensionCheck7);
-		environment.fileExt8 = this.IsChecked(this.LayoutSource.ExtensionCheck8);
-		environment.fileExt9 = this.IsChecked(this.LayoutSource.ExtensionCheck9);
-		environment.fileExt10 = this.IsChecked(this.LayoutSource.ExtensionCheck10);
-		environment.fileExt11 = this.IsChecked(this.LayoutSource.ExtensionCheck11);
-		environment.fileExt12 = this.IsChecked(this.LayoutSource.ExtensionCheck12);
-		environment.fileExt13 = this.IsChecked(this.LayoutSource.ExtensionCheck13);
-		environment.fileExt14 = this.IsChecked(this.LayoutSource.ExtensionCheck14);
-		environment.fileExt15 = this.IsChecked(this.LayoutSource.ExtensionCheck15);
-		environment.fileExt16 = this.IsChecked(this.LayoutSource.ExtensionCheck16);
-		environment.fileExt17 = this.IsChecked(this.LayoutSource.ExtensionCheck17);
-		environment.fileExt18 = this.IsChecked(this.LayoutSource.ExtensionCheck18);
-		environment.fileExt19 = this.IsChecked(this.LayoutSource.ExtensionCheck19);
-		environment.fileExt20 = this.IsChecked(this.LayoutSource.ExtensionCheck20);
-		environment.fileExt21 = this.IsChecked(this.LayoutSource.ExtensionCheck21);
-		environment.fileExt22 = this.IsChecked(this.LayoutSource.ExtensionCheck22);
-		environment.fileExt23 = this.IsChecked(this.LayoutSource.ExtensionCheck23);
-		environment.fileExt24 = this.IsChecked(this.LayoutSource.ExtensionCheck24);
-		environment.fileExt25 = this.IsChecked(this.LayoutSource.ExtensionCheck25);
-		environment.fileExt26 = this.IsChecked(this.LayoutSource.ExtensionCheck26);
-		environment.fileExt27 = this.IsChecked(this.LayoutSource.ExtensionCheck27);
-		environment.fileExt28 = this.IsChecked(this.LayoutSource.ExtensionCheck28);
-		environment.fileExt29 = this.IsChecked(this.LayoutSource.ExtensionCheck29);
-		environment.fileExt30 = this.IsChecked(this.LayoutSource.ExtensionCheck30);
-		environment.fileExt31 = this.IsChecked(this.LayoutSource.ExtensionCheck31);
-		environment.fileExt32 = this.IsChecked(this.LayoutSource.ExtensionCheck32);
-		environment.fileExt33 = this.IsChecked(this.LayoutSource.ExtensionCheck33);
-		environment.fileExt34 = this.IsChecked(this.LayoutSource.ExtensionCheck34);
-		environment.fileExt35 = this.IsChecked(this.LayoutSource.ExtensionCheck35);
+		environment.fileExt1 = IsChecked(this.LayoutSource.Option1);
+		environment.fileExt2 = IsChecked(this.LayoutSource.Option2);
+		environment.fileExt3 = IsChecked(this.LayoutSource.Option3);
+		environment.fileExt4 = IsChecked(this.LayoutSource.Option4);
+		environment.fileExt5 = IsChecked(this.LayoutSource.Option5);
+		environment.fileExt6 = IsChecked(this.LayoutSource.Option6);
+		environment.fileExt7 = IsChecked(this.LayoutSource.Option7);
+		environment.fileExt8 = IsChecked(this.LayoutSource.Option8);
+		environment.fileExt9 = IsChecked(this.LayoutSource.Option9);
+		environment.fileExt10 = IsChecked(this.LayoutSource.Option10);
+		environment.fileExt11 = IsChecked(this.LayoutSource.Option11);
+		environment.fileExt12 = IsChecked(this.LayoutSource.Option12);
+		environment.fileExt13 = IsChecked(this.LayoutSource.Option13);
+		environment.fileExt14 = IsChecked(this.LayoutSource.Option14);
+		environment.fileExt15 = IsChecked(this.LayoutSource.Option15);
+		environment.fileExt16 = IsChecked(this.LayoutSource.Option16);
+		environment.fileExt17 = IsChecked(this.LayoutSource.Option17);
+		environment.fileExt18 = IsChecked(this.LayoutSource.Option18);
+		environment.fileExt19 = IsChecked(this.LayoutSource.Option19);
+		environment.fileExt20 = IsChecked(this.LayoutSource.Option20);
+		environment.fileExt21 = IsChecked(this.LayoutSource.Option24);
+		environment.fileExt22 = IsChecked(this.LayoutSource.Option21);
+		environment.fileExt23 = IsChecked(this.LayoutSource.Option23);
+		environment.fileExt24 = IsChecked(this.LayoutSource.Option22);
+		environment.fileExt25 = IsChecked(this.LayoutSource.Option25);
+		environment.fileExt26 = IsChecked(this.LayoutSource.Option26);
+		environment.fileExt27 = IsChecked(this.LayoutSource.Option108);
+		environment.fileExt28 = IsChecked(this.LayoutSource.Option109);
+		environment.fileExt29 = IsChecked(this.LayoutSource.Option110);
+		environment.fileExt30 = IsChecked(this.LayoutSource.Option111);
+		environment.fileExt31 = IsChecked(this.LayoutSource.Option112);
+		environment.fileExt32 = IsChecked(this.LayoutSource.Option113);
+		environment.fileExt33 = IsChecked(this.LayoutSource.Option135);
+		environment.fileExt34 = IsChecked(this.LayoutSource.Option136);
+		environment.fileExt35 = IsChecked(this.LayoutSource.Option137);
 		
 		// Later matches overwrite earlier ones, so if more than one engine box carries tag 1, the
 		// last one checked here wins; engineID is left untouched when no box is tagged 1.
-		if((int)this.GetTag(this.FrameBoxG) == 1)
+		if((int)GetTag(this.FrameBoxG) == 1)
 		{
 			environment.engineID = 1;
 		}
-		if((int)this.GetTag(this.FooterPicture) == 1)
+		if((int)GetTag(this.FooterPicture) == 1)
 		{
 			// Which ID this box yields depends on whether logging is enabled: 2 with logging on,
 			// otherwise 4, the same value FrameBoxJ sets.
 			environment.engineID = Logger.IsLogEnabled() ? 2 : 4;
 		}
-		if((int)this.GetTag(this.FrameBoxH) == 1)
+		if((int)GetTag(this.FrameBoxH) == 1)
 		{
 			environment.engineID = 3;
 		}
-		if((int)this.GetTag(this.FrameBoxJ) == 1)
+		if((int)GetTag(this.FrameBoxJ) == 1)
 		{
 			environment.engineID = 4;
 		}
@@ -79,101 +79,101 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 		// The secondary engine follows the same rule as the primary one: the last box tagged 1
 		// decides, the logging check picks 2 or 4, and with no match the value already in the bean
 		// stays.
-		if((int)this.GetTag(this.PanelCorner) == 1)
+		if((int)GetTag(this.PanelCorner) == 1)
 		{
 			environment.secondaryEngineID = 1;
 		}
-		if((int)this.GetTag(this.PanelCenter) == 1)
+		if((int)GetTag(this.PanelCenter) == 1)
 		{
 			environment.secondaryEngineID = Logger.IsLogEnabled() ? 2 : 4;
 		}
-		if((int)this.GetTag(this.PanelBottom) == 1)
+		if((int)GetTag(this.PanelBottom) == 1)
 		{
 			environment.secondaryEngineID = 3;
 		}
-		if((int)this.GetTag(this.PanelTop) == 1)
+		if((int)GetTag(this.PanelTop) == 1)
 		{
 			environment.secondaryEngineID = 4;
 		}
 		
 		// The combo index is zero-based and formatID is one-based, so the first entry gives 1;
 		// with nothing selected, an index of -1 would give 0.
-		environment.formatID = this.GetSelectedIndex(this.LanguageCombo2)+1;
+		environment.formatID = GetSelectedIndex(this.LanguageCombo2)+1;
 		
 		// DefaultModeRadio is checked last, so if more than one radio reports checked, 3 wins over
 		// 1, which wins over 2.
-		if(this.IsRadioChecked(this.DualModeRadio))
+		if(IsRadioChecked(this.DualModeRadio))
 		{
 			environment.animationFormatID = 2;
 		}
-		if(this.IsRadioChecked(this.ActualSizeRadio))
+		if(IsRadioChecked(this.ActualSizeRadio))
 		{
 			environment.animationFormatID = 1;
 		}
-		if(this.IsRadioChecked(this.DefaultModeRadio))
+		if(IsRadioChecked(this.DefaultModeRadio))
 		{
 			environment.animationFormatID = 3;
 		}
 		
-		environment.separateTiles = this.IsChecked(this.CheckBox22);
-		environment.applyEffects = this.IsChecked(this.CheckBox23);
-		environment.applyWatermark = this.IsChecked(this.CheckBox24);
-		environment.keepOriginalSize = this.IsChecked(this.CheckBox25);
-		environment.addTime = this.IsChecked(this.CheckBox33);
-		environment.animategGif = this.IsChecked(this.CheckBox50);
+		environment.separateTiles = IsChecked(this.CheckBox22);
+		environment.applyEffects = IsChecked(this.CheckBox23);
+		environment.applyWatermark = IsChecked(this.CheckBox24);
+		environment.keepOriginalSize = IsChecked(this.CheckBox25);
+		environment.addTime = IsChecked(this.CheckBox33);
+		environment.animategGif = IsChecked(this.CheckBox50);
 		// delay stores the raw combo index rather than a time value, so reordering the combo items
 		// changes what the saved setting means.
-		environment.delay = this.GetSelectedIndex(this.LanguageCombo);
-		environment.combineInOne = this.IsChecked(this.AutoUpdateCheck);
-		environment.horizontally = this.IsChecked(this.AutoSaveCheck);
-		environment.combineParam = this.GetSelectedIndex(this.ThemeCombo);
-		environment.substBlackFrames = this.IsChecked(this.AutoUpdateCheck2);
-		environment.outputToYourFolder = this.IsChecked(this.AutoStartCheck);
-		environment.outputPath = this.GetSelectedPath(this.OutputFolderDialog);
-		environment.preserveFS = this.IsChecked(this.CheckBox28);
-		environment.jpegQuality = this.GetTrackValue(this.OpacityTrack);
-		environment.vtxExt = this.IsChecked(this.AccentBox);
-		environment.removeVideoExt = this.IsChecked(this.CheckBox42);
-		environment.classicOutput = this.IsChecked(this.CheckBox41);
-		environment.fixedMatrix = this.IsChecked(this.FixedMatrixCheck);
-		environment.vtmXML = this.IsChecked(this.BorderStyleBox);
-		environment.vtmTXT = this.IsChecked(this.BorderWidthBox);
-		environment.vtmCombinedXML = this.IsChecked(this.CheckBox47);
-		environment.vtmCombinedTXT = this.IsChecked(this.CheckBox48);
-		environment.skipExisting = this.IsChecked(this.CheckBox49);
-		environment.itsOwnFolder = this.IsChecked(this.CheckBox52);
-		environment.restorePosition = this.IsChecked(this.CheckBox54);
-		environment.vtmVTT = this.IsChecked(this.AllowRoamingCheck);
-		environment.vtmVTTString = this.GetText(this.CaptionTextBox);
-		environment.incrementalFilenames = this.IsChecked(this.CheckBox55);
+		environment.delay = GetSelectedIndex(this.LanguageCombo);
+		environment.combineInOne = IsChecked(this.AutoUpdateCheck);
+		environment.horizontally = IsChecked(this.AutoSaveCheck);
+		environment.combineParam = GetSelectedIndex(this.ThemeCombo);
+		environment.substBlackFrames = IsChecked(this.AutoUpdateCheck2);
+		environment.outputToYourFolder = IsChecked(this.AutoStartCheck);
+		environment.outputPath = GetSelectedPath(this.OutputFolderDialog);
+		environment.preserveFS = IsChecked(this.CheckBox28);
+		environment.jpegQuality = GetTrackValue(this.OpacityTrack);
+		environment.vtxExt = IsChecked(this.AccentBox);
+		environment.removeVideoExt = IsChecked(this.CheckBox42);
+		environment.classicOutput = IsChecked(this.CheckBox41);
+		environment.fixedMatrix = IsChecked(this.CheckBox43);
+		environment.vtmXML = IsChecked(this.BorderStyleBox);
+		environment.vtmTXT = IsChecked(this.BorderWidthBox);
+		environment.vtmCombinedXML = IsChecked(this.CheckBox47);
+		environment.vtmCombinedTXT = IsChecked(this.CheckBox48);
+		environment.skipExisting = IsChecked(this.CheckBox49);
+		environment.itsOwnFolder = IsChecked(this.CheckBox52);
+		environment.restorePosition = IsChecked(this.CheckBox54);
+		environment.vtmVTT = IsChecked(this.AllowRoamingCheck);
+		environment.vtmVTTString = GetText(this.CaptionTextBox);
+		environment.incrementalFilenames = IsChecked(this.CheckBox55);
 		
 		// Language follows the same rule: the last box tagged 1 decides. FrameBoxE is checked
 		// before FrameBoxD, so a tie between them resolves to 5.
-		if((int)this.GetTag(this.FrameBoxA) == 1)
+		if((int)GetTag(this.FrameBoxA) == 1)
 		{
 			environment.langID = 1;
 		}
-		if((int)this.GetTag(this.FrameBoxB) == 1)
+		if((int)GetTag(this.FrameBoxB) == 1)
 		{
 			environment.langID = 2;
 		}
-		if((int)this.GetTag(this.FrameBoxC) == 1)
+		if((int)GetTag(this.FrameBoxC) == 1)
 		{
 			environment.langID = 3;
 		}
-		if((int)this.GetTag(this.FrameBoxE) == 1)
+		if((int)GetTag(this.FrameBoxE) == 1)
 		{
 			environment.langID = 4;
 		}
-		if((int)this.GetTag(this.FrameBoxD) == 1)
+		if((int)GetTag(this.FrameBoxD) == 1)
 		{
 			environment.langID = 5;
 		}
-		if((int)this.GetTag(this.FrameBoxF) == 1)
+		if((int)GetTag(this.FrameBoxF) == 1)
 		{
 			environment.langID = 6;
 		}
-		if((int)this.GetTag(this.FrameBoxK) == 1)
+		if((int)GetTag(this.FrameBoxK) == 1)
 		{
 			environment.langID = 7;
 		}
@@ -186,17 +186,17 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 	
 	private void ToggleVtxExtOnClick(object sender, System.Windows.Forms.MouseEventArgs args)
 	{
-		this.SetChecked(this.AccentBox, !this.IsChecked(this.AccentBox));
+		SetChecked(this.AccentBox, !IsChecked(this.AccentBox));
 	}
 	
 	private void ToggleClassicOutputOnClick(object sender, System.Windows.Forms.MouseEventArgs args)
 	{
-		this.SetChecked(this.CheckBox41, !this.IsChecked(this.CheckBox41));
+		SetChecked(this.CheckBox41, !IsChecked(this.CheckBox41));
 	}
 	
 	private void ToggleAnimateGifOnClick(object sender, System.Windows.Forms.MouseEventArgs args)
 	{
-		this.SetChecked(this.CheckBox50, !this.IsChecked(this.CheckBox50));
+		SetChecked(this.CheckBox50, !IsChecked(this.CheckBox50));
 	}
 	
 	/// <summary>
@@ -221,19 +221,19 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 	
 	// Collection runs after the old picture box is disposed and before the new clone is made, so
 	// the earlier bitmap can be released first.
-	this.RunGarbageCollection();
+	RunGarbageCollection();
 	// A clone is shown rather than the source image, so the stretched display never shares the
 	// bitmap held by FirstPreview.
-	Bitmap image = (Bitmap)this.CloneImage((Bitmap)this.GetPictureImage(this.FirstPreview));
+	Bitmap image = (Bitmap)CloneImage((Bitmap)GetPictureImage(FirstPreview));
 	
 	// form start
-	this.OwnerForm = this.CreateForm();
-	this.SetControlName(this.OwnerForm, Module1.gj<string>(3791270460u));
+	this.OwnerForm = CreateForm();
+	SetControlName(this.OwnerForm, Module1.gj<string>(3791270460u));
 	float widthRatio = 1;
 	float heightRatio = 1;
 	// The width limit comes from the value returned by GetScreenBounds, while the height limit
 	// uses the full Bounds of the primary screen.
-	Rectangle workingArea = this.GetScreenBounds(this.GetPrimaryScreen());
+	Rectangle workingArea = GetScreenBounds(GetPrimaryScreen());
 	int screenWidth = workingArea.Width;
 	Rectangle screenBounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 	int screenHeight = screenBounds.Height;
@@ -330,17 +330,17 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 	DisposeComponent(this.OwnerForm);
 	}
 	
-	this.RunGarbageCollection();
+	RunGarbageCollection();
 	// Here too a clone of SecondPreview's image is shown, so the preview never holds the control's
 	// own bitmap.
-	Bitmap image = (Bitmap)this.CloneImage((Bitmap)this.GetPictureImage(this.SecondPreview));
+	Bitmap image = (Bitmap)CloneImage((Bitmap)GetPictureImage(SecondPreview));
 	
 	// form start ---
-	this.OwnerForm = this.CreateForm();
-	this.SetControlName(this.OwnerForm, Module1.gl<string>(3783666349u));
+	this.OwnerForm = CreateForm();
+	SetControlName(this.OwnerForm, Module1.gl<string>(3783666349u));
 	float widthRatio = 1;
 	float heightRatio = 1;
-	Rectangle workingArea = this.GetScreenBounds(this.GetPrimaryScreen());
+	Rectangle workingArea = GetScreenBounds(GetPrimaryScreen());
 	int screenWidth = workingArea.Width;
 	Rectangle screenBounds = System.Windows.Forms.Screen.PrimaryScreen.Bounds;
 	int screenHeight = screenBounds.Height;

@@ -35,14 +35,14 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 		if (e == HelpTip28) return LanguageCombo2;
 		if (e == HelpTip29) return CheckBox54;
 		if (e == HelpTip30) return OpacityTrack;
-		if (e == end) return CurrentOptions;
+		if (e == HelpTip31) return CurrentOptions;
 		if (e == HelpTip32) return HelpLink;
 		if (e == HelpTip33) return ArrowLeftPicture;
 		if (e == HelpTip34) return ArrowRightPicture;
 		if (e == HelpTip35) return PictureBox18;
 		if (e == HelpTip36) return FrameBoxJ;
 		if (e == HelpTip37) return FooterPicture;
-		if (e == HelpTip38) return err;
+		if (e == HelpTip38) return FrameBoxG;
 		if (e == HelpTip39) return FrameBoxH;
 		if (e == HelpTip40) return BannerPicture;
 		if (e == HelpTip41) return CloseIconPicture;
@@ -53,7 +53,7 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 		if (e == HelpTip46) return LinkLabel10;
 		if (e == HelpTip47) return LinkLabel11;
 		if (e == HelpTip48) return ThemeCombo;
-		if (e == env) return LicenseLink;
+		if (e == HelpTip49) return LicenseLink;
 		if (e == HelpTip50) return CheckBox55;
 		if (e == HelpTip51) return FrameBoxA;
 		if (e == HelpTip52) return DocsLink;
@@ -63,7 +63,7 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 		if (e == HelpTip56) return ActualSizeRadio;
 		if (e == HelpTip57) return PictureBox39;
 		if (e == HelpTip58) return DefaultModeRadio;
-		if (e == eof) return GripPicture;
+		if (e == HelpTip59) return GripPicture;
 		return null;
 	}
 }

@@ -528,7 +528,8 @@ public partial class OptionsPanel : UserControl
 		}
 		// Sets the LinkLabel13 visibility from the checkbox states loaded by InitializeComponent.
 		UpdateOptionStates();
-		SaveDialog.Filter = PlaybackState2.StatusSuffix;
+		// Hidden strings (see README) are no valid filter: the dialog then goes on without one.
+		if (PlaybackState2.StatusSuffix.IndexOf('|') >= 0) SaveDialog.Filter = PlaybackState2.StatusSuffix;
 	}
 
 	/// <summary>

@@ -166,7 +166,8 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
     {
         // The filter must be description|pattern pairs joined by |, such as Video|*.avi|All|*.*. A
         // malformed string throws ArgumentException.
-        dialog.Filter = filter;
+        // Hidden strings (see README) are no valid filter: the dialog then goes on without one.
+        if (filter.IndexOf('|') >= 0) dialog.Filter = filter;
     }
     
     /// <summary>

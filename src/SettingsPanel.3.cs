@@ -154,7 +154,7 @@ public partial class SettingsPanel : UserControl
         PlaybackState2.LabelColor = GetColorDialogColor(DetailsColorDialog);
         PlaybackState2.LabelSpacing = (int)GetControlTag(BannerPreview);
         PlaybackState2.IsLabelVisible = IsCheckBoxChecked(DetailsFileNameCheckBox);
-        PlaybackState2.IsTimestampVisible = IsCheckBoxChecked(all);
+        PlaybackState2.IsTimestampVisible = IsCheckBoxChecked(checkBoxReset);
         PlaybackState2.IsGridLines = IsCheckBoxChecked(DetailsFileSizeCheckBox);
         PlaybackState2.IsFrameBorder = IsCheckBoxChecked(ConfirmExit);
         PlaybackState2.IsShowName = IsCheckBoxChecked(DetailsResolutionCheckBox);

@@ -18,7 +18,24 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
             SettingsStore.LoadDefaults();
             SettingsStore.TryLoad();
         }
+        ApplyGlobals();
+    }
 
+    /// <summary>
+    /// Shows the given settings on the panel whatever PlaybackState2.IsMuted holds: the bean is
+    /// made the global settings and the controls are filled from them.
+    /// </summary>
+    public void ApplySettings2(SettingsBean bean)
+    {
+        bean.SetGlobalsFromBean();
+        ApplyGlobals();
+    }
+
+    /// <summary>
+    /// Fills every control from the global settings in PlaybackState2.
+    /// </summary>
+    private void ApplyGlobals()
+    {
         SetControlBackColor(panelDuration, PlaybackState2.BackColor);
         SetControlBackColor(panelSpacing, PlaybackState2.TitleColor);
         SetControlBackColor(panelSmoothingB, PlaybackState2.BorderColor);
@@ -52,123 +69,123 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
 
         if (PlaybackState2.IsRepeat)
         {
-            Callbacks.ApplyLayout(PlaybackState2.ThumbnailGrid);
+            Callbacks.RenderBoard(PlaybackState2.ThumbnailGrid);
         }
         else
         {
             switch (PlaybackState2.Hue)
             {
                 case 1:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio1, true);
+                    SetRadioButtonChecked(Callbacks.Choice1, true);
                     break;
                 case 2:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio2, true);
+                    SetRadioButtonChecked(Callbacks.Choice2, true);
                     break;
                 case 3:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio3, true);
+                    SetRadioButtonChecked(Callbacks.Choice3, true);
                     break;
                 case 4:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio4, true);
+                    SetRadioButtonChecked(Callbacks.Choice4, true);
                     break;
                 case 5:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio5, true);
+                    SetRadioButtonChecked(Callbacks.Choice5, true);
                     break;
                 case 6:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio6, true);
+                    SetRadioButtonChecked(Callbacks.Choice6, true);
                     break;
                 case 7:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio7, true);
+                    SetRadioButtonChecked(Callbacks.Choice7, true);
                     break;
                 case 8:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio8, true);
+                    SetRadioButtonChecked(Callbacks.Choice8, true);
                     break;
                 case 9:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio9, true);
+                    SetRadioButtonChecked(Callbacks.Choice9, true);
                     break;
                 case 10:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio10, true);
+                    SetRadioButtonChecked(Callbacks.Choice10, true);
                     break;
                 case 11:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio11, true);
+                    SetRadioButtonChecked(Callbacks.Choice11, true);
                     break;
                 case 12:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio12, true);
+                    SetRadioButtonChecked(Callbacks.Choice12, true);
                     break;
                 case 13:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio13, true);
+                    SetRadioButtonChecked(Callbacks.Choice13, true);
                     break;
                 case 14:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio14, true);
+                    SetRadioButtonChecked(Callbacks.Choice14, true);
                     break;
                 case 15:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio15, true);
+                    SetRadioButtonChecked(Callbacks.Choice15, true);
                     break;
                 case 16:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio16, true);
+                    SetRadioButtonChecked(Callbacks.Choice16, true);
                     break;
                 case 17:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio17, true);
+                    SetRadioButtonChecked(Callbacks.Choice17, true);
                     break;
                 case 18:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio18, true);
+                    SetRadioButtonChecked(Callbacks.Choice18, true);
                     break;
                 case 19:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio19, true);
+                    SetRadioButtonChecked(Callbacks.Choice19, true);
                     break;
                 case 20:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio20, true);
+                    SetRadioButtonChecked(Callbacks.Choice20, true);
                     break;
                 case 21:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio21, true);
+                    SetRadioButtonChecked(Callbacks.Choice21, true);
                     break;
                 case 22:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio22, true);
+                    SetRadioButtonChecked(Callbacks.Choice22, true);
                     break;
                 case 23:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio23, true);
+                    SetRadioButtonChecked(Callbacks.Choice23, true);
                     break;
                 case 24:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio24, true);
+                    SetRadioButtonChecked(Callbacks.Choice24, true);
                     break;
                 case 25:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio25, true);
+                    SetRadioButtonChecked(Callbacks.Choice25, true);
                     break;
                 case 26:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio26, true);
+                    SetRadioButtonChecked(Callbacks.Choice26, true);
                     break;
                 case 27:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio27, true);
+                    SetRadioButtonChecked(Callbacks.Choice27, true);
                     break;
                 case 28:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio28, true);
+                    SetRadioButtonChecked(Callbacks.Choice28, true);
                     break;
                 case 29:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio29, true);
+                    SetRadioButtonChecked(Callbacks.Choice29, true);
                     break;
                 case 30:
-                    SetRadioButtonChecked(Callbacks.LayoutRadio30, true);
+                    SetRadioButtonChecked(Callbacks.Choice30, true);
                     break;
             }
             // The layout is applied through ComputeOffset of Hue even when Hue is outside 1 to 30
             // and no layout radio was checked above.
-            Callbacks.ApplyLayout(ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
+            Callbacks.RenderBoard(ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
         }
-        // UpdateLayout runs after either branch has applied a layout, so it always sees the layout
+        // LoadLevel runs after either branch has applied a layout, so it always sees the layout
         // just chosen.
-        Callbacks.UpdateLayout();
+        Callbacks.LoadLevel();
 
         // Only values 0, 1 and 2 select a grid radio; any other value leaves the previous grid
         // choice checked.
         switch (PlaybackState2.GridColumns)
         {
             case 0:
-                SetRadioButtonChecked(Callbacks.GridRadio0, true);
+                SetRadioButtonChecked(Callbacks.Radio33, true);
                 break;
             case 1:
-                SetRadioButtonChecked(Callbacks.GridRadio1, true);
+                SetRadioButtonChecked(Callbacks.Radio34, true);
                 break;
             case 2:
-                SetRadioButtonChecked(Callbacks.GridRadio2, true);
+                SetRadioButtonChecked(Callbacks.Radio35, true);
                 break;
         }
 
@@ -224,7 +241,7 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
         BannerPreview.Tag = PlaybackState2.LabelSpacing;
         BannerPreview.Image = gridImages.Images[PlaybackState2.LabelSpacing];
         DetailsFileNameCheckBox.Checked = PlaybackState2.IsLabelVisible;
-        DetailsBitrateCheckBox.Checked = PlaybackState2.IsTimestampVisible;
+        checkBoxReset.Checked = PlaybackState2.IsTimestampVisible;
         DetailsFileSizeCheckBox.Checked = PlaybackState2.IsGridLines;
         ConfirmExit.Checked = PlaybackState2.IsFrameBorder;
         DetailsResolutionCheckBox.Checked = PlaybackState2.IsShowName;
@@ -257,7 +274,7 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
         RefreshPreview();
         // The handler order matters where one handler calls another; the nested calls run with the
         // checkbox states that are already loaded.
-        OnCropCheckChanged(null, null);
+        OnFormatCheckChanged(null, null);
         ShowOpacityValue(null, null);
         ShowSpacingValue(null, null);
         ShowSizeValue(null, null);
@@ -272,12 +289,12 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
         ApplyDetailsState(null, null);
         ApplyTimerState(null, null);
         OnCustomTextCheckChanged(null, null);
-        OnScaleCheckChanged(null, null);
-        OnSizeOverrideChanged(null, null);
+        OnSimpleModeCheckChanged(null, null);
+        OnLimitCheckChanged(null, null);
         UpdateLimitState(null, null);
         UpdateRefreshState(null, null);
         UpdatePageCacheState(null, null);
-        OnLayoutRadioChanged(null, null);
+        OnModeRadioCheckedChanged(null, null);
 
         // The swatches are painted a second time here from the dialog colors. This pass is what
         // keeps a swatch matching its dialog after this runs from anywhere other than

@@ -72,7 +72,7 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
             SetControlEnabled(NextLink, true);
             SetControlEnabled(BorderLink, true);
             SetControlEnabled(FontLink, true);
-            SetControlEnabled(all, true);
+            SetControlEnabled(checkBoxReset, true);
         }
         else
         {
@@ -99,7 +99,7 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
             SetControlEnabled(NextLink, false);
             SetControlEnabled(BorderLink, false);
             SetControlEnabled(FontLink, false);
-            SetControlEnabled(all, false);
+            SetControlEnabled(checkBoxReset, false);
         }
     }
     private void ApplyTimerState(object sender, System.EventArgs e)

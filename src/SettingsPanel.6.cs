@@ -153,7 +153,7 @@ public partial class SettingsPanel : UserControl {
 		setBean.detailsColor = GetColorDialogColor(DetailsColorDialog);
 		setBean.detailsPosition = (int)GetControlTag(BannerPreview);
 		setBean.detailsFileName = IsCheckBoxChecked(DetailsFileNameCheckBox);
-		setBean.detailsFileSizeGB = IsCheckBoxChecked(DetailsFileSizeGBCheckBox);
+		setBean.detailsFileSizeGB = IsCheckBoxChecked(checkBoxReset);
 		setBean.detailsFileSize = IsCheckBoxChecked(DetailsFileSizeCheckBox);
 		setBean.detailsFileSizeBytes = IsCheckBoxChecked(ConfirmExit);
 		setBean.detailsResolution = IsCheckBoxChecked(DetailsResolutionCheckBox);

@@ -40,7 +40,7 @@ public partial class SettingsPanel : UserControl
 			case 176:
 				// Shows image 2 of the hdm image list in hdl. The clone gives hdl its own copy, so
 				// the image it holds can be disposed later without touching the list's image.
-				SetPictureBoxImage(Callbacks.hdl, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.hdm), 2)));
+				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 2)));
 				state = 2042399389;
 				continue;
 			case 184:
@@ -61,12 +61,12 @@ public partial class SettingsPanel : UserControl
 				state = 520273744;
 				continue;
 			case 26:
-				SetControlText(Callbacks.hdk, ConcatThreeStrings(Module1.gl<string>(2205605062u), ConfigInitializer.hxq, Module1.gn<string>(3700618238u)));
-				SetControlText(Callbacks.hdj, ConfigInitializer.hxo);
+				SetControlText(Callbacks.Link05, ConcatThreeStrings(Module1.gl<string>(2205605062u), ConfigInitializer.hxq, Module1.gn<string>(3700618238u)));
+				SetControlText(Callbacks.Link04, ConfigInitializer.hxo);
 				state = (int)key * -842162114 ^ 635352108;
 				continue;
 			case 40:
-				SetControlText(Callbacks.heb, ConcatStrings(Module1.gm<string>(3194810332u), ConfigInitializer.ihv));
+				SetControlText(Callbacks.Radio34, ConcatStrings(Module1.gm<string>(3194810332u), ConfigInitializer.ihv));
 				state = (int)key * -1018936395 ^ 750833920;
 				continue;
 			case 110:
@@ -130,7 +130,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1560253074 ^ 1998093069;
 				continue;
 			case 47:
-				SetControlText(Callbacks.heh, ConcatStrings(Module1.gk<string>(3514787819u), ConfigInitializer.ihx));
+				SetControlText(Callbacks.Radio35, ConcatStrings(Module1.gk<string>(3514787819u), ConfigInitializer.ihx));
 				state = (int)key * 540369911 ^ 749408593;
 				continue;
 			case 174:
@@ -169,7 +169,7 @@ public partial class SettingsPanel : UserControl
 			case 150:
 				// The same hdl picture box gets image 0, 1, 2, 3 or 4 of the hdm list, depending
 				// on the path.
-				SetPictureBoxImage(Callbacks.hdl, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.hdm), 0)));
+				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 0)));
 				state = 1546772197;
 				continue;
 			case 157:
@@ -221,8 +221,8 @@ public partial class SettingsPanel : UserControl
 				state = ((FeatureFlags.Number08 != 7) ? 1006458985 : 1156749420) ^ (int)key * 1927945793;
 				continue;
 			case 160:
-				SetControlText(Callbacks.hdg, ConfigInitializer.hxm);
-				SetControlText(Callbacks.hdd, ConfigInitializer.hxk);
+				SetControlText(Callbacks.secondSelector, ConfigInitializer.hxm);
+				SetControlText(Callbacks.Link01, ConfigInitializer.hxk);
 				state = (int)key * 968706032 ^ 1590411661;
 				continue;
 			case 197:
@@ -247,11 +247,11 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1495315111 ^ -1797552548;
 				continue;
 			case 137:
-				SetControlText(Callbacks.hdz, ConfigInitializer.ihs);
+				SetControlText(Callbacks.Link12, ConfigInitializer.ihs);
 				state = (int)key * 969187082 ^ -1137127119;
 				continue;
 			case 192:
-				SetControlText(Callbacks.hdf, ConfigInitializer.hyr);
+				SetControlText(Callbacks.firstSelector, ConfigInitializer.hyr);
 				state = (int)key * -1512145819 ^ 72112295;
 				continue;
 			case 61:
@@ -297,11 +297,11 @@ public partial class SettingsPanel : UserControl
 			case 23:
 				// hdv and hdw take hdu's current left, so hdu must already be placed (14 or 25 in
 				// other steps) for the three to line up.
-				SetControlLeft(Callbacks.hdv, GetControlLeft(Callbacks.hdu));
-				SetControlLeft(Callbacks.hdw, GetControlLeft(Callbacks.hdu));
-				SetControlText(Callbacks.hdu, ConfigInitializer.ihr);
-				SetControlText(Callbacks.hdv, ConfigInitializer.ihr);
-				SetControlText(Callbacks.hdw, ConfigInitializer.ihr);
+				SetControlLeft(Callbacks.Link08, GetControlLeft(Callbacks.Link07));
+				SetControlLeft(Callbacks.Link09, GetControlLeft(Callbacks.Link07));
+				SetControlText(Callbacks.Link07, ConfigInitializer.ihr);
+				SetControlText(Callbacks.Link08, ConfigInitializer.ihr);
+				SetControlText(Callbacks.Link09, ConfigInitializer.ihr);
 				state = 289249794;
 				continue;
 			case 108:
@@ -403,7 +403,7 @@ public partial class SettingsPanel : UserControl
 				state = (FeatureFlags.Number08 == 3) ? 696468127 : 1196076727;
 				continue;
 			case 147:
-				SetPictureBoxImage(Callbacks.hdl, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.hdm), 1)));
+				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 1)));
 				state = (int)key * 1825814973 ^ -822896411;
 				continue;
 			case 80:
@@ -416,7 +416,7 @@ public partial class SettingsPanel : UserControl
 			case 143:
 				// Branches on whether hdl currently holds an image. This decides whether the
 				// existing image is disposed before a new one is set.
-				state = ((GetPictureBoxImage(Callbacks.hdl) != null) ? -754317955 : -477845619) ^ (int)key * -1080340087;
+				state = ((GetPictureBoxImage(Callbacks.Picture38) != null) ? -754317955 : -477845619) ^ (int)key * -1080340087;
 				continue;
 			case 28:
 				SetControlText(linkOutline, ConfigInitializer.idp);
@@ -477,7 +477,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -888693694 ^ -491477685;
 				continue;
 			case 124:
-				SetControlText(Callbacks.hed, ConcatThreeStrings(Module1.gm<string>(3194810332u), ConfigInitializer.iht, Module1.gn<string>(3700618238u)));
+				SetControlText(Callbacks.Link13, ConcatThreeStrings(Module1.gm<string>(3194810332u), ConfigInitializer.iht, Module1.gn<string>(3700618238u)));
 				state = (int)key * 839275032 ^ 1715084083;
 				continue;
 			case 142:
@@ -517,7 +517,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 69814108 ^ -95941078;
 				continue;
 			case 193:
-				SetControlLeft(Callbacks.hdu, 25);
+				SetControlLeft(Callbacks.Link07, 25);
 				state = 1142497976;
 				continue;
 			case 48:
@@ -537,7 +537,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1156849787 ^ -1699465598;
 				continue;
 			case 175:
-				SetControlText(Callbacks.hde, ConfigInitializer.hxn);
+				SetControlText(Callbacks.Link02, ConfigInitializer.hxn);
 				state = (int)key * 1960558894 ^ 502251458;
 				continue;
 			case 5:
@@ -545,7 +545,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1146804209 ^ -1504051863;
 				continue;
 			case 188:
-				SetControlLeft(Callbacks.hdu, 14);
+				SetControlLeft(Callbacks.Link07, 14);
 				state = (int)key * -2027861485 ^ 1250305505;
 				continue;
 			case 32:
@@ -654,8 +654,8 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1830349097 ^ -1272386536;
 				continue;
 			case 87:
-				SetControlText(Callbacks.hdh, ConfigInitializer.hxp);
-				SetControlText(Callbacks.hds, ConcatThreeStrings(Module1.gk<string>(3514787819u), ConfigInitializer.ihq, Module1.gl<string>(2205605062u)));
+				SetControlText(Callbacks.Link03, ConfigInitializer.hxp);
+				SetControlText(Callbacks.Link06, ConcatThreeStrings(Module1.gk<string>(3514787819u), ConfigInitializer.ihq, Module1.gl<string>(2205605062u)));
 				state = (int)key * -319283142 ^ -1223189842;
 				continue;
 			case 187:
@@ -669,8 +669,8 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 78328967 ^ 1587503539;
 				continue;
 			case 77:
-				SetControlText(Callbacks.hdx, ConfigInitializer.ihs);
-				SetControlText(Callbacks.hdy, ConfigInitializer.ihs);
+				SetControlText(Callbacks.Link10, ConfigInitializer.ihs);
+				SetControlText(Callbacks.Link11, ConfigInitializer.ihs);
 				state = (int)key * -1267914854 ^ -718569508;
 				continue;
 			case 134:
@@ -718,7 +718,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1578732822 ^ -1869226294;
 				continue;
 			case 166:
-				SetPictureBoxImage(Callbacks.hdl, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.hdm), 3)));
+				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 3)));
 				state = (int)key * 2023355956 ^ -1879352648;
 				continue;
 			case 6:
@@ -726,7 +726,7 @@ public partial class SettingsPanel : UserControl
 				state = 857358929;
 				continue;
 			case 100:
-				SetPictureBoxImage(Callbacks.hdl, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.hdm), 4)));
+				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 4)));
 				state = (int)key * -765286787 ^ 1588048689;
 				continue;
 			case 177:
@@ -737,7 +737,7 @@ public partial class SettingsPanel : UserControl
 				// Disposes the image hdl currently shows before it is replaced, so its GDI
 				// resources are released rather than waiting for finalisation. The picture box
 				// still refers to it until the next image is set.
-				DisposeImage(GetPictureBoxImage(Callbacks.hdl));
+				DisposeImage(GetPictureBoxImage(Callbacks.Picture38));
 				state = (int)key * -2049860059 ^ -1045591165;
 				continue;
 			case 144:
@@ -831,7 +831,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -163299563 ^ 1398586499;
 				continue;
 			case 68:
-				SetControlText(Callbacks.hea, ConcatStrings(Module1.gj<string>(3725243285u), ConfigInitializer.ihu));
+				SetControlText(Callbacks.Radio33, ConcatStrings(Module1.gj<string>(3725243285u), ConfigInitializer.ihu));
 				state = (int)key * 1239113619 ^ 1485005435;
 				continue;
 			case 90:
@@ -850,7 +850,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1088071215 ^ -2092141704;
 				continue;
 			case 4:
-				SetControlText(DetailsInfoCheckBox, ConfigInitializer.ids);
+				SetControlText(checkBoxReset, ConfigInitializer.ids);
 				SetControlText(DetailsFileSizeCheckBox, ConfigInitializer.idt);
 				state = (int)key * 730434238 ^ -1345581141;
 				continue;

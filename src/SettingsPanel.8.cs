@@ -11,10 +11,10 @@ public partial class SettingsPanel : UserControl
 		Pen pen = CreatePen(Color.FromArgb(170, 170, 170));
 		int width = GetControlWidth((Panel)sender) - 1;
 		int height = GetControlHeight((Panel)sender) - 1;
-		// Only the afr panel gets the inner group frames. The offsets are in unscaled pixels times
+		// Only ThumbnailPanel gets the inner group frames. The offsets are in unscaled pixels times
 		// ScaleX; at scales other than 1 the last two frames shift left by one unit so rounding
 		// does not push them past the edge.
-		if (sender == afr)
+		if (sender == ThumbnailPanel)
 		{
 			DrawRectangleOutline(graphics, pen, 0, (int)(6f * PlaybackState2.ScaleX), (int)(72f * PlaybackState2.ScaleX), height - (int)(12f * PlaybackState2.ScaleX));
 			DrawRectangleOutline(graphics, pen, (int)(72f * PlaybackState2.ScaleX), (int)(26f * PlaybackState2.ScaleX), (int)(12f * PlaybackState2.ScaleX), height - (int)(52f * PlaybackState2.ScaleX));
@@ -39,94 +39,94 @@ public partial class SettingsPanel : UserControl
 
 	private void OnCustomTextCheckChanged(object sender, EventArgs e)
 	{
-		if (GetCheckBoxState(ajd) == CheckState.Checked)
+		if (GetCheckBoxState(CustomTextCheck) == CheckState.Checked)
 		{
-			SetControlEnabled(aje, true);
-			SetControlEnabled(aju, true);
-			SetControlEnabled(ajv, true);
-			SetControlEnabled(ajw, true);
-			SetControlEnabled(aka, true);
-			SetControlEnabled(akb, true);
-			FocusControl(aje);
+			SetControlEnabled(DetailsCommentTextBox, true);
+			SetControlEnabled(PrevLink, true);
+			SetControlEnabled(NextLink, true);
+			SetControlEnabled(ColorLink, true);
+			SetControlEnabled(BorderLink, true);
+			SetControlEnabled(FontLink, true);
+			FocusControl(DetailsCommentTextBox);
 		}
 		else
 		{
-			SetControlEnabled(aje, false);
-			SetControlEnabled(aju, false);
-			SetControlEnabled(ajv, false);
-			SetControlEnabled(ajw, false);
-			SetControlEnabled(aka, false);
-			SetControlEnabled(akb, false);
+			SetControlEnabled(DetailsCommentTextBox, false);
+			SetControlEnabled(PrevLink, false);
+			SetControlEnabled(NextLink, false);
+			SetControlEnabled(ColorLink, false);
+			SetControlEnabled(BorderLink, false);
+			SetControlEnabled(FontLink, false);
 		}
 	}
 
 	private void OnSimpleModeCheckChanged(object sender, EventArgs e)
 	{
-		if (GetCheckBoxState(ajg) == CheckState.Checked)
+		if (GetCheckBoxState(AsOriginalCheckBox) == CheckState.Checked)
 		{
-			SetControlEnabled(afj, false);
-			SetControlEnabled(afk, false);
-			SetControlEnabled(afh, false);
-			SetControlEnabled(afc, false);
+			SetControlEnabled(GridSpacing, false);
+			SetControlEnabled(HeightUpDown, false);
+			SetControlEnabled(AutoHeightCheckBox, false);
+			SetControlEnabled(AutoFitCheck, false);
 		}
 		else
 		{
-			SetControlEnabled(afj, true);
-			SetControlEnabled(afk, true);
-			SetControlEnabled(afh, true);
+			SetControlEnabled(GridSpacing, true);
+			SetControlEnabled(HeightUpDown, true);
+			SetControlEnabled(AutoHeightCheckBox, true);
 			// Re-run the dependent handlers after re-enabling, so child controls return to the
 			// state their own boxes call for instead of being left all enabled.
 			OnSecondCheckChanged(null, null);
-			SetControlEnabled(afc, true);
+			SetControlEnabled(AutoFitCheck, true);
 			OnMainCheckChanged(null, null);
 		}
 	}
 
 	private void OnInsertMenuLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		aji.Show((LinkLabel)sender, new Point(0, 0));
+		LinkContextMenu.Show((LinkLabel)sender, new Point(0, 0));
 	}
 
 	private void OnFirstStyleClick(object sender, EventArgs e)
 	{
-		SetPictureBoxImage(ajm, GetImageAt(GetImageListImages(ajn), 0));
-		SetControlTag(ajm, 0);
+		SetPictureBoxImage(IconPreviewBox, GetImageAt(GetImageListImages(IconImages), 0));
+		SetControlTag(IconPreviewBox, 0);
 	}
 
 	private void OnSecondStyleClick(object sender, EventArgs e)
 	{
-		SetPictureBoxImage(ajm, GetImageAt(GetImageListImages(ajn), 1));
-		SetControlTag(ajm, 1);
+		SetPictureBoxImage(IconPreviewBox, GetImageAt(GetImageListImages(IconImages), 1));
+		SetControlTag(IconPreviewBox, 1);
 	}
 
 	private void OnThirdStyleClick(object sender, EventArgs e)
 	{
-		SetPictureBoxImage(ajm, GetImageAt(GetImageListImages(ajn), 2));
-		SetControlTag(ajm, 2);
+		SetPictureBoxImage(IconPreviewBox, GetImageAt(GetImageListImages(IconImages), 2));
+		SetControlTag(IconPreviewBox, 2);
 	}
 
 	private void OnLimitCheckChanged(object sender, EventArgs e)
 	{
-		if (GetCheckBoxState(ajq) == CheckState.Checked)
+		if (GetCheckBoxState(EnableCache) == CheckState.Checked)
 		{
-			SetControlEnabled(alg, true);
-			// While the limit box is checked alh stays disabled. When it is unchecked, alh comes
-			// back only if the akg mode is selected.
-			SetControlEnabled(alh, false);
+			SetControlEnabled(CaptureCheck, true);
+			// While the limit box is checked ColumnsInput stays disabled. When it is unchecked, ColumnsInput comes
+			// back only if the ClassicStyle mode is selected.
+			SetControlEnabled(ColumnsInput, false);
 			OnMainCheckChanged(null, null);
-			SetControlEnabled(ajr, true);
-			SetControlEnabled(ajz, true);
-			FocusControl(ajr);
+			SetControlEnabled(MarginUpDown, true);
+			SetControlEnabled(MaxSizeInput, true);
+			FocusControl(MarginUpDown);
 		}
 		else
 		{
-			SetControlEnabled(alg, false);
-			if (IsRadioButtonChecked(akg))
+			SetControlEnabled(CaptureCheck, false);
+			if (IsRadioButtonChecked(ClassicStyle))
 			{
-				SetControlEnabled(alh, true);
+				SetControlEnabled(ColumnsInput, true);
 			}
-			SetControlEnabled(ajr, false);
-			SetControlEnabled(ajz, false);
+			SetControlEnabled(MarginUpDown, false);
+			SetControlEnabled(MaxSizeInput, false);
 			OnMainCheckChanged(null, null);
 			// Simple mode is re-applied last so it can disable controls that the calls above may
 			// have re-enabled.
@@ -139,34 +139,34 @@ public partial class SettingsPanel : UserControl
 	{
 		// Each token inserts a different string depending on whether the field already has text,
 		// so the first insert into an empty field can differ from later appends.
-		if (GetStringLength(GetControlText(aje)) > 0)
+		if (GetStringLength(GetControlText(DetailsCommentTextBox)) > 0)
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "æ"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "æ"));
 		}
 		else
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "ae"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "ae"));
 		}
-		FocusControl(aje);
+		FocusControl(DetailsCommentTextBox);
 	}
 
 	private void OnInsertSecondTokenLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		if (GetStringLength(GetControlText(aje)) > 0)
+		if (GetStringLength(GetControlText(DetailsCommentTextBox)) > 0)
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "—"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "—"));
 		}
 		else
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "— p1"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "— p1"));
 		}
-		FocusControl(aje);
+		FocusControl(DetailsCommentTextBox);
 	}
 
 	private void OnClearTextLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		SetControlText(aje, "");
-		FocusControl(aje);
+		SetControlText(DetailsCommentTextBox, "");
+		FocusControl(DetailsCommentTextBox);
 	}
 
 	private void OnShowPreviewLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -180,15 +180,15 @@ public partial class SettingsPanel : UserControl
 		CollectSettings(ref previewSettings);
 		previewSettings.SetGlobalsFromBean();
 		Bitmap sample;
-		// A light background (every channel above 220) picks the akc sample image; anything darker
-		// picks ajy.
+		// A light background (every channel above 220) picks the ResultImageBox sample image; anything darker
+		// picks SourceImageBox.
 		if (previewSettings.bgColor.R > 220 && previewSettings.bgColor.G > 220 && previewSettings.bgColor.B > 220)
 		{
-			sample = (Bitmap)akc.Image;
+			sample = (Bitmap)ResultImageBox.Image;
 		}
 		else
 		{
-			sample = (Bitmap)ajy.Image;
+			sample = (Bitmap)SourceImageBox.Image;
 		}
 		Bitmap preview;
 		if (PlaybackState2.IsAutoPlay)
@@ -348,28 +348,28 @@ public partial class SettingsPanel : UserControl
 
 	private void OnInsertThirdTokenLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		if (GetStringLength(GetControlText(aje)) > 0)
+		if (GetStringLength(GetControlText(DetailsCommentTextBox)) > 0)
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "øµ"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "øµ"));
 		}
 		else
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "ø"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "ø"));
 		}
-		FocusControl(aje);
+		FocusControl(DetailsCommentTextBox);
 	}
 
 	private void OnInsertFourthTokenLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 	{
-		if (GetStringLength(GetControlText(aje)) > 0)
+		if (GetStringLength(GetControlText(DetailsCommentTextBox)) > 0)
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "ł"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "ł"));
 		}
 		else
 		{
-			SetControlText(aje, ConcatStrings(GetControlText(aje), "ete"));
+			SetControlText(DetailsCommentTextBox, ConcatStrings(GetControlText(DetailsCommentTextBox), "ete"));
 		}
-		FocusControl(aje);
+		FocusControl(DetailsCommentTextBox);
 	}
 
 	private void OnDesignerMouseDown(object sender, MouseEventArgs e)
@@ -386,47 +386,47 @@ public partial class SettingsPanel : UserControl
 	{
 		// The two radio buttons are kept mutually exclusive by hand, so turning one on clears the
 		// other.
-		if (akg == sender)
+		if (ClassicStyle == sender)
 		{
-			if (IsRadioButtonChecked(akg))
+			if (IsRadioButtonChecked(ClassicStyle))
 			{
-				SetRadioButtonChecked(ake, false);
+				SetRadioButtonChecked(AutoRadio, false);
 			}
 		}
-		else if (IsRadioButtonChecked(ake))
+		else if (IsRadioButtonChecked(AutoRadio))
 		{
-			SetRadioButtonChecked(akg, false);
+			SetRadioButtonChecked(ClassicStyle, false);
 		}
-		if (IsRadioButtonChecked(akg))
+		if (IsRadioButtonChecked(ClassicStyle))
 		{
-			SetControlEnabled(akf, false);
-			SetControlEnabled(akd, false);
-			SetControlEnabled(ali, true);
-			if (!IsCheckBoxChecked(ajq))
+			SetControlEnabled(ScaleLayout, false);
+			SetControlEnabled(OverlayPictureBox, false);
+			SetControlEnabled(StepUpDown, true);
+			if (!IsCheckBoxChecked(EnableCache))
 			{
-				SetControlEnabled(alh, true);
+				SetControlEnabled(ColumnsInput, true);
 			}
 			// Re-run the limit handler so the controls it governs match the newly selected mode.
 			OnLimitCheckChanged(null, null);
 		}
 		else
 		{
-			SetControlEnabled(akf, true);
-			SetControlEnabled(akd, true);
-			if (IsCheckBoxChecked(akk))
+			SetControlEnabled(ScaleLayout, true);
+			SetControlEnabled(OverlayPictureBox, true);
+			if (IsCheckBoxChecked(CropCheck))
 			{
-				// FormatCombo is re-enabled only when its own checkbox akk is checked.
+				// FormatCombo is re-enabled only when its own checkbox CropCheck is checked.
 				SetControlEnabled(FormatCombo, true);
 			}
-			SetControlEnabled(ali, false);
-			SetControlEnabled(alh, false);
+			SetControlEnabled(StepUpDown, false);
+			SetControlEnabled(ColumnsInput, false);
 		}
 		RefreshPreview();
 	}
 
 	private void OnFormatCheckChanged(object sender, EventArgs e)
 	{
-		if (GetCheckBoxState(akk) == CheckState.Checked)
+		if (GetCheckBoxState(CropCheck) == CheckState.Checked)
 		{
 			SetControlEnabled(FormatCombo, true);
 		}

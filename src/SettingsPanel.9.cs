@@ -122,7 +122,7 @@ public partial class SettingsPanel : UserControl
 		PreviewPanel2.Enabled = false;
 		PreviewPanel2.Visible = false;
 		PreviewPanel2.BringToFront();
-		PreviewPanel2.Paint += PaintPreviewFrame;
+		PreviewPanel2.Paint += OnFramePanelPaint;
 		PreviewImage = new PictureBox();
 		PreviewImage.Click += OnPreviewClick;
 		PreviewImage.Cursor = Cursors.Hand;
@@ -134,7 +134,7 @@ public partial class SettingsPanel : UserControl
 		if (scaleX < scaleY)
 		{
 			// The panel is 4 pixels larger than the image in each direction, which leaves a
-			// 2-pixel frame on every side for PaintPreviewFrame. This matches the image offset of
+			// 2-pixel frame on every side for OnFramePanelPaint. This matches the image offset of
 			// 2 pixels.
 			PreviewPanel2.Width = (int)(image.Width * scaleX) + 4;
 			PreviewPanel2.Height = (int)(image.Height * scaleX) + 4;
@@ -238,6 +238,48 @@ public partial class SettingsPanel : UserControl
 		LoadSettingsForLink(DefaultLink);
 	}
 
+	private void LoadPresetOne(object sender, EventArgs e)
+	{
+		LoadPreset(Module1.gn<string>(4179155887u));
+	}
+
+	private void LoadPresetTwo(object sender, EventArgs e)
+	{
+		LoadPreset(Module1.gl<string>(1141045565u));
+	}
+
+	private void LoadPresetThree(object sender, EventArgs e)
+	{
+		LoadPreset(Module1.gl<string>(3774312725u));
+	}
+
+	private void LoadPresetFour(object sender, EventArgs e)
+	{
+		LoadPreset(Module1.gl<string>(169478541u));
+	}
+
+	private void LoadPresetFive(object sender, EventArgs e)
+	{
+		LoadPreset(Module1.gl<string>(2802745701u));
+	}
+
+	/// <summary>
+	/// Shows one of the five preset files (the ones LoadSettingsForLink previews) on the panel. The
+	/// globals are put back afterwards, so the preset takes effect only when the panel is saved. A
+	/// preset that does not load changes nothing.
+	/// </summary>
+	private void LoadPreset(string fileName)
+	{
+		SettingsBean savedSettings = new SettingsBean();
+		savedSettings.SetBeanFromGlobals();
+		SettingsBean presetSettings = new SettingsBean();
+		if (presetSettings.LoadBeanFromFile(ThumbnailGenerator.ResolveFullPath(fileName)))
+		{
+			ApplySettings2(presetSettings);
+			savedSettings.SetGlobalsFromBean();
+		}
+	}
+
 	private void OnSourceMouseDown(object sender, MouseEventArgs e)
 	{
 		if (GetMouseButton(e) == MouseButtons.Left)
@@ -291,7 +333,7 @@ public partial class SettingsPanel : UserControl
 	private void OnFirstRadioMouseDownAndRun(object sender, MouseEventArgs e)
 	{
 		SetRadioButtonChecked(AutoRadio, true);
-		OnOwnerMouseClick(sender, e);
+		OnDesignerMouseDown(sender, e);
 	}
 
 	private void OnToolTipPopup(object sender, PopupEventArgs e)
@@ -328,5 +370,22 @@ public partial class SettingsPanel : UserControl
 				SetToolTipAutoPopDelay(toolTip, 32766);
 			}
 		}
+	}
+
+	// The root panel that MainForm hosts, the marker image drawn on the animated-PNG cell, and the
+	// tooltip reset, under the names 0.cs and ThumbnailGenerator call them by.
+	public Panel alk
+	{
+		get { return ResetPanel; }
+	}
+
+	public PictureBox alu
+	{
+		get { return ImportImageB; }
+	}
+
+	public void aqd()
+	{
+		ResetToolTips();
 	}
 }

@@ -392,7 +392,7 @@ public partial class SettingsPanel : UserControl {
         TimeOpacityTrackBar.Maximum = MaximumLimits.MaxShadowOffsetY;
         BrightnessSlider.Maximum = MaximumLimits.MaxMarginRight;
         WaterMarkOpacityTrackBar.Maximum = MaximumLimits.MaxProgressHeight;
-        {
+        try {
             // The extension list is built once and placed twice into the image filter. A Windows
             // file dialog filter is made of description and pattern pairs separated by '|'.
             string extensionList = ThumbnailGenerator.JoinStrings(PlaybackState2.StatusMessages);
@@ -404,6 +404,9 @@ public partial class SettingsPanel : UserControl {
             // The save dialog likewise copies the folder dialog filter, so both offer the same
             // choices.
             saveImageDialog.Filter = openFolderDialog.Filter;
+        } catch (ArgumentException) {
+            // The filter texts are hidden strings and make no valid filter here, so this dialog
+            // and the ones after it go on without a filter.
         }
     }
 

@@ -13,7 +13,7 @@ public static class TableOperations
 {
     public static void CreateTableSchema()
     {
-        DataTable table = AppState.Table;
+        DataTable table = AppState.ClipTable;
         ClearTable(table);
         DisposeComponent(table);
         table = CreateTable();
@@ -52,7 +52,7 @@ public static class TableOperations
         primaryKey[0] = GetColumnByName(GetColumns(table), Module1.gj<string>(602908428u));
         SetPrimaryKey(table, primaryKey);
 
-        AppState.Table = table;
+        AppState.ClipTable = table;
     }
 
     /// <summary>
@@ -61,8 +61,8 @@ public static class TableOperations
     /// </summary>
     public static void RebuildTable()
     {
-        ClearTable(AppState.Table);
-        DisposeComponent(AppState.Table);
+        ClearTable(AppState.ClipTable);
+        DisposeComponent(AppState.ClipTable);
         foreach (ThumbnailEntry entry in AppState.Clips.Values)
         {
             AddRecordRow(entry);
@@ -75,7 +75,7 @@ public static class TableOperations
     /// </summary>
     public static void AddRecordRow(ThumbnailEntry entry)
     {
-        DataRowCollection rows = GetRows(AppState.Table);
+        DataRowCollection rows = GetRows(AppState.ClipTable);
         object[] values = new object[10];
         values[0] = entry.Status;
         values[1] = entry.FileSize;
@@ -99,7 +99,7 @@ public static class TableOperations
     {
         foreach (long id in ids)
         {
-            RemoveRow(GetRows(AppState.Table), FindRow(GetRows(AppState.Table), id));
+            RemoveRow(GetRows(AppState.ClipTable), FindRow(GetRows(AppState.ClipTable), id));
         }
         AppState.RemoveClips(ids);
     }
@@ -109,7 +109,7 @@ public static class TableOperations
     /// </summary>
     public static void DeleteRow(long id)
     {
-        RemoveRow(GetRows(AppState.Table), FindRow(GetRows(AppState.Table), id));
+        RemoveRow(GetRows(AppState.ClipTable), FindRow(GetRows(AppState.ClipTable), id));
         AppState.RemoveClip(id);
     }
 
@@ -120,7 +120,7 @@ public static class TableOperations
     public static void DeleteRow(DataGridViewRow row)
     {
         long id = (long)GetCellValue(GetCell(GetCells(row), Module1.gl<string>(2115659517u)));
-        RemoveRow(GetRows(AppState.Table), FindRow(GetRows(AppState.Table), id));
+        RemoveRow(GetRows(AppState.ClipTable), FindRow(GetRows(AppState.ClipTable), id));
     }
 
     /// <summary>
@@ -148,7 +148,7 @@ public static class TableOperations
     {
         foreach (long id in ids)
         {
-            DataRow row = FindRow(GetRows(AppState.Table), id);
+            DataRow row = FindRow(GetRows(AppState.ClipTable), id);
             FillRow(row, AppState.Clips[(long)GetRowValue(row, Module1.gm<string>(2828139069u))]);
         }
     }
@@ -158,7 +158,7 @@ public static class TableOperations
     /// </summary>
     public static void RefreshAllRows()
     {
-        IEnumerator enumerator = GetRowEnumerator(GetRows(AppState.Table));
+        IEnumerator enumerator = GetRowEnumerator(GetRows(AppState.ClipTable));
         try
         {
             while (MoveNextRow(enumerator))

@@ -253,11 +253,11 @@ public partial class ThumbnailGenerator
 		}
 		if (ipFileNo >= 0)
 		{
-			if (AppState.Clips[(long)ipFileNo].jpe == 1)
+			if (AppState.Clips[(long)ipFileNo].Progress == 1)
 			{
-				text2 = AppState.Clips[(long)ipFileNo].jpg;
+				text2 = AppState.Clips[(long)ipFileNo].SourcePath;
 			}
-			if (AppState.Clips[(long)ipFileNo].jpe == 2)
+			if (AppState.Clips[(long)ipFileNo].Progress == 2)
 			{
 				DirectoryInfo directoryInfo2 = new DirectoryInfo(ipVideoPath);
 				if (directoryInfo2.Parent.Name != "")
@@ -269,7 +269,7 @@ public partial class ThumbnailGenerator
 					text2 = directoryInfo2.Root.Name[0].ToString() + Module1.gk<string>(1273064035u) + text2;
 				}
 			}
-			if (AppState.Clips[(long)ipFileNo].jpe == 4)
+			if (AppState.Clips[(long)ipFileNo].Progress == 4)
 			{
 				try
 				{
@@ -327,7 +327,7 @@ public partial class ThumbnailGenerator
 				PlaybackState2.TitleText = text5;
 				if (ipCheckIsDeleteVideo && ipFileNo >= 0)
 				{
-					AppState.Clips[(long)ipFileNo].jpn = text5;
+					AppState.Clips[(long)ipFileNo].Tag = text5;
 				}
 			}
 			// A second candidate path is tried and, when it exists, replaces the earlier result.
@@ -340,7 +340,7 @@ public partial class ThumbnailGenerator
 					PlaybackState2.TitleText = text5;
 					if (ipCheckIsDeleteVideo && ipFileNo >= 0)
 					{
-						AppState.Clips[(long)ipFileNo].jpn = text5;
+						AppState.Clips[(long)ipFileNo].Tag = text5;
 					}
 				}
 			}

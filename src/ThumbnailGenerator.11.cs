@@ -15,22 +15,22 @@ public partial class ThumbnailGenerator
         {
             if (ConfigInitializer.ifm == MainForm.GetModeName())
             {
-                software = bzp().GetBytes(string.Concat(Module1.gk<string>(2038318759u), GetFullVersion(), '\0'));
+                software = GetDefaultEncoding().GetBytes(string.Concat(Module1.gk<string>(2038318759u), GetFullVersion(), '\0'));
             }
             else
             {
-                software = bzp().GetBytes(string.Concat(Module1.gj<string>(3338606881u), GetFullVersion(), Module1.gm<string>(4242990407u), '\0'));
+                software = GetDefaultEncoding().GetBytes(string.Concat(Module1.gj<string>(3338606881u), GetFullVersion(), Module1.gm<string>(4242990407u), '\0'));
             }
         }
         else
         {
             if (Logger.IsLogEnabled())
             {
-                software = bzp().GetBytes(string.Concat(Module1.gm<string>(1858857184u), GetFullVersion(), Module1.gj<string>(1374853862u), '\0'));
+                software = GetDefaultEncoding().GetBytes(string.Concat(Module1.gm<string>(1858857184u), GetFullVersion(), Module1.gj<string>(1374853862u), '\0'));
             }
             else
             {
-                software = bzp().GetBytes(string.Concat(Module1.gj<string>(3338606881u), GetFullVersion(), '\0'));
+                software = GetDefaultEncoding().GetBytes(string.Concat(Module1.gj<string>(3338606881u), GetFullVersion(), '\0'));
             }
         }
 
@@ -50,10 +50,10 @@ public partial class ThumbnailGenerator
         catch (Exception)
         {
             Logger.Log(Module1.gj<string>(1016558028u), 2);
-            bsl(Module1.gm<string>(1521222141u));
+            ShowMessage(Module1.gm<string>(1521222141u));
         }
 
-        Encoding encoding = bzx();
+        Encoding encoding = GetDefaultEncoding();
         byte[] make = encoding.GetBytes(string.Concat(PlaybackState2.SelectedIndex.ToString(), Module1.gl<string>(3401870485u), PlaybackState2.Position.ToString(), Module1.gn<string>(869380577u), '\0'));
         // The same item is reused and keeps Type 2. Tag 271 (Make) carries the selected index and
         // playback position here.

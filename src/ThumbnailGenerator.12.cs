@@ -26,7 +26,7 @@ public partial class ThumbnailGenerator
 		string folder = bzf(fileInfo);
 		fileInfo = null;
 
-		if (bsn(FeatureFlags.Text01, "") && FeatureFlags.Flag44)
+		if (StringsDiffer(FeatureFlags.Text01, "") && FeatureFlags.Flag44)
 		{
 			folder = FeatureFlags.Text01;
 			if (FeatureFlags.Flag45)
@@ -37,7 +37,7 @@ public partial class ThumbnailGenerator
 					// Drops the first two characters of the source root from the mirrored folder.
 					// For a root like "C:\", this keeps only "\" under Text01, so outputs are
 					// grouped by drive.
-					folder = bsg(FeatureFlags.Text01, bzg(root, 2, bsi(root) - 2));
+					folder = CombineText(FeatureFlags.Text01, SubstringOf(root, 2, GetLength(root) - 2));
 					DirectoryInfo folderInfo = bzh(folder);
 					if (!bzi(folderInfo))
 					{
@@ -54,12 +54,12 @@ public partial class ThumbnailGenerator
 					if (folder != null)
 					{
 						Logger.Log(bsr(Module1.gn<string>(805097754u), folder, Module1.gm<string>(1379457136u)), 2);
-						bsl(bsr(Module1.gn<string>(805097754u), folder, Module1.gk<string>(2586073207u)));
+						ShowMessage(bsr(Module1.gn<string>(805097754u), folder, Module1.gk<string>(2586073207u)));
 					}
 					else
 					{
 						Logger.Log(Module1.gm<string>(2746442167u), 2);
-						bsl(Module1.gk<string>(2490833166u));
+						ShowMessage(Module1.gk<string>(2490833166u));
 					}
 				}
 			}
@@ -69,19 +69,26 @@ public partial class ThumbnailGenerator
 		// only the folder logic above applies.
 		if (clipIndex >= 0)
 		{
-			baseName = AppState.Clips[clipIndex].jpg;
-			DirectoryInfo directory = bzh(sourceFile);
-			if (bsn(bsh(bzj(directory)), ""))
+			// The same naming as ResolveOutputFile and ResolveOutputPath, which look the sheet up.
+			if (AppState.Clips[clipIndex].Progress == 1)
 			{
-				baseName = bsr(bsh(bzj(directory)), Module1.gl<string>(780885790u), baseName);
+				baseName = AppState.Clips[clipIndex].SourcePath;
 			}
-			if (AppState.Clips[clipIndex].jpe == 2)
+			if (AppState.Clips[clipIndex].Progress == 2)
 			{
-				char initial = bsj(bsh(bzk(directory)), 0);
-				baseName = string.Concat(initial.ToString(), Module1.gn<string>(1947964774u), baseName);
+				DirectoryInfo directory = bzh(sourceFile);
+				if (StringsDiffer(bsh(bzj(directory)), ""))
+				{
+					baseName = bsr(bsh(bzj(directory)), Module1.gl<string>(780885790u), baseName);
+				}
+				else
+				{
+					char initial = GetCharAt(bsh(bzk(directory)), 0);
+					baseName = string.Concat(initial.ToString(), Module1.gn<string>(1947964774u), baseName);
+				}
 				directory = null;
 			}
-			if (AppState.Clips[clipIndex].jpe == 4)
+			if (AppState.Clips[clipIndex].Progress == 4)
 			{
 				try
 				{
@@ -140,7 +147,7 @@ public partial class ThumbnailGenerator
 			// clip keeps the Flag48 path.
 			if (register && clipIndex >= 0)
 			{
-				AppState.Clips[clipIndex].jpm = outputPath;
+				AppState.Clips[clipIndex].ExtraInfo = outputPath;
 			}
 			if (FeatureFlags.Flag50)
 			{
@@ -156,7 +163,7 @@ public partial class ThumbnailGenerator
 					readOnly = true;
 					if (FeatureFlags.Flag41)
 					{
-						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].jpp] = ImageSizer.fci(outputPath);
+						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.fci(outputPath);
 						// When Flag41 is set, the sheet is still saved as PNG to the read-only
 						// path whatever the configured format. That save will typically raise
 						// ExternalException, which is caught below and returns ReadOnly.
@@ -260,7 +267,7 @@ public partial class ThumbnailGenerator
 				PlaybackState2.TitleText = outputPath;
 				if (register && clipIndex >= 0)
 				{
-					AppState.Clips[clipIndex].jpm = outputPath;
+					AppState.Clips[clipIndex].ExtraInfo = outputPath;
 				}
 				readOnly = false;
 				if (File.Exists(outputPath) && new FileInfo(outputPath).IsReadOnly)
@@ -268,7 +275,7 @@ public partial class ThumbnailGenerator
 					readOnly = true;
 					if (FeatureFlags.Flag41)
 					{
-						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].jpp] = ImageSizer.fci(outputPath);
+						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.fci(outputPath);
 					}
 					keptExisting = true;
 				}

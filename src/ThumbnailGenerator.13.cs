@@ -223,7 +223,7 @@ public partial class ThumbnailGenerator
             // Each region writes a title/timecode line, a caption-and-bounds line, then a blank
             // separator line. With no pending regions, only the heading and one blank line are
             // written.
-            foreach (CaptureRegion region in PlaybackState2.PendingPictures)
+            foreach (CaptureRegion region in PlaybackState2.PlaylistEntries)
             {
                 WriteFormattedLine(writer, Module1.gm<string>(3741709823u), region.Title, region.Timecode);
                 writer.WriteLine(Module1.gj<string>(2050201122u), new object[]

@@ -7,13 +7,13 @@ public partial class ThumbnailGenerator
     {
         string path;
         // The clip's own name is used only for a valid index whose clip has jpe equal to 3.
-        bool useClipName = clipIndex >= 0 && AppState.Clips[clipIndex].jpe == 3;
+        bool useClipName = clipIndex >= 0 && AppState.Clips[clipIndex].Progress == 3;
 
         if (shortName)
         {
             if (useClipName)
             {
-                path = bsr(outputFolder, Module1.gm<string>(170016748u), AppState.Clips[clipIndex].jpg);
+                path = bsr(outputFolder, Module1.gm<string>(170016748u), AppState.Clips[clipIndex].SourcePath);
             }
             else
             {
@@ -27,7 +27,7 @@ public partial class ThumbnailGenerator
             {
                 parts[0] = outputFolder;
                 parts[1] = Module1.gk<string>(3868058427u);
-                parts[2] = AppState.Clips[clipIndex].jpg;
+                parts[2] = AppState.Clips[clipIndex].SourcePath;
                 parts[3] = Module1.gm<string>(3253823649u);
                 parts[4] = label;
                 parts[5] = Module1.gn<string>(2828775404u);
@@ -47,7 +47,7 @@ public partial class ThumbnailGenerator
                 parts[6] = bto(FormatSecondsAsDuration(durationSeconds), Module1.gj<string>(2650355783u), Module1.gj<string>(2585353517u));
                 parts[7] = fileSuffix;
             }
-            path = bxu(parts);
+            path = JoinStrings(parts);
         }
         else
         {
@@ -56,7 +56,7 @@ public partial class ThumbnailGenerator
             {
                 parts[0] = outputFolder;
                 parts[1] = Module1.gm<string>(170016748u);
-                parts[2] = AppState.Clips[clipIndex].jpg;
+                parts[2] = AppState.Clips[clipIndex].SourcePath;
                 parts[3] = Module1.gm<string>(3253823649u);
                 parts[4] = label;
                 parts[5] = fileSuffix;
@@ -70,7 +70,7 @@ public partial class ThumbnailGenerator
                 parts[4] = label;
                 parts[5] = fileSuffix;
             }
-            path = bxu(parts);
+            path = JoinStrings(parts);
         }
 
         if (FeatureFlags.Flag59)
@@ -85,7 +85,7 @@ public partial class ThumbnailGenerator
                     string sourceName;
                     if (useClipName)
                     {
-                        sourceName = bsr(outputFolder, Module1.gj<string>(7697701u), AppState.Clips[clipIndex].jpg);
+                        sourceName = bsr(outputFolder, Module1.gj<string>(7697701u), AppState.Clips[clipIndex].SourcePath);
                     }
                     else
                     {
@@ -96,18 +96,18 @@ public partial class ThumbnailGenerator
                     {
                         // Drops the last five characters of the folder name; the name must be at
                         // least five characters long.
-                        folderName = bss(folderName, bsi(folderName) - 5);
+                        folderName = bss(folderName, GetLength(folderName) - 5);
                     }
                 }
 
                 DirectoryInfo folder = bzh(bsr(parentFolder, Module1.gn<string>(1271874158u), folderName));
                 // Falls back to other folder names when the first candidate already exists as a
                 // file.
-                if (bwx(btx(folder)))
+                if (FileExists(btx(folder)))
                 {
                     folder = bzh(bsr(parentFolder, Module1.gm<string>(170016748u), bww(folderName)));
                 }
-                if (bwx(btx(folder)))
+                if (FileExists(btx(folder)))
                 {
                     folder = bzh(ConcatFour(parentFolder, Module1.gj<string>(7697701u), folderName, Module1.gm<string>(1482896746u)));
                 }
@@ -131,16 +131,16 @@ public partial class ThumbnailGenerator
             }
             catch (Exception ex)
             {
-                bsl(bue(ex));
+                ShowMessage(DescribeError(ex));
                 Logger.Log(Module1.gj<string>(975313620u), 2);
-                bsl(Module1.gm<string>(122012613u));
+                ShowMessage(Module1.gm<string>(122012613u));
             }
         }
 
         string lastExisting = path;
         // Numbering applies only when the path already names an existing file; otherwise the built
         // path is returned as is.
-        if (FeatureFlags.Flag62 && !FeatureFlags.Flag58 && bwx(path))
+        if (FeatureFlags.Flag62 && !FeatureFlags.Flag58 && FileExists(path))
         {
             string name = bww(path);
             string directory = bsq(path);
@@ -155,11 +155,11 @@ public partial class ThumbnailGenerator
             first[2] = number;
             first[3] = Module1.gm<string>(384189480u);
             first[4] = extension;
-            string candidate = bxu(first);
+            string candidate = JoinStrings(first);
 
             // Each pass records the taken candidate as lastExisting and tries the next number, so
             // on exit candidate is the first free name, or the last one tried if the cap was hit.
-            while (bwx(candidate))
+            while (FileExists(candidate))
             {
                 lastExisting = candidate;
                 counter++;
@@ -171,7 +171,7 @@ public partial class ThumbnailGenerator
                 next[2] = number;
                 next[3] = Module1.gm<string>(384189480u);
                 next[4] = extension;
-                candidate = bxu(next);
+                candidate = JoinStrings(next);
 
                 // The loop stops once counter reaches 999, even if that name is also taken; the
                 // result may then point at an existing file.
@@ -206,9 +206,9 @@ public partial class ThumbnailGenerator
         text = InsertAt(text, 0, Module1.gk<string>(2639780983u));
         // Appends to text until bsi reports at least PlaybackState2.BufferSize, so the result is
         // never shorter than that.
-        while (bsi(text) < PlaybackState2.BufferSize)
+        while (GetLength(text) < PlaybackState2.BufferSize)
         {
-            text = bsg(text, Module1.gn<string>(3700618238u));
+            text = CombineText(text, Module1.gn<string>(3700618238u));
         }
         return text;
     }

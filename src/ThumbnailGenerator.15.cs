@@ -17,8 +17,8 @@ public partial class ThumbnailGenerator
             return null;
         }
 
-        int sourceWidth = bwu(e);
-        int sourceHeight = bwv(e);
+        int sourceWidth = GetImageWidth(e);
+        int sourceHeight = GetImageHeight(e);
         double aspect = (double)sourceWidth / (double)sourceHeight;
         int headerHeight = MeasureTextHeight();
         // Without looping the duration is split into FrameWidth*FrameHeight+1 equal steps and the
@@ -35,7 +35,7 @@ public partial class ThumbnailGenerator
         // keep the division below from dividing by zero.
         if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0 && PlaybackState2.FrameWidth != 0) {
             startOffset = PlaybackState2.Sharpness;
-            rows = (int)bvr((i - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
+            rows = (int)RoundUp((i - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
             step = PlaybackState2.Saturation;
             time = startOffset;
             // Drops a row when the last full row would start past the duration by more than one
@@ -45,14 +45,14 @@ public partial class ThumbnailGenerator
             }
         }
 
-        bsa();
+        ResetTileState();
 
         int sheetWidth, sheetHeight, cellWidth, cellHeight;
         // Screen fitting is only done when neither IsDragging nor IsLooping is set. It first sizes
         // cells to the work area width, then shrinks both sides by the same scale if the grid plus
         // header would be taller than the primary screen.
         if (PlaybackState2.IsTopmost && !PlaybackState2.IsDragging && !PlaybackState2.IsLooping) {
-            Rectangle workArea = bxd(bxc());
+            Rectangle workArea = GetScreenBounds(GetCurrentScreen());
             sheetWidth = workArea.Width;
             Rectangle screenBounds = Screen.PrimaryScreen.Bounds;
             sheetHeight = screenBounds.Height;
@@ -95,7 +95,7 @@ public partial class ThumbnailGenerator
             sheetHeight += headerHeight;
         }
 
-        bsb();
+        ReleaseSheet();
         PlaybackState2.ThumbnailBitmap = new Bitmap(sheetWidth, sheetHeight);
         PlaybackState2.ThumbnailGraphics = Graphics.FromImage((Image)PlaybackState2.ThumbnailBitmap);
         PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -134,11 +134,11 @@ public partial class ThumbnailGenerator
                 time += step;
                 Bitmap frame = (Bitmap)e.Clone();
 
-                bsa();
+                ResetTileState();
                 // Half of ThreadCount is the offset on each side, and top moves the grid below the
                 // header.
                 Rectangle cell = new Rectangle(column * cellWidth + PlaybackState2.Brightness * (column + 1) + PlaybackState2.ThreadCount / 2, top + row * cellHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
-                bsc(cell);
+                ClipTile(cell);
 
                 if (PlaybackState2.IsMarginFixed) {
                     DrawBevelBox(cell);

@@ -12,8 +12,8 @@ public partial class ThumbnailGenerator
 	/// </summary>
 	private static void DrawLabeledFields(string text, double seconds, RectangleF bounds, StringFormat format)
 	{
-		SolidBrush brush = CreateBrush(PlaybackState2.LabelColor);
-		SizeF labelSize = MeasureText(PlaybackState2.ThumbnailGraphics, Module1.gn<string>(753127676U), PlaybackState2.LabelFont);
+		SolidBrush brush = CreateSolidBrush(PlaybackState2.LabelColor);
+		SizeF labelSize = MeasureString(PlaybackState2.ThumbnailGraphics, Module1.gn<string>(753127676U), PlaybackState2.LabelFont);
 		int lineHeight = GetTextHeight();
 		Rectangle labelRect = new Rectangle((int)bounds.X, (int)bounds.Y, (int)bounds.Width, (int)bounds.Height);
 		// The value column starts after the measured width of the sample label, so every value
@@ -175,16 +175,16 @@ public partial class ThumbnailGenerator
 		// Fonts taller than the VerticalSpeed threshold use ClearType. Smaller ones use single-bit
 		// rendering. The hint must be set before any text is drawn, since it applies to the shared
 		// graphics object.
-		if (GetFontHeight(PlaybackState2.LabelFont) > PlaybackState2.VerticalSpeed)
+		if (GetFontSize(PlaybackState2.LabelFont) > PlaybackState2.VerticalSpeed)
 		{
-			SetRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.ClearTypeGridFit);
+			SetTextRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.ClearTypeGridFit);
 		}
 		else
 		{
-			SetRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.SingleBitPerPixelGridFit);
+			SetTextRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.SingleBitPerPixelGridFit);
 		}
 		int lineHeight = GetTextHeight();
-		StringFormat format = CreateFormat();
+		StringFormat format = CreateStringFormat();
 		if (PlaybackState2.IsOverwrite)
 		{
 			text = CombineText(text, Module1.gm<string>(515610524U));
@@ -229,7 +229,7 @@ public partial class ThumbnailGenerator
 		}
 		// The format is used only by the drawing calls above, so it is released once all of them
 		// are done.
-		ReleaseFormat(format);
+		DisposeStringFormat(format);
 		return result;
 	}
 }

@@ -59,7 +59,7 @@ public partial class ThumbnailGenerator {
             sheetHeight = tileHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount + headerHeight;
         } else {
             // Width comes from the target screen, but height comes from the primary screen.
-            Rectangle screenBounds = GetScreenBounds(GetTargetScreen());
+            Rectangle screenBounds = GetScreenBounds(GetCurrentScreen());
             sheetWidth = screenBounds.Width;
             Rectangle primaryBounds = Screen.PrimaryScreen.Bounds;
             sheetHeight = primaryBounds.Height;
@@ -83,7 +83,7 @@ public partial class ThumbnailGenerator {
             }
         }
 
-        PrepareSheet();
+        ReleaseSheet();
         PlaybackState2.ThumbnailBitmap = new Bitmap(sheetWidth, sheetHeight);
         PlaybackState2.ThumbnailGraphics = Graphics.FromImage((Image)PlaybackState2.ThumbnailBitmap);
         PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;

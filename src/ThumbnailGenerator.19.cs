@@ -5,7 +5,7 @@ public partial class ThumbnailGenerator
 {
 	private static unsafe bool IsMostlyBlank(ref Bitmap e)
 	{
-		BitmapData bitmapData = e.LockBits(new Rectangle(0, 0, bwu(e), bwv(e)), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+		BitmapData bitmapData = e.LockBits(new Rectangle(0, 0, GetImageWidth(e), GetImageHeight(e)), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 		long samples = 0L;
 		long sum = 0L;
 		int levels = 256;

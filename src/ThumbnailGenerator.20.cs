@@ -45,7 +45,7 @@ public partial class ThumbnailGenerator
 			videoHeight = PlaybackState2.Renderer.VideoHeight;
 			break;
 		}
-		CheckResult(hr);
+		CheckHResult(hr);
 		// A video height of zero gives an infinite or NaN ratio, and every thumbHeight derived
 		// from it inherits that.
 		double aspectRatio = (double)videoWidth / (double)videoHeight;
@@ -117,7 +117,7 @@ public partial class ThumbnailGenerator
 		}
 		else if (PlaybackState2.IsTopmost)
 		{
-			Rectangle bounds = GetScreenBounds(GetActiveScreen());
+			Rectangle bounds = GetScreenBounds(GetCurrentScreen());
 			sheetWidth = bounds.Width;
 			bounds = Screen.PrimaryScreen.Bounds;
 			sheetHeight = bounds.Height;
@@ -302,11 +302,11 @@ public partial class ThumbnailGenerator
 			savedPosition = position;
 			// A marker time set for this thumbnail overrides the scheduled position for this grab
 			// only. savedPosition lets the even schedule resume afterwards.
-			var markers = AppState.Clips[(long)clipIndex].Markers;
-			bool usedMarker = markers != null && markers.Count > 0 && thumbIndex < markers.Count && markers[thumbIndex].Time != -1.0;
+			var markers = AppState.Clips[(long)clipIndex].Frames;
+			bool usedMarker = markers != null && markers.Count > 0 && thumbIndex < markers.Count && markers[thumbIndex].Position != -1.0;
 			if (usedMarker)
 			{
-				position = markers[thumbIndex].Time;
+				position = markers[thumbIndex].Position;
 			}
 			displayTime = position;
 			int marked = (FeatureFlags.Flag43 && markedIndices.Contains(frameCounter)) ? 1 : 0;
@@ -477,8 +477,8 @@ public partial class ThumbnailGenerator
 				}
 				else
 				{
-					imagePtr = PlaybackState2.Renderer.GetCurrentImage();
-					frame = PlaybackState2.Renderer.CreateBitmap(imagePtr);
+					imagePtr = PlaybackState2.Renderer.GrabFrame();
+					frame = PlaybackState2.Renderer.ToBitmap(imagePtr);
 					Marshal.FreeCoTaskMem(imagePtr);
 					imagePtr = IntPtr.Zero;
 					// The renderer bitmap arrives upside down, and this flip makes it upright.
@@ -515,17 +515,17 @@ public partial class ThumbnailGenerator
 				int page = (int)Math.Floor((double)thumbIndex / (double)perPage);
 				Rectangle cell = ((PictureSizeVTM)layout.Items[thumbIndex - page * perPage]).rect;
 				cell.Offset(0, (pageHeight - headerOffset) * page);
-				if (PlaybackState2.IsMarginFixed)
+				if (PlaybackState2.LabelSpacing == 2 || PlaybackState2.LabelSpacing == 3)
 				{
 					cell.Offset(0, -headerOffset);
 				}
-				if (PlaybackState2.IsBorderEnabled)
+				if (PlaybackState2.IsSmoothing)
 				{
 					SolidBrush borderBrush = new SolidBrush(Color.White);
 					PlaybackState2.ThumbnailGraphics.FillRectangle(borderBrush, new Rectangle(cell.X - PlaybackState2.Delay, cell.Y - PlaybackState2.Delay, cell.Width + PlaybackState2.Delay * 2, cell.Height + PlaybackState2.Delay * 2));
 					borderBrush.Dispose();
 				}
-				if (FeatureFlags.Flag39)
+				if (PlaybackState2.IsOutlined)
 				{
 					Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
@@ -535,15 +535,18 @@ public partial class ThumbnailGenerator
 				{
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
 				}
-				if (FeatureFlags.Flag38)
+				if (PlaybackState2.IsMarginFixed)
 				{
 					DrawBevelBox(cell);
 				}
-				if (PlaybackState2.IsOutlined)
+				if (PlaybackState2.IsSkipBlack)
 				{
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
 				}
-				DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, displayTime);
+				if (PlaybackState2.IsBold)
+				{
+					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, displayTime);
+				}
 				if (FeatureFlags.Flag41)
 				{
 					PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, displayTime));
@@ -570,7 +573,7 @@ public partial class ThumbnailGenerator
 				{
 					Rectangle full = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 					DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
-					if (FeatureFlags.Flag40)
+					if (PlaybackState2.IsOutlined)
 					{
 						Bitmap copy = CloneBitmap(frame, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref copy, full, false);
@@ -580,7 +583,7 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frame, full, false);
 					}
-					if (PlaybackState2.IsOutlined)
+					if (PlaybackState2.IsSkipBlack)
 					{
 						DrawBorder(ref PlaybackState2.BufferGraphics, full);
 					}
@@ -615,7 +618,6 @@ public partial class ThumbnailGenerator
 			WriteProgressBar(progress);
 		}
 
-		ReleaseRenderers();
 
 		// The header shows the full clip length, not the length shortened for looping.
 		duration = originalDuration;
@@ -787,14 +789,16 @@ public partial class ThumbnailGenerator
 		var clip = AppState.Clips[(long)clipIndex];
 		// Size and record are stored under the clip key for later lookup. They describe the whole
 		// sheet even when pages were saved.
-		PlaybackState2.ThumbnailSizes[clip.Key] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
-		PlaybackState2.ThumbnailRecords[clip.Key] = record;
+		PlaybackState2.ThumbnailSizes[clip.Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
+		PlaybackState2.ThumbnailRecords[clip.Ordinal] = record;
 
 		if (useBuffer)
 		{
 			PlaybackState2.BufferBitmap.Dispose();
 		}
 		record = null;
+		// The sheet is released only once its header is drawn and it is saved.
+		ReleaseRenderers();
 		GC.Collect();
 
 		if (fileName == null)

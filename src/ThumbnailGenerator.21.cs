@@ -67,9 +67,9 @@ public partial class ThumbnailGenerator
 		TimeSpan length = entry.Duration;
 		double duration = length.TotalSeconds;
 		double fullDuration = duration;
-		// Padding -1 trims the final second. Any other value caps the usable duration when it is
-		// shorter than the video.
-		if (PlaybackState2.Padding == -1)
+		// Without a set end (IsGridVisible), or with Padding -1, the final second is trimmed. A set
+		// end caps the usable duration when it is shorter than the video.
+		if (!PlaybackState2.IsGridVisible || PlaybackState2.Padding == -1)
 		{
 			duration = duration - 1d;
 		}
@@ -83,7 +83,7 @@ public partial class ThumbnailGenerator
 
 		int rows;
 		double step;
-		if (PlaybackState2.Saturation != 0)
+		if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0)
 		{
 			// Interval mode derives the row count from the time a full row spans. Example: 600 s,
 			// no offset, interval 10, 4 columns gives ceil(600/40) = 15 rows. The check below
@@ -113,12 +113,12 @@ public partial class ThumbnailGenerator
 		int thumbWidth;
 		int thumbHeight;
 		Rectangle screen;
-		if (PlaybackState2.IsFullscreen)
+		if (PlaybackState2.IsDragging)
 		{
 			thumbWidth = videoWidth;
 			thumbHeight = videoHeight;
 		}
-		else if (PlaybackState2.IsDragging)
+		else if (PlaybackState2.IsTopmost)
 		{
 			screen = Screen.PrimaryScreen.Bounds;
 			// Fits FrameWidth thumbnails plus FrameWidth+1 gaps and the outer margin across the
@@ -129,7 +129,7 @@ public partial class ThumbnailGenerator
 		else
 		{
 			thumbWidth = PlaybackState2.BitRate;
-			thumbHeight = PlaybackState2.IsLooping ? PlaybackState2.Volume : (int)(thumbWidth / ratio);
+			thumbHeight = PlaybackState2.IsFullscreen ? (int)(thumbWidth / ratio) : PlaybackState2.Volume;
 		}
 
 		int sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
@@ -209,11 +209,11 @@ public partial class ThumbnailGenerator
 			column = -1;
 			for (int columnIndex = 0; columnIndex < PlaybackState2.FrameWidth; columnIndex++)
 			{
-				if (AppState.Clips[clipIndex].Marks != null && AppState.Clips[clipIndex].Marks.Count > 0)
+				if (AppState.Clips[clipIndex].Frames != null && AppState.Clips[clipIndex].Frames.Count > 0)
 				{
 					// Marks are indexed by cell number, row * columns + column, so the list must
 					// hold at least one entry per grid cell. A mark of -1 keeps the running time.
-					double markTime = AppState.Clips[clipIndex].Marks[PlaybackState2.FrameWidth * rowIndex + columnIndex].Time;
+					double markTime = AppState.Clips[clipIndex].Frames[PlaybackState2.FrameWidth * rowIndex + columnIndex].Position;
 					if (markTime != -1d)
 					{
 						currentTime = markTime;
@@ -364,11 +364,11 @@ public partial class ThumbnailGenerator
 				// Cleared only after a frame is accepted, so each cell gets at most one retry.
 				retried = false;
 
-				ResetCell();
+				ResetTileState();
 				// Gaps come before each cell (Brightness horizontally, Contrast vertically), and
 				// half the outer margin comes before the first cell.
 				Rectangle cell = new Rectangle(column * thumbWidth + PlaybackState2.Brightness * (column + 1) + PlaybackState2.ThreadCount / 2, headerOffset + row * thumbHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
-				if (FeatureFlags.Flag39)
+				if (PlaybackState2.IsOutlined)
 				{
 					Bitmap copy = CloneBitmap(frameBitmap, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref copy, cell, true);
@@ -378,16 +378,19 @@ public partial class ThumbnailGenerator
 				{
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frameBitmap, cell, true);
 				}
-				if (FeatureFlags.Flag38)
+				if (PlaybackState2.IsSkipBlack)
 				{
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
 				}
-				if (PlaybackState2.IsOutlined)
+				if (PlaybackState2.IsMarginFixed)
 				{
 					DrawBevelBox(cell);
 				}
-				DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, captureTime);
-				DrawCellCaption(cell);
+				if (PlaybackState2.IsBold)
+				{
+					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, captureTime);
+				}
+				InvalidateRegion(cell);
 				PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, captureTime));
 				bean.picturesSizes.Add(new PictureSizeVTM(cell, marked, filePath, captureTime));
 
@@ -399,7 +402,7 @@ public partial class ThumbnailGenerator
 					DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
 					DrawAdjustedImage(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 					Rectangle previewRect = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
-					if (FeatureFlags.Flag39)
+					if (PlaybackState2.IsOutlined)
 					{
 						Bitmap previewCopy = CloneBitmap(frameBitmap, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref previewCopy, previewRect, false);
@@ -409,7 +412,7 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frameBitmap, previewRect, false);
 					}
-					if (FeatureFlags.Flag38)
+					if (PlaybackState2.IsSkipBlack)
 					{
 						DrawBorder(ref PlaybackState2.BufferGraphics, previewRect);
 					}
@@ -451,7 +454,7 @@ public partial class ThumbnailGenerator
 			return false;
 		}
 
-		if (PlaybackState2.IsCaptionVisible)
+		if (PlaybackState2.IsProgressVisible)
 		{
 			double scaledWidth = ComputeScaledValue(filePath);
 			string resolution;
@@ -481,12 +484,12 @@ public partial class ThumbnailGenerator
 
 		SaveThumbnail(ref PlaybackState2.ThumbnailBitmap, filePath, clipIndex, true, -1, -1d, false, false, bean);
 		// Size and records are stored per clip slot for later lookup.
-		PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Slot] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
-		PlaybackState2.ThumbnailRecords[AppState.Clips[clipIndex].Slot] = bean;
+		PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
+		PlaybackState2.ThumbnailRecords[AppState.Clips[clipIndex].Ordinal] = bean;
 
-		if (PlaybackState2.IsProgressVisible)
+		if (PlaybackState2.IsLooping && FeatureFlags.Flag51)
 		{
-			if (!PlaybackState2.IsBold)
+			if (PlaybackState2.LabelSpacing == 0 || PlaybackState2.LabelSpacing == 1)
 			{
 				// Row height is taken from the rendered sheet, so it includes the gap between
 				// rows. The page count uses rows actually drawn (row + 1).

@@ -26,25 +26,25 @@ public partial class ThumbnailGenerator
             int cachedCount = PlaybackState2.GetCachedFrameCount(e);
             if (cachedCount > 0)
             {
-                string text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
+                string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     frameCount = ToInteger(text);
                 }
 
-                text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gj<string>(1530666070u), InfoKind.Text, InfoKind.Name);
+                text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1530666070u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     fallbackCount = ToInteger(text);
                 }
 
-                text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gk<string>(2324872481u), InfoKind.Text, InfoKind.Name);
+                text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gk<string>(2324872481u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     scale = ToDouble(ReplaceChar(text, '.', ','));
                 }
 
-                text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gl<string>(2073072527u), InfoKind.Text, InfoKind.Name);
+                text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(2073072527u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     factor = ToDouble(ReplaceChar(text, '.', ','));
@@ -104,25 +104,25 @@ public partial class ThumbnailGenerator
         double factor = 1.0;
         try
         {
-            string text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
+            string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 frameCount = ToInteger(text);
             }
 
-            text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gl<string>(3734772663u), InfoKind.Text, InfoKind.Name);
+            text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gl<string>(3734772663u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 fallbackCount = ToInteger(text);
             }
 
-            text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gk<string>(2324872481u), InfoKind.Text, InfoKind.Name);
+            text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gk<string>(2324872481u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 scale = ToDouble(ReplaceChar(text, '.', ','));
             }
 
-            text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gn<string>(1536062197u), InfoKind.Text, InfoKind.Name);
+            text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(1536062197u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 factor = ToDouble(ReplaceChar(text, '.', ','));
@@ -172,19 +172,19 @@ public partial class ThumbnailGenerator
         double factor = 1.0;
         try
         {
-            string text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
+            string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 frameCount = ToInteger(text);
             }
 
-            text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gj<string>(1707522631u), InfoKind.Text, InfoKind.Name);
+            text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1707522631u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 divisor = ToDouble(ReplaceChar(text, '.', ','));
             }
 
-            text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gm<string>(867832591u), InfoKind.Text, InfoKind.Name);
+            text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(867832591u), InfoKind.Text, InfoKind.Name);
             if (StringsDiffer(text, ""))
             {
                 factor = ToDouble(ReplaceChar(text, '.', ','));
@@ -232,19 +232,19 @@ public partial class ThumbnailGenerator
             int cachedCount = PlaybackState2.GetCachedFrameCount(e);
             if (cachedCount > 0)
             {
-                string text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
+                string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     factor = ToDouble(ReplaceChar(text, '.', ','));
                 }
 
-                text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gj<string>(1707522631u), InfoKind.Text, InfoKind.Name);
+                text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1707522631u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     divisor = ToDouble(ReplaceChar(text, '.', ','));
                 }
 
-                text = PlaybackState2.FrameAnalyzer.Get(StreamKind.Video, 0, Module1.gk<string>(1993784710u), InfoKind.Text, InfoKind.Name);
+                text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gk<string>(1993784710u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
                     frameCount = ToInteger(text);
@@ -281,7 +281,7 @@ public partial class ThumbnailGenerator
     {
         // Fonts larger than the VerticalSpeed threshold get ClearType. Smaller ones get single-bit
         // grid fitting.
-        if (GetSize(PlaybackState2.LabelFont) > PlaybackState2.VerticalSpeed)
+        if (GetFontSize(PlaybackState2.LabelFont) > PlaybackState2.VerticalSpeed)
         {
             SetTextRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.ClearTypeGridFit);
         }
@@ -337,7 +337,7 @@ public partial class ThumbnailGenerator
     /// </summary>
     private static void DrawBackground(ref Graphics e, int width, int height, bool useThumbnail)
     {
-        SolidBrush brush = CreateBrush(PlaybackState2.BackColor);
+        SolidBrush brush = CreateSolidBrush(PlaybackState2.BackColor);
         GraphicsUnit pixel = GraphicsUnit.Pixel;
 
         if (useThumbnail)

@@ -221,7 +221,7 @@ public partial class ThumbnailGenerator
             // rather than the source path, so cached results follow the converted file.
             description = bsr(bsq(fullPath), Module1.gl<string>(4123938006u), bww(fullPath));
         }
-        description = bsg(description, Module1.gn<string>(3312127851u));
+        description = CombineText(description, Module1.gn<string>(3312127851u));
         return description;
     }
 
@@ -238,12 +238,12 @@ public partial class ThumbnailGenerator
             string fullPath = ResolveFullPath(outputPath);
             candidate = bsr(bsq(fullPath), Module1.gk<string>(3868058427u), bww(fullPath));
         }
-        candidate = bsg(candidate, Module1.gk<string>(2540204572u));
+        candidate = CombineText(candidate, Module1.gk<string>(2540204572u));
         try
         {
             // An exception while checking the file counts as not found, so callers get false
             // rather than an error.
-            return bwx(candidate);
+            return FileExists(candidate);
         }
         catch (Exception)
         {
@@ -266,7 +266,7 @@ public partial class ThumbnailGenerator
             {
                 // Delete failures are ignored, so a file that is still locked simply stays in
                 // place.
-                btk(pVideoPath);
+                DeleteFile(pVideoPath);
             }
             catch (Exception)
             {
@@ -292,7 +292,7 @@ public partial class ThumbnailGenerator
             string fullPath = ResolveFullPath(outputPath);
             videoFile = bsr(bsq(fullPath), Module1.gl<string>(4123938006u), bww(fullPath));
         }
-        videoFile = bsg(videoFile, Module1.gl<string>(3330986449u));
+        videoFile = CombineText(videoFile, Module1.gl<string>(3330986449u));
         try
         {
             // Preferences may already be null or closed here, and the exception is swallowed so
@@ -304,20 +304,20 @@ public partial class ThumbnailGenerator
         }
         try
         {
-            if (bwx(videoFile))
+            if (FileExists(videoFile))
             {
-                btk(videoFile);
+                DeleteFile(videoFile);
             }
         }
         catch (Exception)
         {
             // A failed delete is reported rather than rethrown, so the caller still receives the
             // resolved path.
-            bsl(Module1.gj<string>(1521500646u));
+            ShowMessage(Module1.gj<string>(1521500646u));
         }
         // The file is checked again after the delete attempt, so pVideoIsTooComplex is set only
         // when the file is still there, for example because it could not be removed while in use.
-        if (bwx(videoFile))
+        if (FileExists(videoFile))
         {
             pVideoIsTooComplex = true;
         }
@@ -352,7 +352,7 @@ public partial class ThumbnailGenerator
         // stream index is not negative, because a negative index cannot address AppState.Clips.
         if (result && !FeatureFlags.Flag50 && !FeatureFlags.Flag48 && pVideoStreamIndex >= 0)
         {
-            AppState.Clips[pVideoStreamIndex].jpn = ResolveName(pVideoPath, pVideoStreamIndex);
+            AppState.Clips[pVideoStreamIndex].Tag = ResolveName(pVideoPath, pVideoStreamIndex);
         }
         return result;
     }

@@ -26,15 +26,14 @@ public partial class ThumbnailGenerator
 			WriteProgressBar(progress);
 
 		ReportEntry(videoFileName, x);
-		if (!TryResolveName(videoFileName, x))
-		{
-			return ThumbnailResult.False;
-		}
 		CachePageBitmap(videoFileName, x, true);
 
-		if (!ConfigureEntry(videoFileName, x))
+		// With existing sheets kept (ConfigureEntry), a clip whose sheet exists is skipped and
+		// that sheet is loaded as its preview.
+		if (ConfigureEntry(videoFileName, x))
 		{
-			return ThumbnailResult.Aborted;
+			ReloadPageStream(videoFileName, x, true);
+			return ThumbnailResult.Skipped;
 		}
 
 		bool readOnly = false;
@@ -43,11 +42,11 @@ public partial class ThumbnailGenerator
 		// name and not the pending one.
 		if (readOnly)
 		{
-			clip.OutputName = LogFileName;
+			clip.ExtraInfo = LogFileName;
 			PlaybackState2.TitleText = LogFileName;
 			return ThumbnailResult.ReadOnly;
 		}
-		clip.PendingOutputName = LogFileName;
+		clip.OutputPath = LogFileName;
 
 		Logger.Log(Module1.gn<string>(83762907u) + (LogFileName == null ? "" : LogFileName) + Module1.gk<string>(2586073207u), 2);
 		Console.WriteLine(Module1.gk<string>(2339717164u) + (LogFileName == null ? "" : LogFileName) + Module1.gm<string>(1379457136u));
@@ -57,12 +56,6 @@ public partial class ThumbnailGenerator
 			PlaybackState2.PipeWriter.Flush();
 			// This blocks until the pipe reader has consumed the name.
 			PlaybackState2.Pipe.WaitForPipeDrain();
-		}
-
-		if (!ResolveOutputFile(videoFileName, x, true, -1, -1d, false, false))
-		{
-			ReloadPageStream(videoFileName, x, true);
-			return ThumbnailResult.Skipped;
 		}
 
 		if (FeatureFlags.Flag48)
@@ -84,9 +77,9 @@ public partial class ThumbnailGenerator
 		if (GetActiveMode() == 0)
 		{
 			if (PlaybackState2.RenderMode == 0)
-				hr = GetVideoSize(PlaybackState2.WindowlessControl, ref width, ref height, ref unused, ref unused);
+				hr = GetVmr7VideoSize(PlaybackState2.WindowlessControl, ref width, ref height, ref unused, ref unused);
 			else
-				hr = GetVideoSize9(PlaybackState2.WindowlessControl9, ref width, ref height, ref unused, ref unused);
+				hr = GetVmr9VideoSize(PlaybackState2.WindowlessControl9, ref width, ref height, ref unused, ref unused);
 			DsError.ThrowExceptionForHR(hr);
 		}
 		else
@@ -105,14 +98,14 @@ public partial class ThumbnailGenerator
 		}
 		else
 		{
-			IMediaPosition mediaPos = PlaybackState2.Renderer.Graph as IMediaPosition;
+			IMediaPosition mediaPos = PlaybackState2.Renderer.FilterGraph as IMediaPosition;
 			hr = GetDuration(mediaPos, ref duration);
 			DsError.ThrowExceptionForHR(hr);
 		}
 
 		ThumbnailResult result;
 
-		if (clip.PreviewTimes.Count != 0)
+		if (clip.Timestamps.Count != 0)
 		{
 			// One large preview and four small ones
 			progress = 1;
@@ -125,7 +118,7 @@ public partial class ThumbnailGenerator
 			}
 			else
 			{
-				IMediaPosition collagePos = PlaybackState2.Renderer.Graph as IMediaPosition;
+				IMediaPosition collagePos = PlaybackState2.Renderer.FilterGraph as IMediaPosition;
 				int durationResult = collagePos.get_Duration(out collageDuration);
 				DsError.ThrowExceptionForHR(durationResult);
 			}
@@ -134,10 +127,10 @@ public partial class ThumbnailGenerator
 			RefreshPreview();
 			int cellWidth = clip.CellWidth;
 			int cellHeight = clip.CellHeight;
-			int collageWidth = cellWidth * 2 + PlaybackState2.Brightness * 4 + PlaybackState2.ThreadCount + clip.PreviewWidth;
+			int collageWidth = cellWidth * 2 + PlaybackState2.Brightness * 4 + PlaybackState2.ThreadCount + clip.Columns;
 			int collageHeight = cellHeight * 2 + PlaybackState2.Contrast * 3 + PlaybackState2.ThreadCount;
 			collageHeight += collageText;
-			ResetSheet();
+			ReleaseSheet();
 
 			PlaybackState2.ThumbnailBitmap = new Bitmap(collageWidth, collageHeight);
 			PlaybackState2.ThumbnailGraphics = Graphics.FromImage(PlaybackState2.ThumbnailBitmap);
@@ -158,14 +151,14 @@ public partial class ThumbnailGenerator
 			var collageBean = new VTXBean();
 			collageBean.collection.Add(videoFileName);
 
-			double previewTime = clip.PreviewTimes[0];
-			Rectangle bigRect = new Rectangle(PlaybackState2.Brightness + PlaybackState2.ThreadCount / 2, collageHeader + PlaybackState2.Contrast + PlaybackState2.ThreadCount / 2, clip.PreviewWidth, clip.PreviewHeight);
-			if (clip.PreviewFrames[0] != null)
+			double previewTime = clip.Timestamps[0];
+			Rectangle bigRect = new Rectangle(PlaybackState2.Brightness + PlaybackState2.ThreadCount / 2, collageHeader + PlaybackState2.Contrast + PlaybackState2.ThreadCount / 2, clip.Columns, clip.Rows);
+			if (clip.Snapshots[0] != null)
 			{
 				// Previews are cloned so that drawing and disposing here never touch the cached
 				// frames.
-				Bitmap big = (Bitmap)clip.PreviewFrames[0].Clone();
-				if (FeatureFlags.Flag39)
+				Bitmap big = (Bitmap)clip.Snapshots[0].Clone();
+				if (PlaybackState2.IsOutlined)
 				{
 					Bitmap adjusted = CloneBitmap(big, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, bigRect, true);
@@ -176,11 +169,11 @@ public partial class ThumbnailGenerator
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref big, bigRect, true);
 				}
 				big.Dispose();
-				if (PlaybackState2.IsOutlined)
+				if (PlaybackState2.IsSkipBlack)
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, bigRect);
-				if (PlaybackState2.IsCaptionVisible)
-					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, bigRect, previewTime);
 				if (PlaybackState2.IsBold)
+					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, bigRect, previewTime);
+				if (PlaybackState2.IsMarginFixed)
 					DrawBevelBox(bigRect);
 				InvalidateRegion(bigRect);
 				collageBean.picturesSizes.Add(new PictureSizeVTM(bigRect, 0, videoFileName, previewTime));
@@ -198,12 +191,12 @@ public partial class ThumbnailGenerator
 					// Small cells use preview indices 1 to 4, so PreviewTimes and PreviewFrames
 					// must hold at least five entries.
 					int previewIndex = 2 * cellRow + cellCol + 1;
-					previewTime = clip.PreviewTimes[previewIndex];
-					if (clip.PreviewFrames[previewIndex] != null)
+					previewTime = clip.Timestamps[previewIndex];
+					if (clip.Snapshots[previewIndex] != null)
 					{
-						Rectangle cell = new Rectangle(clip.PreviewWidth + PlaybackState2.Brightness + cellCol * cellWidth + PlaybackState2.Brightness * (cellCol + 1) + PlaybackState2.ThreadCount / 2, collageHeader + cellRow * cellHeight + PlaybackState2.Contrast * (cellRow + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
-						Bitmap small = (Bitmap)clip.PreviewFrames[previewIndex].Clone();
-						if (FeatureFlags.Flag39)
+						Rectangle cell = new Rectangle(clip.Columns + PlaybackState2.Brightness + cellCol * cellWidth + PlaybackState2.Brightness * (cellCol + 1) + PlaybackState2.ThreadCount / 2, collageHeader + cellRow * cellHeight + PlaybackState2.Contrast * (cellRow + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
+						Bitmap small = (Bitmap)clip.Snapshots[previewIndex].Clone();
+						if (PlaybackState2.IsOutlined)
 						{
 							Bitmap adjusted = CloneBitmap(small, 0f, 1f);
 							DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
@@ -214,11 +207,11 @@ public partial class ThumbnailGenerator
 							DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref small, cell, true);
 						}
 						small.Dispose();
-						if (PlaybackState2.IsOutlined)
+						if (PlaybackState2.IsSkipBlack)
 							DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
-						if (PlaybackState2.IsCaptionVisible)
-							DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, previewTime);
 						if (PlaybackState2.IsBold)
+							DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, previewTime);
+						if (PlaybackState2.IsMarginFixed)
 							DrawBevelBox(cell);
 						InvalidateRegion(cell);
 						collageBean.picturesSizes.Add(new PictureSizeVTM(cell, 0, videoFileName, previewTime));
@@ -246,14 +239,14 @@ public partial class ThumbnailGenerator
 			result = SaveThumbnail(ref PlaybackState2.ThumbnailBitmap, videoFileName, x, true, -1, -1d, false, false, collageBean);
 			// The layout record is stored under the clip's slot so tiles can be mapped back to
 			// times later.
-			PlaybackState2.ThumbnailRecords[clip.SlotIndex] = collageBean;
+			PlaybackState2.ThumbnailRecords[clip.Ordinal] = collageBean;
 			ReleaseRenderers();
 			collageBean = null;
 			return FinishGeneration(result, clip, videoFileName, x);
 		}
 
 		// Time range and number of rows
-		if (PlaybackState2.Padding != -1 && PlaybackState2.Padding < duration)
+		if (PlaybackState2.IsGridVisible && PlaybackState2.Padding != -1 && PlaybackState2.Padding < duration)
 			duration = PlaybackState2.Padding;
 		else
 			duration -= 1d;
@@ -262,7 +255,7 @@ public partial class ThumbnailGenerator
 		int rowCount;
 		double step;
 		double position;
-		if (PlaybackState2.Saturation == 0)
+		if (!PlaybackState2.IsLooping || PlaybackState2.Saturation == 0)
 		{
 			rowCount = PlaybackState2.FrameHeight;
 			// With a fixed grid, the duration is split into cells + 1 parts so neither the very
@@ -310,7 +303,7 @@ public partial class ThumbnailGenerator
 		int headerHeight = ResolveValue(textHeight);
 		int thumbWidth;
 		int thumbHeight;
-		if (PlaybackState2.IsGridVisible)
+		if (PlaybackState2.IsDragging)
 		{
 			thumbWidth = width;
 			thumbHeight = height;
@@ -318,9 +311,9 @@ public partial class ThumbnailGenerator
 		else
 		{
 			thumbWidth = PlaybackState2.BitRate;
-			// The height follows the width through the aspect ratio and is truncated. For example,
-			// 200 / 1.777 gives 112.
-			thumbHeight = (int)(thumbWidth / aspect);
+			// With automatic height (IsFullscreen) the height follows the width through the aspect
+			// ratio and is truncated: 200 / 1.777 gives 112. Otherwise it is the set height.
+			thumbHeight = PlaybackState2.IsFullscreen ? (int)(thumbWidth / aspect) : PlaybackState2.Volume;
 		}
 		// For example, 200 px thumbs in 4 columns with Brightness 5 and ThreadCount 2 give 800 +
 		// 5*5 + 2 = 827 px. Brightness acts as the horizontal gap and Contrast as the vertical
@@ -328,12 +321,12 @@ public partial class ThumbnailGenerator
 		int sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
 		int sheetHeight = thumbHeight * rowCount + PlaybackState2.Contrast * (rowCount + 1) + PlaybackState2.ThreadCount + textHeight;
 
-		if (PlaybackState2.IsFullscreen)
+		if (PlaybackState2.IsTopmost)
 		{
 			Rectangle screen = PlaybackState2.IsTopmost ? GetScreenBounds(GetCurrentScreen()) : Screen.PrimaryScreen.Bounds;
 			sheetWidth = screen.Width;
 			sheetHeight = screen.Height;
-			// In fullscreen, the thumb size is derived from the screen width. If the rows then
+			// Fitted to the screen, the thumb size is derived from the screen width. If the rows then
 			// overflow the height, both sides are scaled by the same factor so the aspect ratio is
 			// kept.
 			thumbWidth = (sheetWidth - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
@@ -355,7 +348,7 @@ public partial class ThumbnailGenerator
 			}
 		}
 
-		ResetSheet();
+		ReleaseSheet();
 		PlaybackState2.ThumbnailBitmap = new Bitmap(sheetWidth, sheetHeight);
 		PlaybackState2.ThumbnailGraphics = Graphics.FromImage(PlaybackState2.ThumbnailBitmap);
 		PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -406,17 +399,17 @@ public partial class ThumbnailGenerator
 				placeCol++;
 				int index = PlaybackState2.FrameWidth * row + col;
 				double savedPosition = position;
-				if (clip.Marks != null && index < clip.Marks.Count && clip.Marks[index].Time != -1d)
-					position = clip.Marks[index].Time;
+				if (clip.Frames != null && index < clip.Frames.Count && clip.Frames[index].Position != -1d)
+					position = clip.Frames[index].Position;
 				double frameTime = position;
 				bool isMarked = markedCells.Contains(new Point(row, col));
 
 				Bitmap frame = null;
-				if (clip.MarkFrames != null && index < clip.MarkFrames.Count && clip.MarkFrames[index] != null)
+				if (clip.Thumbnails != null && index < clip.Thumbnails.Count && clip.Thumbnails[index] != null)
 				{
 					// The mark frame is cloned because frame is disposed after drawing, and the
 					// cached mark has to survive for later runs.
-					frame = (Bitmap)clip.MarkFrames[index].Clone();
+					frame = (Bitmap)clip.Thumbnails[index].Clone();
 				}
 				else
 				{
@@ -428,7 +421,7 @@ public partial class ThumbnailGenerator
 						}
 						else
 						{
-							IMediaPosition seeker = PlaybackState2.Renderer.Graph as IMediaPosition;
+							IMediaPosition seeker = PlaybackState2.Renderer.FilterGraph as IMediaPosition;
 							hr = seeker.put_CurrentPosition(position);
 						}
 						DsError.ThrowExceptionForHR(hr);
@@ -436,7 +429,7 @@ public partial class ThumbnailGenerator
 						if (PlaybackState2.RenderMode == 0)
 							PlaybackState2.MediaControl.Pause();
 						else
-							PlaybackState2.Renderer.Control.Pause();
+							PlaybackState2.Renderer.MediaControl.Pause();
 					}
 					catch (AccessViolationException)
 					{
@@ -477,8 +470,8 @@ public partial class ThumbnailGenerator
 						}
 						else
 						{
-							PlaybackState2.Renderer.Events.GetEvent(out code, out param1, out param2, timeout);
-							PlaybackState2.Renderer.Events.FreeEventParams(code, param1, param2);
+							PlaybackState2.Renderer.MediaEvent.GetEvent(out code, out param1, out param2, timeout);
+							PlaybackState2.Renderer.MediaEvent.FreeEventParams(code, param1, param2);
 						}
 						if (code == EventCode.Paused)
 							break;
@@ -620,7 +613,7 @@ public partial class ThumbnailGenerator
 					}
 
 					tile = new Rectangle(placeCol * thumbWidth + PlaybackState2.Brightness * (placeCol + 1) + PlaybackState2.ThreadCount / 2, headerHeight + placeRow * thumbHeight + PlaybackState2.Contrast * (placeRow + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
-					if (FeatureFlags.Flag39)
+					if (PlaybackState2.IsOutlined)
 					{
 						Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, tile, true);
@@ -630,11 +623,11 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, tile, true);
 					}
-					if (PlaybackState2.IsOutlined)
+					if (PlaybackState2.IsSkipBlack)
 						DrawBorder(ref PlaybackState2.ThumbnailGraphics, tile);
-					if (PlaybackState2.IsCaptionVisible)
-						DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, tile, frameTime);
 					if (PlaybackState2.IsBold)
+						DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, tile, frameTime);
+					if (PlaybackState2.IsMarginFixed)
 						DrawBevelBox(tile);
 					InvalidateRegion(tile);
 					vtx.picturesSizes.Add(new PictureSizeVTM(tile, marker, videoFileName, frameTime));
@@ -659,7 +652,7 @@ public partial class ThumbnailGenerator
 						Rectangle single = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 						DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
 						DrawAdjustedImage(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
-						if (FeatureFlags.Flag39)
+						if (PlaybackState2.IsOutlined)
 						{
 							Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 							DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref adjusted, single, false);
@@ -669,9 +662,9 @@ public partial class ThumbnailGenerator
 						{
 							DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frame, single, false);
 						}
-						if (PlaybackState2.IsOutlined)
+						if (PlaybackState2.IsSkipBlack)
 							DrawBorder(ref PlaybackState2.BufferGraphics, single);
-						if (PlaybackState2.IsCaptionVisible)
+						if (PlaybackState2.IsBold)
 							DrawTextOverlay(ref PlaybackState2.BufferGraphics, single, frameTime);
 
 						// The list is swapped so the single-frame save records only this cell. It
@@ -706,12 +699,11 @@ public partial class ThumbnailGenerator
 			}
 		}
 
-		// The graph is stopped before the renderers are released.
+		// The graph is stopped once every frame is grabbed.
 		if (PlaybackState2.RenderMode == 0)
 			PlaybackState2.MediaControl.Stop();
 		else
-			PlaybackState2.Renderer.Control.Stop();
-		ReleaseRenderers();
+			PlaybackState2.Renderer.MediaControl.Stop();
 		RefreshPreview();
 
 		// Header with the video information
@@ -723,21 +715,21 @@ public partial class ThumbnailGenerator
 		if (PlaybackState2.IsBorderEnabled)
 			DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), headerHeight);
 
-		PlaybackState2.ThumbnailSizes[clip.SlotIndex] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
-		PlaybackState2.ThumbnailRecords[clip.SlotIndex] = vtx;
-		if (clip.SheetImage != null)
-			clip.SheetImage.Dispose();
+		PlaybackState2.ThumbnailSizes[clip.Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
+		PlaybackState2.ThumbnailRecords[clip.Ordinal] = vtx;
+		if (clip.Preview != null)
+			clip.Preview.Dispose();
 		// The sheet is cloned because ThumbnailBitmap is handed on by reference to the save.
 		if (FeatureFlags.Flag41)
-			clip.SheetImage = (Bitmap)PlaybackState2.ThumbnailBitmap.Clone();
+			clip.Preview = (Bitmap)PlaybackState2.ThumbnailBitmap.Clone();
 		else
-			clip.SheetImage = null;
+			clip.Preview = null;
 
-		if (!FeatureFlags.Flag47)
+		if (!(PlaybackState2.IsLooping && FeatureFlags.Flag51))
 		{
 			result = SaveThumbnail(ref PlaybackState2.ThumbnailBitmap, videoFileName, x, true, -1, -1d, false, false, vtx);
 		}
-		else if (!PlaybackState2.IsProgressVisible)
+		else if (PlaybackState2.LabelSpacing == 0 || PlaybackState2.LabelSpacing == 1)
 		{
 			// Pages with the header on top
 			result = ThumbnailResult.True;
@@ -771,7 +763,7 @@ public partial class ThumbnailGenerator
 					}
 				}
 
-				if (PlaybackState2.IsCaptionVisible)
+				if (PlaybackState2.IsProgressVisible)
 				{
 					int labelHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF(PlaybackState2.PendingCount, PlaybackState2.RetryCount, pageBitmap.Width - PlaybackState2.PendingCount * 2, labelHeight);
@@ -838,7 +830,7 @@ public partial class ThumbnailGenerator
 					}
 				}
 
-				if (PlaybackState2.IsCaptionVisible)
+				if (PlaybackState2.IsProgressVisible)
 				{
 					int labelHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF(PlaybackState2.PendingCount, PlaybackState2.RetryCount, pageBitmap.Width - PlaybackState2.PendingCount * 2, labelHeight);
@@ -877,6 +869,8 @@ public partial class ThumbnailGenerator
 
 		vtx = null;
 		markedCells.Clear();
+		// The sheet is released only once its header is drawn and it is saved.
+		ReleaseRenderers();
 		return FinishGeneration(result, clip, videoFileName, x);
 	}
 }

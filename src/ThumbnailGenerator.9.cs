@@ -38,7 +38,7 @@ public partial class ThumbnailGenerator
 		if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48)
 		{
 			Logger.Log(Module1.gl<string>(2768118625u), 4);
-			bsl(Module1.gj<string>(400786024u));
+			ShowMessage(Module1.gj<string>(400786024u));
 			return null;
 		}
 		text = ResolveOutputPath(videoFilePath, currentBoard, true, -1, -1.0, false, true);
@@ -73,12 +73,12 @@ public partial class ThumbnailGenerator
 			catch (OutOfMemoryException)
 			{
 				Logger.Log(bsr(Module1.gl<string>(134851465u), text, Module1.gl<string>(3578147546u)), 4);
-				bsl(bsr(Module1.gj<string>(1833969360u), text, Module1.gj<string>(637217841u)));
+				ShowMessage(bsr(Module1.gj<string>(1833969360u), text, Module1.gj<string>(637217841u)));
 			}
 			catch (Exception)
 			{
 				Logger.Log(bsr(Module1.gj<string>(4156018213u), text, Module1.gj<string>(637217841u)), 4);
-				bsl(bsr(Module1.gl<string>(244921302u), text, Module1.gl<string>(3578147546u)));
+				ShowMessage(bsr(Module1.gl<string>(244921302u), text, Module1.gl<string>(3578147546u)));
 			}
 		}
 		try
@@ -90,15 +90,15 @@ public partial class ThumbnailGenerator
 				MainForm.ActiveJob = new SplashForm();
 			}
 			bitmap = bxk(SplashForm.Thumbnail);
-			graphics = bvd(bitmap);
-			brush = bvi(PlaybackState2.LabelColor);
+			graphics = CreateGraphics(bitmap);
+			brush = CreateSolidBrush(PlaybackState2.LabelColor);
 			bxl(graphics, InterpolationMode.HighQualityBicubic);
 			num2 = GetTextHeight();
-			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(bwu(bitmap) - PlaybackState2.PendingCount * 2), (float)num2);
+			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(GetImageWidth(bitmap) - PlaybackState2.PendingCount * 2), (float)num2);
 			// The clip title is drawn only when the board index refers to an existing clip.
 			if (currentBoard < AppState.Clips.Count)
 			{
-				TextRenderer.DrawText(graphics, AppState.Clips[currentBoard].jph, PlaybackState2.LabelFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(graphics, AppState.Clips[currentBoard].FileName, PlaybackState2.LabelFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
 			}
 			// A second label is placed under the title line and is twice as tall.
 			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)(PlaybackState2.RetryCount + num2), (float)(bitmap.Width - PlaybackState2.PendingCount * 2), (float)(num2 * 2));
@@ -132,9 +132,9 @@ public partial class ThumbnailGenerator
 		}
 		try
 		{
-			// Both caches are keyed by the clip's jpp value, not by positionIndex.
-			PlaybackState2.ThumbnailSizes[AppState.Clips[positionIndex].jpp] = ImageSizer.fci(text);
-			PlaybackState2.ThumbnailRecords[AppState.Clips[positionIndex].jpp] = LoadBean(text);
+			// Both caches are keyed by the clip's Ordinal, not by positionIndex.
+			PlaybackState2.ThumbnailSizes[AppState.Clips[positionIndex].Ordinal] = ImageSizer.fci(text);
+			PlaybackState2.ThumbnailRecords[AppState.Clips[positionIndex].Ordinal] = LoadBean(text);
 		}
 		catch
 		{
@@ -151,9 +151,9 @@ public partial class ThumbnailGenerator
 	{
 		string text;
 		// The previous image is released before it is replaced or cleared.
-		if (AppState.Clips[positionIndex].hkx != null)
+		if (AppState.Clips[positionIndex].Preview != null)
 		{
-			bui(AppState.Clips[positionIndex].hkx);
+			bui(AppState.Clips[positionIndex].Preview);
 		}
 		if (!FeatureFlags.Flag57)
 		{
@@ -165,7 +165,7 @@ public partial class ThumbnailGenerator
 					FileStream stream = bxm(text, FileMode.Open);
 					try
 					{
-						AppState.Clips[positionIndex].hkx = bxi(stream);
+						AppState.Clips[positionIndex].Preview = bxi(stream);
 					}
 					finally
 					{
@@ -190,7 +190,7 @@ public partial class ThumbnailGenerator
 			return;
 		}
 		// When Flag57 is set, no image is loaded and the slot is left null.
-		AppState.Clips[positionIndex].hkx = null;
+		AppState.Clips[positionIndex].Preview = null;
 	}
 
 	public static double ComputeScaleRatio(FileEntry2 entry)
@@ -268,18 +268,18 @@ public partial class ThumbnailGenerator
 			array[2] = Module1.gj<string>(3053634439u);
 			array[3] = entry.FilePath == null ? "" : entry.FilePath;
 			array[4] = Module1.gn<string>(129007138u);
-			Logger.Log(bxu(array), 1);
+			Logger.Log(JoinStrings(array), 1);
 			string[] array2 = new string[5];
 			array2[0] = Module1.gn<string>(1671794890u);
 			array2[1] = ConfigInitializer.hxi;
 			array2[2] = Module1.gk<string>(1006192353u);
 			array2[3] = entry.FilePath == null ? "" : entry.FilePath;
 			array2[4] = Module1.gn<string>(129007138u);
-			bsl(bxu(array2));
+			ShowMessage(JoinStrings(array2));
 			return;
 		}
 		float num = resizeWidth;
-		string path = bsg(bxv(Environment.SpecialFolder.InternetCache), Module1.gn<string>(1202776537u));
+		string path = CombineText(bxv(Environment.SpecialFolder.InternetCache), Module1.gn<string>(1202776537u));
 		int num2 = GetRowHeight();
 		string text = string.Format(Module1.gm<string>(3924185451u) + num2.ToString() + Module1.gl<string>(905694585u), entry.FilePath, num, path);
 		// Deletes matching leftovers before the writer runs, so frames from an earlier clip cannot
@@ -339,9 +339,9 @@ public partial class ThumbnailGenerator
 			{
 				// With a valid lastBitmapIndex, the overlay depends on that item's bhv flag.
 				// Otherwise, the overlay is always drawn.
-				if (AppState.Clips[positionIndex].hky.Count > 0 && lastBitmapIndex != -1 && lastBitmapIndex < AppState.Clips[positionIndex].hky.Count)
+				if (AppState.Clips[positionIndex].Frames.Count > 0 && lastBitmapIndex != -1 && lastBitmapIndex < AppState.Clips[positionIndex].Frames.Count)
 				{
-					if (AppState.Clips[positionIndex].hky[lastBitmapIndex].bhv)
+					if (AppState.Clips[positionIndex].Frames[lastBitmapIndex].IsActive)
 					{
 						DrawTextOverlay(ref graphics, rectangle, pathPrefixTimeLineLength);
 					}
@@ -367,17 +367,17 @@ public partial class ThumbnailGenerator
 				{
 					// While paused, this polls every 100 ms and leaves early if cancel is
 					// requested.
-					while (MainForm.div.ekj)
+					while (MainForm.div.StopRequested)
 					{
 						Thread.Sleep(100);
-						if (MainForm.div.ekn())
+						if (MainForm.div.PollCancellation())
 						{
 							break;
 						}
 					}
 					// On cancel, it frees the current page, clears OutputDirectory, deletes every
 					// numbered frame file and stops without saving.
-					if (MainForm.div.ekn())
+					if (MainForm.div.PollCancellation())
 					{
 						try
 						{
@@ -436,7 +436,7 @@ public partial class ThumbnailGenerator
 
 	public static void ClearTempFiles()
 	{
-		string str = bsg(bxv(Environment.SpecialFolder.InternetCache), Module1.gl<string>(1218944819u));
+		string str = CombineText(bxv(Environment.SpecialFolder.InternetCache), Module1.gl<string>(1218944819u));
 		int num = GetRowHeight();
 		for (int num2 = 1; num2 <= num; num2++)
 		{

@@ -5,11 +5,11 @@ public partial class ThumbnailGenerator {
         string baseName = bze(fileInfo);
         string outputDir = bzf(fileInfo);
         fileInfo = null;
-        if (FeatureFlags.Flag44 && bsn(FeatureFlags.Text01, "")) {
+        if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
             if (FeatureFlags.Flag45) {
                 try {
                     string sourceDir = bsq(path);
-                    outputDir = bsg(FeatureFlags.Text01, bzg(sourceDir, 2, bsi(sourceDir) - 2));
+                    outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
                     System.IO.DirectoryInfo targetDir = bzh(outputDir);
                     if (!bzi(targetDir)) {
                         bzl(targetDir);
@@ -19,27 +19,27 @@ public partial class ThumbnailGenerator {
                         Logger.Log(bsr(Module1.gj<string>(2472654924u), outputDir, Module1.gn<string>(129007138u)), 2);
                     }
                     Logger.Log(Module1.gl<string>(722166132u), 2);
-                    bsl(Module1.gl<string>(722166132u));
+                    ShowMessage(Module1.gl<string>(722166132u));
                 }
             } else {
                 outputDir = FeatureFlags.Text01;
             }
         }
         if (index >= 0) {
-            if (AppState.Clips[index].jpe == 1) {
-                baseName = AppState.Clips[index].jpg;
+            if (AppState.Clips[index].Progress == 1) {
+                baseName = AppState.Clips[index].SourcePath;
             }
-            if (AppState.Clips[index].jpe == 2) {
+            if (AppState.Clips[index].Progress == 2) {
                 System.IO.DirectoryInfo clipDir = bzh(path);
-                if (!bsn(bsh(bzj(clipDir)), "")) {
-                    char driveLetter = bsj(bsh(bzk(clipDir)), 0);
+                if (!StringsDiffer(bsh(bzj(clipDir)), "")) {
+                    char driveLetter = GetCharAt(bsh(bzk(clipDir)), 0);
                     baseName = string.Concat(driveLetter.ToString(), Module1.gn<string>(1947964774u), baseName);
                 } else {
                     baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
                 }
                 clipDir = null;
             }
-            if (AppState.Clips[index].jpe == 4) {
+            if (AppState.Clips[index].Progress == 4) {
                 try {
                     baseName = System.IO.Path.GetFileNameWithoutExtension(baseName);
                 } catch {
@@ -101,13 +101,13 @@ public partial class ThumbnailGenerator {
         }
         if (PlaybackState2.IsPipeConnected) {
             if (entry.Extension != null) {
-                byz(PlaybackState2.PipeWriter, bsg(Module1.gl<string>(3981933760u), entry.Extension));
+                WriteTextLine(PlaybackState2.PipeWriter, CombineText(Module1.gl<string>(3981933760u), entry.Extension));
             }
             if (entry.Name != null) {
-                byz(PlaybackState2.PipeWriter, bsg(Module1.gj<string>(2812619910u), entry.Name));
+                WriteTextLine(PlaybackState2.PipeWriter, CombineText(Module1.gj<string>(2812619910u), entry.Name));
             }
             if (entry.Directory != null) {
-                byz(PlaybackState2.PipeWriter, bsg(Module1.gn<string>(890881718u), entry.Directory));
+                WriteTextLine(PlaybackState2.PipeWriter, CombineText(Module1.gn<string>(890881718u), entry.Directory));
             }
             bza(PlaybackState2.PipeWriter);
             bzb(PlaybackState2.Pipe);
@@ -122,7 +122,7 @@ public partial class ThumbnailGenerator {
             Logger.Log(bsr(Module1.gn<string>(336079401u), entry.Directory, Module1.gl<string>(3578147546u)), 2);
         }
         if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48) {
-            AppState.Clips[index].jpn = entry.Extension;
+            AppState.Clips[index].Tag = entry.Extension;
         }
     }
 
@@ -136,11 +136,11 @@ public partial class ThumbnailGenerator {
         string baseName = bze(fileInfo);
         string outputDir = bzf(fileInfo);
         fileInfo = null;
-        if (FeatureFlags.Flag44 && bsn(FeatureFlags.Text01, "")) {
+        if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
             if (FeatureFlags.Flag45) {
                 try {
                     string sourceDir = bsq(path);
-                    outputDir = bsg(FeatureFlags.Text01, bzg(sourceDir, 2, bsi(sourceDir) - 2));
+                    outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
                     System.IO.DirectoryInfo targetDir = bzh(outputDir);
                     if (!bzi(targetDir)) {
                         bzl(targetDir);
@@ -148,30 +148,30 @@ public partial class ThumbnailGenerator {
                 } catch (System.Exception) {
                     if (outputDir != null) {
                         Logger.Log(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gm<string>(1379457136u)), 2);
-                        bsl(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gn<string>(129007138u)));
+                        ShowMessage(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gn<string>(129007138u)));
                     }
                     Logger.Log(Module1.gm<string>(2918573834u), 2);
-                    bsl(Module1.gn<string>(1838437720u));
+                    ShowMessage(Module1.gn<string>(1838437720u));
                 }
             } else {
                 outputDir = FeatureFlags.Text01;
             }
         }
         if (index >= 0) {
-            if (AppState.Clips[index].jpe == 1) {
-                baseName = AppState.Clips[index].jpg;
+            if (AppState.Clips[index].Progress == 1) {
+                baseName = AppState.Clips[index].SourcePath;
             }
-            if (AppState.Clips[index].jpe == 2) {
+            if (AppState.Clips[index].Progress == 2) {
                 System.IO.DirectoryInfo clipDir = bzh(path);
-                if (!bsn(bsh(bzj(clipDir)), "")) {
-                    char driveLetter = bsj(bsh(bzk(clipDir)), 0);
+                if (!StringsDiffer(bsh(bzj(clipDir)), "")) {
+                    char driveLetter = GetCharAt(bsh(bzk(clipDir)), 0);
                     baseName = string.Concat(driveLetter.ToString(), Module1.gm<string>(2647245620u), baseName);
                 } else {
                     baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
                 }
                 clipDir = null;
             }
-            if (AppState.Clips[index].jpe == 4) {
+            if (AppState.Clips[index].Progress == 4) {
                 try {
                     baseName = System.IO.Path.GetFileNameWithoutExtension(baseName);
                 } catch {

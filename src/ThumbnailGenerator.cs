@@ -217,7 +217,7 @@ public partial class ThumbnailGenerator
 		// are only cleared here and never released separately.
 		if (PlaybackState2.SourceFilter != null)
 		{
-			Marshal.ReleaseComObject(PlaybackState2.SourceFilter);
+			if (Marshal.IsComObject(PlaybackState2.SourceFilter)) Marshal.ReleaseComObject(PlaybackState2.SourceFilter);
 			PlaybackState2.SourceFilter = null;
 			PlaybackState2.WindowlessControl = null;
 			PlaybackState2.WindowlessControl9 = null;
@@ -226,7 +226,7 @@ public partial class ThumbnailGenerator
 		// FilterGraph, so releasing the graph covers them all.
 		if (PlaybackState2.FilterGraph != null)
 		{
-			Marshal.ReleaseComObject(PlaybackState2.FilterGraph);
+			if (Marshal.IsComObject(PlaybackState2.FilterGraph)) Marshal.ReleaseComObject(PlaybackState2.FilterGraph);
 			PlaybackState2.FilterGraph = null;
 			PlaybackState2.MediaControl = null;
 			PlaybackState2.MediaPositionControl = null;
@@ -234,7 +234,7 @@ public partial class ThumbnailGenerator
 			PlaybackState2.MediaEventSource = null;
 			// The grabber is released only when a graph exists, which BuildGraph guarantees
 			// because it creates the graph before the grabber.
-			Marshal.ReleaseComObject(PlaybackState2.SampleGrabber);
+			if (Marshal.IsComObject(PlaybackState2.SampleGrabber)) Marshal.ReleaseComObject(PlaybackState2.SampleGrabber);
 			PlaybackState2.SampleGrabber = null;
 		}
 		// The bitmaps and graphics are disposed but not set to null, so a second call disposes
@@ -292,7 +292,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.WindowlessControl = (IVMRWindowlessControl)PlaybackState2.SourceFilter;
 		// The clipping window comes from the video host, not from hWnd. LetterBox keeps the source
 		// aspect ratio inside that window.
-		hr = PlaybackState2.WindowlessControl.SetVideoClippingWindow(GetVideoHost().GetVideoHandle());
+		hr = PlaybackState2.WindowlessControl.SetVideoClippingWindow(GetVideoHost().Handle);
 		DsError.ThrowExceptionForHR(hr);
 		hr = PlaybackState2.WindowlessControl.SetAspectRatioMode(VMRAspectRatioMode.LetterBox);
 		DsError.ThrowExceptionForHR(hr);
@@ -308,7 +308,7 @@ public partial class ThumbnailGenerator
 		hr = ivmrFilterConfig.SetRenderingMode(VMR9Mode.Windowless);
 		DsError.ThrowExceptionForHR(hr);
 		PlaybackState2.WindowlessControl9 = (IVMRWindowlessControl9)PlaybackState2.SourceFilter;
-		hr = PlaybackState2.WindowlessControl9.SetVideoClippingWindow(GetVideoHost().GetVideoHandle());
+		hr = PlaybackState2.WindowlessControl9.SetVideoClippingWindow(GetVideoHost().Handle);
 		DsError.ThrowExceptionForHR(hr);
 		hr = PlaybackState2.WindowlessControl9.SetAspectRatioMode(VMR9AspectRatioMode.LetterBox);
 		DsError.ThrowExceptionForHR(hr);

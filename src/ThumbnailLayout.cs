@@ -8,15 +8,15 @@ public static partial class ThumbnailLayout
 {
     /// <summary>
     /// Cell (row, column) sits after that many cells plus one gap per index including the leading
-    /// gap, shifted by half the margin; e.g. width 100, CursorX 5, Margin 10, column 2 gives X =
-    /// 200 + 15 + 5 = 220.
+    /// gap, shifted by half the margin; e.g. width 100, Brightness 5, ThreadCount 10, column 2
+    /// gives X = 200 + 15 + 5 = 220.
     /// </summary>
     public static Rectangle CreateCellRectangle(int widthPicture, int heightPicture, int row, int column, int offsetY)
     {
-        Rectangle rectangle = new Rectangle(widthPicture * column + PlaybackState2.CursorX * (column + 1)
-            + PlaybackState2.Margin / 2,
-            offsetY + row * heightPicture + PlaybackState2.CursorY * (row + 1)
-            + PlaybackState2.Margin / 2,
+        Rectangle rectangle = new Rectangle(widthPicture * column + PlaybackState2.Brightness * (column + 1)
+            + PlaybackState2.ThreadCount / 2,
+            offsetY + row * heightPicture + PlaybackState2.Contrast * (row + 1)
+            + PlaybackState2.ThreadCount / 2,
             widthPicture,
             heightPicture
             );
@@ -28,15 +28,15 @@ public static partial class ThumbnailLayout
     {
         // Sheet width covers every column, a gap before each column and one after the last, plus
         // the whole margin.
-        currentPointX = widthPicture * columns + PlaybackState2.CursorX * (columns + 1)
-            + PlaybackState2.Margin;
+        currentPointX = widthPicture * columns + PlaybackState2.Brightness * (columns + 1)
+            + PlaybackState2.ThreadCount;
         ComputeRowOffset(ref listHolder, rows, ref currentPointY, heightPicture, offsetY);
     }
 
     public static void ComputeRowOffset(ref ListHolder listHolder, int rows, ref int currentPointY, int heightPicture, int offsetY)
     {
-        currentPointY = heightPicture * rows + PlaybackState2.CursorY * (rows + 1)
-            + PlaybackState2.Margin + offsetY;
+        currentPointY = heightPicture * rows + PlaybackState2.Contrast * (rows + 1)
+            + PlaybackState2.ThreadCount + offsetY;
     }
 
     public static int CountMismatchedCells(int[][] arr)
@@ -247,13 +247,13 @@ public static partial class ThumbnailLayout
                     else if (ints[i][j] == 4)
                     {
                         // A 4 cell spans two cells each way plus the gap between them; e.g. width
-                        // 100 and CursorX 5 give 205.
+                        // 100 and Brightness 5 give 205.
                         Rectangle bounds = CreateCellRectangle(widthPicture, heightPicture, i, j, offsetY);
                         ((PictureSizeVTM)listHolder.Items[pictureIndex++]).rect = new Rectangle(
                             bounds.X,
                             bounds.Y,
-                            bounds.Width * 2 + PlaybackState2.CursorX,
-                            bounds.Height * 2 + PlaybackState2.CursorY
+                            bounds.Width * 2 + PlaybackState2.Brightness,
+                            bounds.Height * 2 + PlaybackState2.Contrast
                             );
                     }
                 }
@@ -276,12 +276,75 @@ public static partial class ThumbnailLayout
                         ((PictureSizeVTM)listHolder.Items[pictureIndex++]).rect = new Rectangle(
                             bounds.X,
                             bounds.Y,
-                            bounds.Width * 2 + PlaybackState2.CursorX,
-                            bounds.Height * 2 + PlaybackState2.CursorY
+                            bounds.Width * 2 + PlaybackState2.Brightness,
+                            bounds.Height * 2 + PlaybackState2.Contrast
                             );
                     }
                 }
             }
         }
     }
+
+    /// <summary>
+    /// The tile matrix of preset layout 1 to 30 as a 12 by 12 grid, the size DesignerForm and the
+    /// settings keep: 1 is a picture, 4 the top-left cell of a double-size picture and 2 the three
+    /// cells it covers, 0 an empty cell. Each preset spans ResolveMargin columns and ClassifyKind
+    /// rows and holds ResolveSpacing pictures. Any other index gives an empty grid.
+    /// </summary>
+    public static int[][] ComputeOffset(int layout)
+    {
+        int[][] result = new int[12][];
+        for (int i = 0; i < result.Length; i++)
+        {
+            result[i] = new int[12];
+        }
+        if (layout < 1 || layout > Templates.Length)
+        {
+            return result;
+        }
+        string[] rows = Templates[layout - 1].Split('/');
+        for (int i = 0; i < rows.Length; i++)
+        {
+            for (int j = 0; j < rows[i].Length; j++)
+            {
+                result[i][j] = rows[i][j] - '0';
+            }
+        }
+        return result;
+    }
+
+    // One row per '/', one digit per cell.
+    private static readonly string[] Templates =
+    {
+        "4211/2211",
+        "1421/1221/1111",
+        "1111/1421/1221/1111",
+        "4211/2211/1142/1122",
+        "4242/2222/1111/1111",
+        "42142/22122/11111/11111",
+        "1142/1122/4211/2211",
+        "424242/222222/111111/111111",
+        "111111/424242/222222/111111/111111",
+        "42111/22111/11142/11122/42111/22111",
+        "421111/221111/114211/112211/111142/111122",
+        "42/22/11/11",
+        "11/42/22/11/11",
+        "4242/2222/1111/1111/1111",
+        "424242/222222/111111/111111/424242/222222",
+        "1111/4211/2211/1142/1122/1111",
+        "4242/2222/1111/1111/4242/2222",
+        "111111/424242/222222/111111/111111/111111",
+        "4242/2222/1111/1111/1111/4242/2222",
+        "4211/2211/1111/1111",
+        "424242/222222/424242/222222/111111",
+        "4211/2211/1111/1111/1142/1122",
+        "1111/4242/2222/1111/4242/2222/1111",
+        "424242/222222/111111/111111/111111/111111",
+        "1111/4242/2222/1111/1111",
+        "1111/1111/4242/2222/1111/1111",
+        "424242/222222/111111/424242/222222/111111/111111",
+        "4242/2222/1111",
+        "0420/1221/1111/1111",
+        "042420/022220/111111/111111/111111"
+    };
 }

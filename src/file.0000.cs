@@ -387,11 +387,11 @@ public class ThumbnailEntry
         try
         {
             // A positive result means the file was opened; anything else yields the empty string.
-            int opened = AppState.dhl(path);
+            int opened = AppState.OpenSource(path);
             if (opened > 0)
             {
-                string first = AppState.dhj.fpv(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
-                string second = AppState.dhj.fpv(StreamKind.Video, 0, Module1.gj<string>(1530666070u), InfoKind.Text, InfoKind.Name);
+                string first = AppState.Probe.GetInfo(StreamKind.Video, 0, Module1.gl<string>(599813830u), InfoKind.Text, InfoKind.Name);
+                string second = AppState.Probe.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1530666070u), InfoKind.Text, InfoKind.Name);
                 // Both values must be non-empty, otherwise the method falls through to return the
                 // empty string.
                 if (first != "" && second != "")
@@ -410,12 +410,12 @@ public class ThumbnailEntry
     {
         try
         {
-            int opened = AppState.dhl(path);
+            int opened = AppState.OpenSource(path);
             if (opened > 0)
             {
                 // The duration text is parsed with the invariant culture and truncated to a long
                 // before formatting; a non-numeric value throws and ends in the empty string.
-                string duration = ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(AppState.dhj.fpv(StreamKind.General, 0, Module1.gl<string>(3377777903u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
+                string duration = ThumbnailGenerator.FormatTicksAsDuration((long)double.Parse(AppState.Probe.GetInfo(StreamKind.General, 0, Module1.gl<string>(3377777903u), InfoKind.Text, InfoKind.Name), CultureInfo.InvariantCulture));
                 if (duration != "")
                 {
                     return duration;

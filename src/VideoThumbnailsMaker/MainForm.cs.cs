@@ -17,8 +17,6 @@ using System.ComponentModel;
 using DirectShowLib;
 using FFmpeg.AutoGen;
 using Timer = System.Windows.Forms.Timer;
-namespace VideoThumbnailsMaker
-{
 	public partial class MainForm : Form
 	{
 		/// <summary>
@@ -32,18 +30,18 @@ namespace VideoThumbnailsMaker
 
 		private void LayoutLinks()
 		{
-			// dkx is centred in the part of doe that starts 34 pixels in from doe's left edge. For
-			// example, with doe at Left 100 and Width 200 and dkx Width 80, the result is 100 + 34
-			// + (200 - 34 - 80) / 2 = 177. Integer division drops the odd pixel. If dkx is wider
-			// than doe's width less 34, the offset goes negative and dkx starts left of that
-			// 34-pixel mark.
-			SetControlLeftPosition(dkx, GetControlLeft(doe) + 34 + (GetControlWidth(doe) - 34 - GetControlWidth(dkx)) / 2);
-			// The four controls are shown only after dkx has been moved, so dkx first appears at
-			// its final place.
-			SetControlVisible(dkx, true);
-			SetControlVisible(doe, true);
-			SetControlVisible(dkw, true);
-			SetControlVisible(dof, true);
+			// ContactLink is centred in the part of ErrorPicture that starts 34 pixels in from
+			// ErrorPicture's left edge. For example, with ErrorPicture at Left 100 and Width 200 and
+			// ContactLink Width 80, the result is 100 + 34 + (200 - 34 - 80) / 2 = 177. Integer
+			// division drops the odd pixel. If ContactLink is wider than ErrorPicture's width less
+			// 34, the offset goes negative and ContactLink starts left of that 34-pixel mark.
+			SetControlLeftPosition(ContactLink, GetControlLeft(ErrorPicture) + 34 + (GetControlWidth(ErrorPicture) - 34 - GetControlWidth(ContactLink)) / 2);
+			// The four controls are shown only after ContactLink has been moved, so ContactLink
+			// first appears at its final place.
+			SetControlVisible(ContactLink, true);
+			SetControlVisible(ErrorPicture, true);
+			SetControlVisible(ExitLink, true);
+			SetControlVisible(BottomPicture, true);
 		}
 
 		/// <summary>
@@ -75,7 +73,7 @@ namespace VideoThumbnailsMaker
 			Worker = null;
 			div = null;
 			IsClosing = false;
-			dkn = 0;
+			ActiveIndex = 0;
 		}
 
 		/// <summary>
@@ -371,7 +369,8 @@ namespace VideoThumbnailsMaker
 
 		internal static void SetFileDialogFilter(FileDialog dialog, string filter)
 		{
-			dialog.Filter = filter;
+			// Hidden strings (see README) are no valid filter: the dialog then goes on without one.
+			if (filter.IndexOf('|') >= 0) dialog.Filter = filter;
 		}
 
 		internal static void SetFileDialogInitialDirectory(FileDialog dialog, string directory)
@@ -1563,4 +1562,3 @@ namespace VideoThumbnailsMaker
 			public Exception Error2;
 		}
 	}
-}

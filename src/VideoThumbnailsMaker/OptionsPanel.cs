@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace VideoThumbnailsMaker
-{
 	public partial class OptionsPanel : UserControl
 	{
 		/// <summary>
@@ -1828,7 +1826,7 @@ namespace VideoThumbnailsMaker
 			this.MenuItem05.Name = Module1.gk<string>(4182465942u);
 			this.MenuItem05.Size = new Size(119, 22);
 			this.MenuItem05.Text = Module1.gl<string>(1501205340u);
-			this.MenuItem05.Click += this.OnIdleLoad;
+			this.MenuItem05.Click += this.ClearPreset;
 			this.Separator04.BackColor = Color.White;
 			this.Separator04.Name = Module1.gn<string>(1975935213u);
 			this.Separator04.Size = new Size(116, 6);
@@ -1931,4 +1929,3 @@ namespace VideoThumbnailsMaker
 			this.ResumeLayout(false);
 		}
 	}
-}

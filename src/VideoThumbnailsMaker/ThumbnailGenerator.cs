@@ -3,8 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-namespace VideoThumbnailsMaker
-{
 public partial class ThumbnailGenerator
 {
     /// <summary>
@@ -25,7 +23,7 @@ public partial class ThumbnailGenerator
 		// the plain file rows are still drawn.
 		int frameCount = 0;
 		try { frameCount = PlaybackState2.GetCachedFrameCount(fileName); }
-		catch (Exception) { Logger.Log("MediaInfo NativeX64 dll is missing.", 2); bsl("MediaInfo NativeX64 dll is missing."); }
+		catch (Exception) { Logger.Log("MediaInfo NativeX64 dll is missing.", 2); ShowMessage("MediaInfo NativeX64 dll is missing."); }
 
 		var extraInfo = "";
 		if (PlaybackState2.IsShowName)
@@ -43,7 +41,7 @@ public partial class ThumbnailGenerator
 
                                     // The text read here is later appended to the dimension
                                     // string, not shown as its own row.
-                                    extraInfo = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, "StreamCount", InfoKind.Text, InfoKind.Name);
+                                    extraInfo = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, "StreamCount", InfoKind.Text, InfoKind.Name);
                                         if (!bvj(extraInfo))
                                         {
                                             try
@@ -59,7 +57,7 @@ public partial class ThumbnailGenerator
                                                 // When the formatted text equals "00:00:00", the
                                                 // whole number of seconds is shown instead. The cast
                                                 // truncates, so 0.9 is shown as "0".
-                                                if (bvn(formatted, "00:00:00"))
+                                                if (TextEquals(formatted, "00:00:00"))
                                                 {
                                                     extraInfo = ((int)seconds).ToString();
                                                 }
@@ -188,14 +186,14 @@ public partial class ThumbnailGenerator
             // text is already present, so an empty first field never leaves a leading separator.
             if (frameCount > 0)
                 {
-                    var videoDetails = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
+                    var videoDetails = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
                     // Only this first lookup is guarded against null, because the Length checks
                     // below would otherwise throw. The later lookups are compared with "" only.
                     if (videoDetails == null)
                     {
                         videoDetails = "";
                     }
-                    var videoValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gj<string>(1199866508u), InfoKind.Text, InfoKind.Name);
+                    var videoValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1199866508u), InfoKind.Text, InfoKind.Name);
                     if (videoValue != "")
                     {
                         if (videoDetails.Length <= 0)
@@ -207,7 +205,7 @@ public partial class ThumbnailGenerator
                             videoDetails = videoDetails + Module1.gk<string>(2898813524u) + videoValue;
                         }
                     }
-                    var frameRate = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gm<string>(345864085u), InfoKind.Text, InfoKind.Name);
+                    var frameRate = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(345864085u), InfoKind.Text, InfoKind.Name);
                     // The frame-rate text is wrapped differently depending on whether the
                     // preceding value was present and whether anything has been collected so far.
                     // When the frame rate is empty but the preceding value exists, only a closing
@@ -231,7 +229,7 @@ public partial class ThumbnailGenerator
                     {
                         videoDetails += Module1.gl<string>(3450882258u);
                     }
-                    videoValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gm<string>(1957388510u), InfoKind.Text, InfoKind.Name);
+                    videoValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gm<string>(1957388510u), InfoKind.Text, InfoKind.Name);
                     if (videoValue != "")
                     {
                         if (videoDetails.Length <= 0)
@@ -243,7 +241,7 @@ public partial class ThumbnailGenerator
                             videoDetails = videoDetails + Module1.gn<string>(238534192u) + videoValue;
                         }
                     }
-                    videoValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Video, 0, Module1.gj<string>(2456193283u), InfoKind.Text, InfoKind.Name);
+                    videoValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(2456193283u), InfoKind.Text, InfoKind.Name);
                     if (videoValue != "")
                     {
                         if (videoDetails.Length <= 0)
@@ -259,10 +257,10 @@ public partial class ThumbnailGenerator
                     // fields in turn.
                     if (videoDetails == "")
                     {
-                        videoDetails = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
+                        videoDetails = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
                         if (videoDetails == "")
                         {
-                            videoDetails = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
+                            videoDetails = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gk<string>(3822189792u), InfoKind.Text, InfoKind.Name);
                         }
                     }
                     // A fixed text is the last fallback, so the video row is never drawn empty
@@ -304,8 +302,8 @@ public partial class ThumbnailGenerator
                 {
                     // The audio row joins up to six audio fields in the same way. Each separator
                     // is added only when audioDetails already holds text.
-                    var audioDetails = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
-                    var audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gl<string>(2604124029u), InfoKind.Text, InfoKind.Name);
+                    var audioDetails = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(3884793907u), InfoKind.Text, InfoKind.Name);
+                    var audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gl<string>(2604124029u), InfoKind.Text, InfoKind.Name);
                     if (audioValue != "")
                     {
                         if (audioDetails.Length > 0)
@@ -317,7 +315,7 @@ public partial class ThumbnailGenerator
                             audioDetails = audioValue;
                         }
                     }
-                    audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(1725853479u), InfoKind.Text, InfoKind.Name);
+                    audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(1725853479u), InfoKind.Text, InfoKind.Name);
                     if (audioValue != "")
                     {
                         if (audioDetails.Length <= 0)
@@ -329,7 +327,7 @@ public partial class ThumbnailGenerator
                             audioDetails = audioDetails + Module1.gk<string>(1243374669u) + audioValue;
                         }
                     }
-                    audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gm<string>(67242359u), InfoKind.Text, InfoKind.Name);
+                    audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gm<string>(67242359u), InfoKind.Text, InfoKind.Name);
                     if (audioValue != "")
                     {
                         if (audioDetails.Length > 0)
@@ -341,7 +339,7 @@ public partial class ThumbnailGenerator
                             audioDetails = audioValue;
                         }
                     }
-                    audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(3919598018u), InfoKind.Text, InfoKind.Name);
+                    audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(3919598018u), InfoKind.Text, InfoKind.Name);
                     if (audioValue != "")
                     {
                         if (audioDetails.Length <= 0)
@@ -353,7 +351,7 @@ public partial class ThumbnailGenerator
                             audioDetails = audioDetails + Module1.gl<string>(2792565468u) + audioValue;
                         }
                     }
-                    audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gk<string>(86318856u), InfoKind.Text, InfoKind.Name);
+                    audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gk<string>(86318856u), InfoKind.Text, InfoKind.Name);
                     if (audioValue != "")
                     {
                         if (audioDetails.Length <= 0)
@@ -365,7 +363,7 @@ public partial class ThumbnailGenerator
                             audioDetails = audioDetails + Module1.gl<string>(2792565468u) + audioValue;
                         }
                     }
-                    audioValue = PlaybackState2.FrameAnalyzer.fpv(StreamKind.Audio, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
+                    audioValue = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Audio, 0, Module1.gj<string>(2977597542u), InfoKind.Text, InfoKind.Name);
                     // This last field gets one of two suffixes when it starts the text, and one of
                     // two separator and suffix pairs otherwise. The choice depends on whether the
                     // value matches a fixed string.
@@ -395,7 +393,7 @@ public partial class ThumbnailGenerator
                     // a suffix only when it is non-empty.
                     if (audioDetails == "")
                     {
-                        audioDetails = PlaybackState2.FrameAnalyzer.fpv(StreamKind.General, 0, Module1.gm<string>(366552007u), InfoKind.Text, InfoKind.Name);
+                        audioDetails = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.General, 0, Module1.gm<string>(366552007u), InfoKind.Text, InfoKind.Name);
                         if (audioDetails != "")
                         {
                             audioDetails += Module1.gj<string>(3871045771u);
@@ -474,5 +472,4 @@ public partial class ThumbnailGenerator
 		// because FileInfo holds no handle that needs releasing.
 		brush.Dispose();
 	}
-}
 }
