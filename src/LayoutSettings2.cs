@@ -54,7 +54,7 @@ public class LayoutSettings2
 	}
 
 	/// <summary>
-	/// Writes the clip's sheet (its jpm path) again as an animated PNG: the plain sheet as the
+	/// Writes the clip's sheet (its ExtraInfo path) again as an animated PNG: the plain sheet as the
 	/// hidden first frame, then the sheet with each gathered frame drawn into Bounds, 20 frames a
 	/// second, and the sheet's record after the image data as SaveThumbnail appends it. The
 	/// animation is made in a temporary file, so a failed encoder leaves the sheet as it was.

@@ -2,8 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wraps one native MediaInfo handle, created in the constructor and deleted only by the finalizer;
-/// there is no Dispose.
+/// Wraps one native MediaInfo handle, created in the constructor and deleted by Release, or else by
+/// the finalizer.
 /// </summary>
 public class MediaInfoReader
 {
