@@ -11,8 +11,8 @@ public partial class MainForm : Form
         {
             try
             {
-                FeatureFlags.Number09 = GetControlWidth(this);
-                FeatureFlags.Number10 = GetControlHeight(this);
+                FeatureFlags.Number09 = GetControlLeft(this);
+                FeatureFlags.Number10 = GetControlTop(this);
                 SettingsStore.Save();
             }
             catch

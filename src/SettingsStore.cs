@@ -227,9 +227,12 @@ public static class SettingsStore
 		SetValue(key, value);
 	}
 
+	/// <summary>
+	/// The stored value of a key, or "" when none is stored: its callers compare the text.
+	/// </summary>
 	public static string biv(string key)
 	{
-		return GetValue(key);
+		return GetValue(key) ?? "";
 	}
 
 	public static void biw(string key, string value)
