@@ -14,26 +14,26 @@ public static class ColumnLayoutHelper
     public static void ApplyColumnLayout(DataGridView e)
     {
         // hidden columns:
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gj<string>(602908428u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gk<string>(2556716453u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(260366233u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gm<string>(3142035741u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gj<string>(1776746387u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gj<string>(11738580u)), false);
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(3504278571u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(95157303u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(2142688343u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gl<string>(573264755u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(4239947512u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(1002283872u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gn<string>(1085384687u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gl<string>(2656300817u)), false);
 
         // bold font, points converted to pixels:
         SetCellFont(GetDefaultCellStyle(GetColumnByName(GetColumns(e), Module1.gk<string>(4126589981u))),
             CreateFont(GetFontFamily(UiTheme.DefaultFont), (int)(GetFontSize(UiTheme.DefaultFont) * 96d / 72d), FontStyle.Bold, GraphicsUnit.Pixel));
 
-        SetCellAlignment(GetDefaultCellStyle(GetColumnByName(GetColumns(e), Module1.gl<string>(1574782043u))), DataGridViewContentAlignment.MiddleCenter);
+        SetCellAlignment(GetDefaultCellStyle(GetColumnByName(GetColumns(e), Module1.gn<string>(3652103409u))), DataGridViewContentAlignment.MiddleCenter);
 
-        SetCellFont(GetDefaultCellStyle(GetColumnByName(GetColumns(e), Module1.gj<string>(1590724402u))),
+        SetCellFont(GetDefaultCellStyle(GetColumnByName(GetColumns(e), Module1.gn<string>(3652103409u))),
             CreateFont(GetFontFamily(UiTheme.DefaultFont), (int)(GetFontSize(UiTheme.DefaultFont) * 96d / 72d), FontStyle.Bold, GraphicsUnit.Pixel));
-        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gj<string>(1237011280u)), false);
+        SetColumnVisible(GetColumnByName(GetColumns(e), Module1.gk<string>(1571793268u)), false);
 
         // replace the designer columns by the custom ones:
-        if (ContainsColumn(GetColumns(e), Module1.gn<string>(3549743402u)))
+        if (ContainsColumn(GetColumns(e), Module1.gj<string>(2847051177u)))
             RemoveColumn(GetColumns(e), Module1.gj<string>(2847051177u));
         // Each insert shifts every later column right by one, so the index each column ends up at
         // depends on the order of the inserts that follow. Moving or removing one of these blocks
@@ -41,16 +41,16 @@ public static class ColumnLayoutHelper
         ThumbnailImageColumn thumbnailImageColumn = new ThumbnailImageColumn();
         SetColumnName(thumbnailImageColumn, Module1.gj<string>(2847051177u));
         InsertColumn(GetColumns(e), 0, thumbnailImageColumn);
-        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(3170393042u)), 22);
+        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gj<string>(2847051177u)), 22);
 
-        if (ContainsColumn(GetColumns(e), Module1.gk<string>(979504771u)))
+        if (ContainsColumn(GetColumns(e), Module1.gm<string>(333272724u)))
             RemoveColumn(GetColumns(e), Module1.gm<string>(333272724u));
         ImageColumn imageColumn = new ImageColumn();
         SetColumnName(imageColumn, Module1.gm<string>(333272724u));
         InsertColumn(GetColumns(e), 1, imageColumn);
         SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gm<string>(333272724u)), 22);
 
-        if (ContainsColumn(GetColumns(e), Module1.gn<string>(3183085056u)))
+        if (ContainsColumn(GetColumns(e), Module1.gl<string>(414773580u)))
             RemoveColumn(GetColumns(e), Module1.gl<string>(414773580u));
         StatusImageColumn statusColumn = new StatusImageColumn();
         SetColumnName(statusColumn, Module1.gl<string>(414773580u));
@@ -58,45 +58,45 @@ public static class ColumnLayoutHelper
         SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(414773580u)), 22);
 
         if (ContainsColumn(GetColumns(e), Module1.gm<string>(545587621u)))
-            RemoveColumn(GetColumns(e), Module1.gk<string>(648417000u));
+            RemoveColumn(GetColumns(e), Module1.gm<string>(545587621u));
         IntImageColumn intColumn = new IntImageColumn();
         SetColumnName(intColumn, Module1.gm<string>(545587621u));
         InsertColumn(GetColumns(e), 3, intColumn);
         SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gm<string>(545587621u)), 22);
 
-        if (ContainsColumn(GetColumns(e), Module1.gl<string>(3314617607u)))
-            RemoveColumn(GetColumns(e), Module1.gl<string>(3314617607u));
+        if (ContainsColumn(GetColumns(e), Module1.gk<string>(901277598u)))
+            RemoveColumn(GetColumns(e), Module1.gk<string>(901277598u));
         TextBoxColumn firstTextColumn = new TextBoxColumn();
         SetColumnName(firstTextColumn, Module1.gk<string>(901277598u));
         // Inserting at 1 pushes the image columns already placed at 1 to 3 one place to the right.
         InsertColumn(GetColumns(e), 1, firstTextColumn);
-        SetColumnMinimumWidth(GetColumnByName(GetColumns(e), Module1.gj<string>(374617126u)), 2);
-        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gn<string>(1223469629u)), 3);
+        SetColumnMinimumWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(901277598u)), 2);
+        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(901277598u)), 3);
 
-        if (ContainsColumn(GetColumns(e), Module1.gm<string>(1739248371u)))
-            RemoveColumn(GetColumns(e), Module1.gl<string>(336283891u));
+        if (ContainsColumn(GetColumns(e), Module1.gk<string>(4272868626u)))
+            RemoveColumn(GetColumns(e), Module1.gk<string>(4272868626u));
         TextBoxColumn secondTextColumn = new TextBoxColumn();
         SetColumnName(secondTextColumn, Module1.gk<string>(4272868626u));
         InsertColumn(GetColumns(e), 4, secondTextColumn);
-        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gm<string>(1739248371u)), 2);
+        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(4272868626u)), 2);
 
-        if (ContainsColumn(GetColumns(e), Module1.gm<string>(590679135u)))
-            RemoveColumn(GetColumns(e), Module1.gk<string>(3149004950u));
+        if (ContainsColumn(GetColumns(e), Module1.gl<string>(1652917471u)))
+            RemoveColumn(GetColumns(e), Module1.gl<string>(1652917471u));
         TextBoxColumn thirdTextColumn = new TextBoxColumn();
         SetColumnName(thirdTextColumn, Module1.gl<string>(1652917471u));
         InsertColumn(GetColumns(e), 3, thirdTextColumn);
-        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gj<string>(3236401086u)), 1);
+        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(1652917471u)), 1);
 
-        if (ContainsColumn(GetColumns(e), Module1.gj<string>(3943827330u)))
+        if (ContainsColumn(GetColumns(e), Module1.gl<string>(1026417003u)))
             RemoveColumn(GetColumns(e), Module1.gl<string>(1026417003u));
         ThumbnailColumn thumbnailColumn = new ThumbnailColumn();
         SetColumnName(thumbnailColumn, Module1.gl<string>(1026417003u));
         InsertColumn(GetColumns(e), 7, thumbnailColumn);
-        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(1824653866u)), 12);
+        SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(1026417003u)), 12);
 
         // columns near the end:
-        if (ContainsColumn(GetColumns(e), Module1.gm<string>(1989888663u)))
-            RemoveColumn(GetColumns(e), Module1.gk<string>(700790190u));
+        if (ContainsColumn(GetColumns(e), Module1.gl<string>(2343050583u)))
+            RemoveColumn(GetColumns(e), Module1.gl<string>(2343050583u));
         ThumbnailColumn trailingThumbnailColumn = new ThumbnailColumn();
         SetColumnName(trailingThumbnailColumn, Module1.gl<string>(2343050583u));
         // The index is taken from the current count, so this column lands three places before the
@@ -104,16 +104,16 @@ public static class ColumnLayoutHelper
         InsertColumn(GetColumns(e), GetColumnCount(GetColumns(e)) - 3, trailingThumbnailColumn);
         SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(2343050583u)), 10);
 
-        if (ContainsColumn(GetColumns(e), Module1.gn<string>(2206971166u)))
-            RemoveColumn(GetColumns(e), Module1.gj<string>(2130459509u));
+        if (ContainsColumn(GetColumns(e), Module1.gk<string>(3026744715u)))
+            RemoveColumn(GetColumns(e), Module1.gk<string>(3026744715u));
         IconColumn iconColumn = new IconColumn();
         SetColumnName(iconColumn, Module1.gk<string>(3026744715u));
         // An index equal to the count appends the column at the end.
         InsertColumn(GetColumns(e), GetColumnCount(GetColumns(e)), iconColumn);
         SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(3026744715u)), 22);
 
-        if (ContainsColumn(GetColumns(e), Module1.gk<string>(4072381218u)))
-            RemoveColumn(GetColumns(e), Module1.gj<string>(2510643994u));
+        if (ContainsColumn(GetColumns(e), Module1.gn<string>(2556722569u)))
+            RemoveColumn(GetColumns(e), Module1.gn<string>(2556722569u));
         TextBoxColumn lastTextColumn = new TextBoxColumn();
         SetColumnName(lastTextColumn, Module1.gn<string>(2556722569u));
         // Inserted just before the icon column that was appended above.
@@ -143,12 +143,12 @@ public static class ColumnLayoutHelper
 
         if (GetWindowState(preview) != FormWindowState.Maximized)
         {
-            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gn<string>(973725984u)), 392);
-            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gl<string>(1574782043u)), 80);
+            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(4126589981u)), 392);
+            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gn<string>(3652103409u)), 80);
         }
         else
         {
-            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gm<string>(1899178242u)), 392);
+            SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gk<string>(4126589981u)), 392);
             SetColumnWidth(GetColumnByName(GetColumns(e), Module1.gn<string>(3652103409u)), 80);
         }
     }

@@ -39,9 +39,9 @@ public class IntImageCell : DataGridViewImageCell
 	{
 		// The cell's own value is ignored. A bool cell in the same row of MainForm.ActiveGrid
 		// picks the icon; null or false shows the first one.
-		if ( MainForm.ActiveGrid.Rows[rowIndex].Cells[typeof(Constants).Name.Substring(4,2) +@"ger"].Value != null )
+		if ( MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(2142688343u)].Value != null )
 		{
-			return (bool) MainForm.ActiveGrid.Rows[rowIndex].Cells[typeof(Constants).Name.Substring(4,2) +@"ger"].Value ? stored_images[1] : stored_images[0];
+			return (bool) MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(2142688343u)].Value ? stored_images[1] : stored_images[0];
 		}
 		return stored_images[0];
 	}

@@ -140,7 +140,7 @@ public partial class MainForm : Form
 			this.Grid.ClearSelection();
 		}
 		this.Grid.Rows[rowIndex].Selected = true;
-		_ = (long)ActiveGrid.Rows[rowIndex].Cells[Module1.gk<string>(2325706080u)].Value;
+		_ = (long)ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 	}
 
 	private void OnGridCellClick(object sender, DataGridViewCellEventArgs arg)

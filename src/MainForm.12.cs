@@ -17,7 +17,7 @@ public partial class MainForm : Form
 		}
 		// Deleting is ignored while RefreshTimer2 runs, and a zero selection or a declined
 		// confirmation changes nothing.
-		if (e.ColumnIndex == Grid.Columns[Module1.gn<string>(2206971166u)].Index && !RefreshTimer2.Enabled)
+		if (e.ColumnIndex == Grid.Columns[Module1.gk<string>(3026744715u)].Index && !RefreshTimer2.Enabled)
 		{
 			long count = Grid.Rows.GetRowCount(DataGridViewElementStates.Selected);
 			if (count == 0)
@@ -34,9 +34,9 @@ public partial class MainForm : Form
 			UpdateControlStates();
 			return;
 		}
-		if (e.ColumnIndex == Grid.Columns[Module1.gl<string>(3170393042u)].Index)
+		if (e.ColumnIndex == Grid.Columns[Module1.gj<string>(2847051177u)].Index)
 		{
-			long previewId = (long)ActiveGrid.Rows[e.RowIndex].Cells[Module1.gl<string>(2115659517u)].Value;
+			long previewId = (long)ActiveGrid.Rows[e.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 			ThumbnailEntry previewEntry = AppState.Clips[previewId];
 			// Preview opens only for clips whose status is Skip, Success or ReadOnly.
 			if (e.Button == MouseButtons.Left
@@ -47,9 +47,9 @@ public partial class MainForm : Form
 				ShowPreview(previewId);
 			}
 		}
-		if (e.ColumnIndex == Grid.Columns[Module1.gl<string>(192059326u)].Index && !RefreshTimer2.Enabled)
+		if (e.ColumnIndex == Grid.Columns[Module1.gm<string>(333272724u)].Index && !RefreshTimer2.Enabled)
 		{
-			long renderId = (long)ActiveGrid.Rows[e.RowIndex].Cells[Module1.gm<string>(2828139069u)].Value;
+			long renderId = (long)ActiveGrid.Rows[e.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 			ThumbnailEntry renderEntry = AppState.Clips[renderId];
 			// Only a clip that still needs rendering is selected alone before the start view is
 			// shown.
@@ -61,7 +61,7 @@ public partial class MainForm : Form
 				ShowStartView();
 			}
 		}
-		if (e.ColumnIndex == Grid.Columns[Module1.gj<string>(3382203572u)].Index && !RefreshTimer2.Enabled)
+		if (e.ColumnIndex == Grid.Columns[Module1.gm<string>(545587621u)].Index && !RefreshTimer2.Enabled)
 		{
 			long loadId = (long)ActiveGrid.Rows[e.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 			ThumbnailEntry loadEntry = AppState.Clips[loadId];
@@ -128,14 +128,14 @@ public partial class MainForm : Form
 		// The current cell follows the topmost moved row to its new index, first - 1.
 		if (first != int.MaxValue && first - 1 >= 0 && first - 1 < Grid.Rows.Count)
 		{
-			Grid.CurrentCell = Grid.Rows[first - 1].Cells[Module1.gn<string>(973725984u)];
+			Grid.CurrentCell = Grid.Rows[first - 1].Cells[Module1.gk<string>(4126589981u)];
 		}
 		Grid.ClearSelection();
 		// Selection is restored by clip id, because removing and inserting rows changes which grid
 		// rows hold which clips.
 		foreach (DataGridViewRow dataGridViewRow in Grid.Rows)
 		{
-			if (un.Contains((long)dataGridViewRow.Cells[Module1.gl<string>(2115659517u)].Value))
+			if (un.Contains((long)dataGridViewRow.Cells[Module1.gn<string>(95157303u)].Value))
 			{
 				dataGridViewRow.Selected = true;
 			}
@@ -193,12 +193,12 @@ public partial class MainForm : Form
 		// The current cell follows the bottommost moved row to its new index, last + 1.
 		if (last != -1 && last + 1 < Grid.Rows.Count)
 		{
-			Grid.CurrentCell = Grid.Rows[last + 1].Cells[Module1.gj<string>(3269504979u)];
+			Grid.CurrentCell = Grid.Rows[last + 1].Cells[Module1.gk<string>(4126589981u)];
 		}
 		Grid.ClearSelection();
 		foreach (DataGridViewRow dataGridViewRow in Grid.Rows)
 		{
-			if (un.Contains((long)dataGridViewRow.Cells[Module1.gk<string>(2325706080u)].Value))
+			if (un.Contains((long)dataGridViewRow.Cells[Module1.gn<string>(95157303u)].Value))
 			{
 				dataGridViewRow.Selected = true;
 			}
@@ -228,7 +228,7 @@ public partial class MainForm : Form
 		{
 			DragWorker worker = new DragWorker();
 			worker.egm = this;
-			worker.egl = (long)ActiveGrid.Rows[i.RowIndex].Cells[Module1.gl<string>(2115659517u)].Value;
+			worker.egl = (long)ActiveGrid.Rows[i.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 			if (i.Button == MouseButtons.Left || i.Button == MouseButtons.Middle)
 			{
 				Thread thread = new Thread(new ThreadStart(worker.egn));

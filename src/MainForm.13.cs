@@ -25,28 +25,28 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 		{
 			return tooltip;
 		}
-		if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(1899178242u))))
+		if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(4126589981u))))
 		{
 			// The clip index comes from a hidden cell value on the row, not from the row index, so
 			// tooltips stay correct after the grid is sorted.
-			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gl<string>(2115659517u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
 			SetToolTipTitle(HelpTooltip, ConfigInitializer.hwt);
 			tooltip = entry.FilePath;
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(2630411196u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(3026744715u))))
 		{
 			SetToolTipTitle(HelpTooltip, ConfigInitializer.hyu);
 			tooltip = Module1.gl<string>(2205605062u);
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(545337818u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gn<string>(3652103409u))))
 		{
-			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gm<string>(2828139069u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
 			SetToolTipTitle(HelpTooltip, ConfigInitializer.idu);
 			tooltip = entry.SizeText;
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gk<string>(1902881039u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gj<string>(2847051177u))))
 		{
 			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
@@ -86,7 +86,7 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 				tooltip = ConcatAll(parts);
 			}
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gj<string>(697276173u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(333272724u))))
 		{
 			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
@@ -100,9 +100,9 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 				tooltip = ConfigInitializer.hww;
 			}
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gj<string>(338980339u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gl<string>(414773580u))))
 		{
-			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gk<string>(2325706080u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
 			SetToolTipTitle(HelpTooltip, ConfigInitializer.hzk);
 			// Progress values outside 0 to 4 leave the tooltip empty.
@@ -129,9 +129,9 @@ public string GetCellTooltip(DataGridViewCellEventArgs e)
 				tooltip = ConfigInitializer.hzp;
 			}
 		}
-		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gn<string>(2675989519u))))
+		else if (GetCellEventColumnIndex(e) == GetBandIndex(GetColumnByName(GetGridColumns(Grid), Module1.gm<string>(545587621u))))
 		{
-			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gm<string>(2828139069u)));
+			long index = (long)GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(Grid), GetCellEventRowIndex(e))), Module1.gn<string>(95157303u)));
 			ThumbnailEntry entry = AppState.Clips[(int)index];
 			SetToolTipTitle(HelpTooltip, ConfigInitializer.hwy);
 			// GetLoadState is called once per comparison, so it is evaluated up to three times for

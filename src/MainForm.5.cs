@@ -80,7 +80,7 @@ public partial class MainForm : Form
 				foreach (DataRow s in AppState.ClipTable.Rows) {
 					// Key column values are stored as long in the row, so they are unboxed as long
 					// before narrowing to int.
-					int sampleIndex = (int)(long)s[Module1.gm<string>(2828139069u)];
+					int sampleIndex = (int)(long)s[Module1.gn<string>(95157303u)];
 					sampleFileNames[sampleCpt++] = AppState.Clips[sampleIndex].FilePath;
 				}
 				SettingsStore.SaveSampleList(sampleFileNames);
@@ -111,7 +111,7 @@ public partial class MainForm : Form
 		int numero = 0;
 		ThumbnailResult erreur = ThumbnailResult.True;
 		foreach (DataRow res in AppState.ClipTable.Rows) {
-			int index = (int)(long)res[Module1.gm<string>(2828139069u)];
+			int index = (int)(long)res[Module1.gn<string>(95157303u)];
 			AppState.Clips[index].Ordinal = numero;
 			PlaybackState2.PlaylistEntries.Clear();
 			string fileName = Path.GetFileName(AppState.Clips[index].FilePath);
@@ -512,9 +512,9 @@ public partial class MainForm : Form
 						}
 
 						// output path of the sheet
-						DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gm<string>(1899178242u)]);
+						DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
 						string sheetName = Module1.gn<string>(2114130455u);
-						string sheetPath = string.Concat(Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gl<string>(314411628u)]), Module1.gk<string>(3995989618u), df.Parent.ToString(), sheetName);
+						string sheetPath = string.Concat(Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]), Module1.gk<string>(3995989618u), df.Parent.ToString(), sheetName);
 
 						// A page label and per-page saving happen only when the sheets are split
 						// into several pages; a single sheet takes the branch that gathers every
@@ -698,8 +698,8 @@ public partial class MainForm : Form
 			try {
 				string object1 = Module1.gl<string>(3733260866u);
 				// form the output html path
-				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gn<string>(973725984u)]);
-				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gn<string>(973725984u)]) + Module1.gl<string>(4107687251u) + df.Parent.ToString() + object1;
+				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
+				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gl<string>(4107687251u) + df.Parent.ToString() + object1;
 
 				FileInfo CurrentFile = new FileInfo(globalRootOutputPath);
 				string __FileName = CurrentFile.Name;
@@ -795,8 +795,8 @@ public partial class MainForm : Form
 				string object1 = Module1.gn<string>(3328337045u);
 
 				// form the output hta path
-				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gl<string>(314411628u)]);
-				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gn<string>(973725984u)]) + Module1.gj<string>(3088065706u) + df.Parent.ToString() + object1;
+				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
+				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gj<string>(3088065706u) + df.Parent.ToString() + object1;
 				FileInfo CurrentFile = new FileInfo(globalRootOutputPath);
 
 				string __FileName = CurrentFile.Name;

@@ -301,7 +301,7 @@ public partial class MainForm : System.Windows.Forms.Form
             // index is swallowed, leaving the current selection as it was.
             if (PlaybackState2.ThumbnailWidth != -1)
             {
-                Grid.CurrentCell = Grid.Rows[PlaybackState2.ThumbnailWidth].Cells[Module1.gn<string>(973725984u)];
+                Grid.CurrentCell = Grid.Rows[PlaybackState2.ThumbnailWidth].Cells[Module1.gk<string>(4126589981u)];
                 Grid.Rows[PlaybackState2.ThumbnailWidth].Selected = true;
             }
         }

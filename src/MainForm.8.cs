@@ -263,7 +263,7 @@ using VideoThumbnailsMaker.Beans;
             {
                 foreach (DataRow dataRow in AppState.ClipTable.Rows)
                 {
-                    ids[index] = (long)dataRow["k"];
+                    ids[index] = (long)dataRow[Module1.gn<string>(95157303u)];
                     index++;
                 }
             }
@@ -271,7 +271,7 @@ using VideoThumbnailsMaker.Beans;
             {
                 foreach (DataGridViewRow row in Grid.SelectedRows)
                 {
-                    ids[index] = (long)row.Cells["k"].Value;
+                    ids[index] = (long)row.Cells[Module1.gn<string>(95157303u)].Value;
                     index++;
                 }
             }

@@ -263,7 +263,7 @@ public partial class MainForm : Form
             return;
         }
 
-        long id = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), Module1.gl<string>(2115659517u)));
+        long id = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), Module1.gn<string>(95157303u)));
         // When gtm returns false the layout editor is not opened; the welcome dialog is shown
         // instead and its text is saved only if shorter than 500 characters.
         if (!Logger.gtm())

@@ -72,7 +72,7 @@ public partial class MainForm : Form
 		ThumbnailEntry entry = null;
 		if (count == 1)
 		{
-			entry = AppState.Clips[(long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), Module1.gl<string>(2115659517u)))];
+			entry = AppState.Clips[(long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), Module1.gn<string>(95157303u)))];
 		}
 		SetToolStripItemEnabled(TrayRestoreItem, entry != null && (entry.Status == RenderBeanReturnCode.Skip || entry.Status == RenderBeanReturnCode.Success || entry.Status == RenderBeanReturnCode.ReadOnly));
 		SetToolStripItemEnabled(MenuAboutItem, entry != null && entry.GetLoadState() == 1L);

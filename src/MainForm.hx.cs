@@ -17,7 +17,7 @@ public partial class MainForm : System.Windows.Forms.Form
 
     // Only a single selected row reaches here; zero or several selected rows return early with the
     // cursor restored.
-    clipId = (long) this.Grid.SelectedRows[0].Cells[Module1.gl<string>(2115659517u)].Value;
+    clipId = (long) this.Grid.SelectedRows[0].Cells[Module1.gn<string>(95157303u)].Value;
     if (Logger.CheckAccess())
     {
       if (AppState.Clips[clipId].Settings != null)
@@ -204,7 +204,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
       foreach (System.Windows.Forms.DataGridViewRow row in this.Grid.SelectedRows)
       {
-        ids[position] = (long) row.Cells[Module1.gk<string>(2325706080u)].Value;
+        ids[position] = (long) row.Cells[Module1.gn<string>(95157303u)].Value;
         position = position + 1;
       }
     }

@@ -342,7 +342,7 @@ public partial class MainForm : Form
         int selectedCount = GetRowCountByStates(GetGridRows(Grid), DataGridViewElementStates.Selected);
         if (selectedCount == 1)
         {
-            long index = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), gj<string>(602908428u)));
+            long index = (long)GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(Grid), 0)), gn<string>(95157303u)));
             ShowPreview(index);
         }
     }

@@ -42,7 +42,7 @@ public class RowTrackingGrid : DataGridView
 		}
 		// The cast to long throws if the cell holds null, DBNull or a boxed type other than long,
 		// and no key is updated in that case.
-		long key = (long)GetCellValue(GetCellByName(GetCells(GetRow(GetRowCollection(this), GetRowIndex(e))), Module1.gm<string>(2828139069u)));
+		long key = (long)GetCellValue(GetCellByName(GetCells(GetRow(GetRowCollection(this), GetRowIndex(e))), Module1.gn<string>(95157303u)));
 		// The old current key is moved to PreviousRowKey first, so clicking the same row twice
 		// makes both keys equal.
 		PreviousRowKey = CurrentRowKey;

@@ -98,6 +98,8 @@ public partial class SettingsPanel : UserControl
 		containerPanel = Put(OptionsPanel, CreatePanel(), 440, 16, 130, 100);
 		OverlayPictureBox = Put(containerPanel, CreatePictureBox(), 33, 18, 64, 64);
 		OverlayPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+		// RefreshPreview disposes the shown picture before it sets the next one.
+		OverlayPictureBox.Image = new Bitmap(64, 64);
 		ExportImage = Put(containerPanel, CreatePictureBox(), 2, 2, 16, 16);
 		ExportImageB = Put(containerPanel, CreatePictureBox(), 112, 2, 16, 16);
 		BadgePictureBox = Put(containerPanel, CreatePictureBox(), 57, 82, 16, 16);
@@ -333,8 +335,8 @@ public partial class SettingsPanel : UserControl
 	}
 
 	/// <summary>
-	/// Adds the control to the parent at the given place; a width or height of 0 keeps the default.
-	/// Labels, links and check boxes size themselves to their text.
+	/// Adds the control to the parent at the given place; a width or height of 0 keeps the default
+	/// size, and then labels, links, check boxes and radio buttons size themselves to their text.
 	/// </summary>
 	private static T Put<T>(Control parent, T control, int left, int top, int width = 0, int height = 0) where T : Control
 	{
@@ -347,9 +349,11 @@ public partial class SettingsPanel : UserControl
 		{
 			control.Height = height;
 		}
-		if (control is Label || control is ButtonBase)
+		if ((control is Label || control is ButtonBase) && width == 0)
 		{
 			control.AutoSize = true;
+			// Mono's RadioButton keeps its default 104 by 24 despite AutoSize.
+			control.Size = control.PreferredSize;
 		}
 		parent.Controls.Add(control);
 		return control;

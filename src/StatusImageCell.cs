@@ -31,11 +31,11 @@ public class StatusImageCell : DataGridViewImageCell
 	{
 		// Row values come from the active grid by row index, not from this cell's own grid, so
 		// both grids must have the same rows and the named columns.
-		if (GetCellValue(GetCellByName(GetCells(GetRow(GetRows(MainForm.ActiveGrid), rowIndex)), Module1.gl<string>(1697134345u))) != null)
+		if (GetCellValue(GetCellByName(GetCells(GetRow(GetRows(MainForm.ActiveGrid), rowIndex)), Module1.gk<string>(1571793268u))) != null)
 		{
 			// The cast to long unboxes, so the cell must hold a boxed long; an int or other type
 			// throws InvalidCastException.
-			if ((long)GetCellValue(GetCellByName(GetCells(GetRow(GetRows(MainForm.ActiveGrid), rowIndex)), Module1.gj<string>(1237011280u))) != 0L)
+			if ((long)GetCellValue(GetCellByName(GetCells(GetRow(GetRows(MainForm.ActiveGrid), rowIndex)), Module1.gk<string>(1571793268u))) != 0L)
 			{
 				return images[1];
 			}

@@ -26,29 +26,29 @@ public class StatusImageCell2 : System.Windows.Forms.DataGridViewImageCell
     {
         // A null value in this column shows the first icon; any non-null value is tested in the
         // order below, so the earlier checks win when several match.
-        if(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gk<string>(116841821u)].Value != null)
+        if(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value != null)
         {
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gk<string>(116841821u)].Value) == 0L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 0L)
             {
                 return statusImages[0];
             }
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gm<string>(207952578u)].Value) == 3L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 3L)
             {
                 return statusImages[0];
             }
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gk<string>(116841821u)].Value) == 1L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 1L)
             {
                 return statusImages[1];
             }
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(1540509228u)].Value) == 4L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 4L)
             {
                 return statusImages[2];
             }
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(1540509228u)].Value) == 2L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 2L)
             {
                 return statusImages[3];
             }
-            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gj<string>(1776746387u)].Value) == 5L)
+            if(System.Convert.ToInt64(MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gn<string>(1002283872u)].Value) == 5L)
             {
                 return statusImages[4];
             }

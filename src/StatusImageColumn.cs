@@ -45,31 +45,31 @@ public class StatusImageCell3 : DataGridViewImageCell
     }
     
     /// <summary>
-    /// Reads the row's "iResult" cell rather than this cell's value; the casts need that value to
+    /// Reads the row's progress cell rather than this cell's value; the casts need that value to
     /// be a boxed long, since unboxing an int or another type throws.
     /// </summary>
     protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
     {           
         // A null result maps to the code 0 icon.
-        if (MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value != null)
+        if (MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value != null)
         {                
-            if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value == (long)0)
+            if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value == (long)0)
             {
                 return diImage[0];
             }
-            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value == (long)1)
+            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value == (long)1)
             {
                 return diImage[1];
             }
-            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value == (long)2)
+            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value == (long)2)
             {
                 return diImage[2];
             }
-            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value == (long)3)
+            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value == (long)3)
             {
                 return diImage[3];
             }
-            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells["iResult"].Value == (long)4)
+            else if ((long)MainForm.ActiveGrid.Rows[rowIndex].Cells[Module1.gl<string>(573264755u)].Value == (long)4)
             {
                 return diImage[4];
             }

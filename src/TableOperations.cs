@@ -49,7 +49,7 @@ public static class TableOperations
         // A single-column primary key is what lets FindRow locate a row by a long id. Without it,
         // DataRowCollection.Find throws.
         DataColumn[] primaryKey = new DataColumn[1];
-        primaryKey[0] = GetColumnByName(GetColumns(table), Module1.gj<string>(602908428u));
+        primaryKey[0] = GetColumnByName(GetColumns(table), Module1.gn<string>(95157303u));
         SetPrimaryKey(table, primaryKey);
 
         AppState.ClipTable = table;
@@ -119,7 +119,7 @@ public static class TableOperations
     /// </summary>
     public static void DeleteRow(DataGridViewRow row)
     {
-        long id = (long)GetCellValue(GetCell(GetCells(row), Module1.gl<string>(2115659517u)));
+        long id = (long)GetCellValue(GetCell(GetCells(row), Module1.gn<string>(95157303u)));
         RemoveRow(GetRows(AppState.ClipTable), FindRow(GetRows(AppState.ClipTable), id));
     }
 
@@ -129,15 +129,15 @@ public static class TableOperations
     /// </summary>
     public static void FillRow(DataRow row, ThumbnailEntry entry)
     {
-        SetRowValue(row, Module1.gm<string>(207952578u), entry.Status);
-        SetRowValue(row, Module1.gn<string>(260366233u), entry.Progress);
-        SetRowValue(row, Module1.gk<string>(2495169536u), entry.NeedsRender);
-        SetRowValue(row, Module1.gk<string>(545337818u), entry.SizeText);
-        SetRowValue(row, Module1.gm<string>(3225452650u), entry.LastModified);
-        SetRowValue(row, Module1.gl<string>(3282801285u), entry.Preview != null);
-        SetRowValue(row, Module1.gm<string>(1899178242u), entry.FilePath);
-        SetRowValue(row, Module1.gj<string>(1237011280u), entry.GetLoadState());
-        SetRowValue(row, Module1.gn<string>(3504278571u), entry.FileName);
+        SetRowValue(row, Module1.gn<string>(1002283872u), entry.Status);
+        SetRowValue(row, Module1.gl<string>(573264755u), entry.Progress);
+        SetRowValue(row, Module1.gn<string>(2142688343u), entry.NeedsRender);
+        SetRowValue(row, Module1.gn<string>(3652103409u), entry.SizeText);
+        SetRowValue(row, Module1.gn<string>(4239947512u), entry.LastModified);
+        SetRowValue(row, Module1.gn<string>(1085384687u), entry.Preview != null);
+        SetRowValue(row, Module1.gk<string>(4126589981u), entry.FilePath);
+        SetRowValue(row, Module1.gk<string>(1571793268u), entry.GetLoadState());
+        SetRowValue(row, Module1.gl<string>(2656300817u), entry.FileName);
     }
 
     /// <summary>
@@ -149,7 +149,7 @@ public static class TableOperations
         foreach (long id in ids)
         {
             DataRow row = FindRow(GetRows(AppState.ClipTable), id);
-            FillRow(row, AppState.Clips[(long)GetRowValue(row, Module1.gm<string>(2828139069u))]);
+            FillRow(row, AppState.Clips[(long)GetRowValue(row, Module1.gn<string>(95157303u))]);
         }
     }
 
@@ -164,7 +164,7 @@ public static class TableOperations
             while (MoveNextRow(enumerator))
             {
                 DataRow row = (DataRow)GetCurrent(enumerator);
-                FillRow(row, AppState.Clips[(long)GetRowValue(row, Module1.gm<string>(2828139069u))]);
+                FillRow(row, AppState.Clips[(long)GetRowValue(row, Module1.gn<string>(95157303u))]);
             }
         }
         finally

@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class EngineTests
+{
+	/// <summary>
+	/// Default settings with a 4 x 3 grid for one clip; the sheet's name is made of hidden strings,
+	/// so it is found as the newest image whose name holds the video's.
+	/// </summary>
+	private static string Prepare(string name)
+	{
+		string video = Videos.Make(name, 10);
+		SettingsStore.Reset();
+		SettingsStore.Load();
+		AppState.Clips.Clear();
+		AppState.Clips[0] = new ThumbnailEntry(video, 0);
+		PlaybackState2.FrameWidth = 4;
+		PlaybackState2.FrameHeight = 3;
+		PlaybackState2.ThumbnailSizes = new Size[1];
+		PlaybackState2.ThumbnailRecords = new VideoThumbnailsMaker.Beans.VTXBean[1];
+		PlaybackState2.PlaylistEntries.Clear();
+		return video;
+	}
+
+	private static Bitmap FindSheet(string video)
+	{
+		string folder = Path.GetDirectoryName(Videos.Folder);
+		FileInfo sheet = new DirectoryInfo(folder).GetFiles(Path.GetFileName(Videos.Folder) + "*" + Path.GetFileName(video) + "*").OrderBy(file => file.LastWriteTimeUtc).LastOrDefault();
+		Assert.NotNull(sheet);
+		byte[] bytes = File.ReadAllBytes(sheet.FullName);
+		sheet.Delete();
+		return new Bitmap(new MemoryStream(bytes));
+	}
+
+	[Fact]
+	public void FFmpegEngineFillsASheetWithFramesFromSpreadTimes()
+	{
+		string video = Prepare("ffmpeg.mp4");
+		Assert.True(ThumbnailGenerator.GenerateThumbnails(video, 0, true));
+		Assert.Equal(12, PlaybackState2.PlaylistEntries.Select(region => region.Bounds).Distinct().Count());
+		using (Bitmap sheet = FindSheet(video))
+		{
+			Assert.True(sheet.Width > 4 * 100 && sheet.Height > 3 * 75);
+			// Neighbouring cells show different frames of the moving test pattern.
+			CaptureRegion first = (CaptureRegion)PlaybackState2.PlaylistEntries[0];
+			CaptureRegion last = PlaybackState2.PlaylistEntries.Last();
+			Assert.NotEqual(Checksum(sheet, first.Bounds), Checksum(sheet, last.Bounds));
+		}
+	}
+
+	internal static long Checksum(Bitmap bitmap, Rectangle cell)
+	{
+		long sum = 0;
+		for (int y = cell.Top + 2; y < cell.Bottom - 2; y += 3)
+		{
+			for (int x = cell.Left + 2; x < cell.Right - 2; x += 3)
+			{
+				sum = sum * 31 + bitmap.GetPixel(x, y).ToArgb();
+			}
+		}
+		return sum;
+	}
+}
