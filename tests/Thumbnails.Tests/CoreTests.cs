@@ -11,7 +11,12 @@ public class CoreTests
 	[Fact]
 	public void SavedSettingsComeBackByLoad()
 	{
-		Assert.True(SettingsStore.Load() || (SettingsStore.Save() && SettingsStore.Load()));
+		// As the start does: a first run writes the defaults and loads them.
+		if (!SettingsStore.Load())
+		{
+			SettingsStore.Reset();
+			Assert.True(SettingsStore.Load());
+		}
 		int tiles = PlaybackState2.FrameWidth;
 		int quality = FeatureFlags.Number07;
 		try
