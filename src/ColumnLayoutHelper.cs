@@ -245,7 +245,9 @@ public static class ColumnLayoutHelper
 
     internal static void SetColumnWidth(DataGridViewColumn column, int width)
     {
-        column.Width = width;
+        // .NET raises a width below MinimumWidth to it (the widths 2 and 1 below rely on that);
+        // Mono throws instead, so the width is raised here.
+        column.Width = Math.Max(width, column.MinimumWidth);
     }
 
 

@@ -73,8 +73,10 @@ public partial class ThumbnailGenerator
 		else
 			PlaybackState2.ThumbnailHeight = 3;
 
+		// Modes 0 and 1 read the graph TryExecute built (VMR7 or VMR9); the other modes the renderer.
+		bool directShow = PlaybackState2.RenderMode == 0 || PlaybackState2.RenderMode == 1;
 		// Native size of the video
-		if (GetActiveMode() == 0)
+		if (directShow)
 		{
 			if (PlaybackState2.RenderMode == 0)
 				hr = GetVmr7VideoSize(PlaybackState2.WindowlessControl, ref width, ref height, ref unused, ref unused);
@@ -92,7 +94,7 @@ public partial class ThumbnailGenerator
 		// computation.
 		double aspect = (double)width / height;
 
-		if (PlaybackState2.RenderMode == 0)
+		if (directShow)
 		{
 			GetDuration(PlaybackState2.MediaPositionControl, ref duration);
 		}
@@ -112,7 +114,7 @@ public partial class ThumbnailGenerator
 			MainForm.ReportCallback.Invoke(ref e, progress);
 
 			double collageDuration = 0d;
-			if (PlaybackState2.RenderMode == 0)
+			if (directShow)
 			{
 				PlaybackState2.MediaPositionControl.get_Duration(out collageDuration);
 			}
@@ -415,7 +417,7 @@ public partial class ThumbnailGenerator
 				{
 					try
 					{
-						if (PlaybackState2.RenderMode == 0)
+						if (directShow)
 						{
 							hr = PlaybackState2.MediaPositionControl.put_CurrentPosition(position);
 						}
@@ -426,7 +428,7 @@ public partial class ThumbnailGenerator
 						}
 						DsError.ThrowExceptionForHR(hr);
 
-						if (PlaybackState2.RenderMode == 0)
+						if (directShow)
 							PlaybackState2.MediaControl.Pause();
 						else
 							PlaybackState2.Renderer.MediaControl.Pause();
@@ -461,7 +463,7 @@ public partial class ThumbnailGenerator
 					int tries = 0;
 					while (true)
 					{
-						if (PlaybackState2.RenderMode == 0)
+						if (directShow)
 						{
 							PlaybackState2.MediaEventSource.GetEvent(out code, out param1, out param2, timeout);
 							// Every GetEvent is paired with FreeEventParams, even for events that
@@ -486,7 +488,7 @@ public partial class ThumbnailGenerator
 					firstFrame = false;
 
 					IntPtr imagePtr = IntPtr.Zero;
-					if (GetActiveMode() != 0)
+					if (!directShow)
 					{
 						try
 						{
@@ -525,9 +527,12 @@ public partial class ThumbnailGenerator
 							Console.WriteLine(Module1.gm<string>(934139420u));
 						}
 					}
-					else if (GetActiveMode() != 0)
+					else if (!directShow)
 					{
 						frame = PlaybackState2.Renderer.ToBitmap(imagePtr);
+						Marshal.FreeCoTaskMem(imagePtr);
+						// The renderer's rows run bottom-up: the flip makes the picture upright.
+						frame.RotateFlip(RotateFlipType.Rotate180FlipX);
 					}
 					else
 					{
@@ -700,7 +705,7 @@ public partial class ThumbnailGenerator
 		}
 
 		// The graph is stopped once every frame is grabbed.
-		if (PlaybackState2.RenderMode == 0)
+		if (directShow)
 			PlaybackState2.MediaControl.Stop();
 		else
 			PlaybackState2.Renderer.MediaControl.Stop();

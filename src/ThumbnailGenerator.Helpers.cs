@@ -47,13 +47,12 @@ public partial class ThumbnailGenerator {
 
     /// <summary>
     /// The layout (template) sheet for render modes 4 and 5. CreateVideoThumbnails reads its
-    /// frames from PlaybackState2.Renderer outside modes 0 and 1, so a renderer is opened on the
-    /// file when TryExecute left none.
+    /// frames from PlaybackState2.Renderer outside modes 0 and 1, and TryExecute opens none in
+    /// modes 4 and 5, so a renderer is opened on the file (one left from an earlier clip was
+    /// disposed by ReleaseGraph).
     /// </summary>
     public static ThumbnailResult GenerateThumbnails(ref DoWorkEventArgs e, string videoFileName, int x, bool isLastOfMany, bool useDecoder) {
-        if (PlaybackState2.Renderer == null) {
-            PlaybackState2.Renderer = new ComCleaner(new Panel(), videoFileName);
-        }
+        PlaybackState2.Renderer = new ComCleaner(new Panel(), videoFileName);
         return GenerateThumbnails2(ref e, videoFileName, x, isLastOfMany);
     }
 
