@@ -259,7 +259,7 @@ public partial class OptionsPanel : UserControl
 		SetFileName(SaveDialog, "");
 		if (ShowDialogResult(SaveDialog) == DialogResult.OK)
 		{
-			File.WriteAllBytes(GetFileName(SaveDialog), environment.Serialize());
+			environment.SaveBeanToFile(GetFileName(SaveDialog));
 		}
 	}
 

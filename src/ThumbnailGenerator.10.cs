@@ -70,6 +70,11 @@ public partial class ThumbnailGenerator
 			try
 			{
 				ffmpeg.avcodec_close(ptr2);
+				// OpenSource allocated the context (avcodec_alloc_context3), so it is freed as well.
+				fixed (AVCodecContext** context = &ptr2)
+				{
+					ffmpeg.avcodec_free_context(context);
+				}
 			}
 			catch
 			{

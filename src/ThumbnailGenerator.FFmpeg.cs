@@ -42,8 +42,8 @@ public partial class ThumbnailGenerator
 		{
 			throw new NotSupportedException(filePath);
 		}
-		// The codec context is the stream's own copy of its parameters; avcodec_close in
-		// DisposeNativeHandles closes it.
+		// The codec context is the stream's own copy of its parameters; DisposeNativeHandles
+		// closes and frees it.
 		codecContext = ffmpeg.avcodec_alloc_context3(codec);
 		if (ffmpeg.avcodec_parameters_to_context(codecContext, stream->codecpar) < 0)
 		{

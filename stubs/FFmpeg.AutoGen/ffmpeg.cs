@@ -97,6 +97,9 @@ namespace FFmpeg.AutoGen
 		public static extern int avcodec_close(AVCodecContext* avctx);
 
 		[DllImport(AvCodec, CallingConvention = CallingConvention.Cdecl)]
+		public static extern void avcodec_free_context(AVCodecContext** avctx);
+
+		[DllImport(AvCodec, CallingConvention = CallingConvention.Cdecl)]
 		public static extern void avcodec_flush_buffers(AVCodecContext* avctx);
 
 		[DllImport(AvCodec, CallingConvention = CallingConvention.Cdecl)]

@@ -23,6 +23,8 @@ public class GridTests
 		AppState.Clips.Clear();
 		using (MainForm form = new MainForm())
 		{
+			// Not a first run: the window would open the first-run dialog and wait on it.
+			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			RowTrackingGrid grid = form.Grid;
 			// As the file list adds clips once its type filter passed them.
