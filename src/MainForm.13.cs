@@ -276,10 +276,17 @@ private void OnTitleBarMouseDown(object sender, MouseEventArgs e)
 {
 	if (GetMouseButton(e) == MouseButtons.Left)
 	{
-		ReleaseCapture();
-		// 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After capture is released, this lets a
-		// left-drag on the custom title bar move the window.
-		SendMessage(GetWindowHandle(), 161, 2, 0);
+		try
+		{
+			ReleaseCapture();
+			// 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After capture is released, this lets a
+			// left-drag on the custom title bar move the window.
+			SendMessage(GetWindowHandle(), 161, 2, 0);
+		}
+		catch (TypeLoadException)
+		{
+			// Where user32 is missing (Mono off Windows) the window is not dragged this way.
+		}
 	}
 }
 

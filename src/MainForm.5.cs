@@ -34,10 +34,8 @@ public partial class MainForm : Form
 		try {
 			// The size and record arrays are indexed by Ordinal, so they are sized to the clip
 			// count; arraysReady gates sheet building if this allocation throws.
-			if (FeatureFlags.Flag41) {
-				PlaybackState2.ThumbnailSizes = new Size[AppState.Clips.Count];
-				PlaybackState2.ThumbnailRecords = new VTXBean[AppState.Clips.Count];
-			}
+			PlaybackState2.ThumbnailSizes = new Size[AppState.Clips.Count];
+			PlaybackState2.ThumbnailRecords = new VTXBean[AppState.Clips.Count];
 			arraysReady = true;
 		}
 		catch (Exception) {
@@ -177,7 +175,7 @@ public partial class MainForm : Form
 				fullRender = true;
 			}
 			erreur = ThumbnailResult.True;
-			recursif = TryExecute(fileName, index, PlaybackState2.RenderMode, ref recursifSub, isReady);
+			recursif = TryExecute(AppState.Clips[index].FilePath, index, PlaybackState2.RenderMode, ref recursifSub, isReady);
 
 			// The slower render paths run when the first attempt did not finish the file, or
 			// always when Number02 asks for a full render.
@@ -185,25 +183,28 @@ public partial class MainForm : Form
 				#region first mode
 				try {
 					try {
+						// A clip with settings of its own is made with them, any other with the
+						// global ones; modes 4 and 5 go to ProcessWork, the others to HandleWork,
+						// as in RunJob.
 						if (AppState.Clips[index].NeedsRender) {
-							if (PlaybackState2.RenderMode != -1) {
-								AppState.Clips[index].Settings.SetGlobalsFromBean();
-								if (PlaybackState2.RenderMode == 4) {
-									Logger.Log(Module1.gk<string>(1924731264u), 2);
-									Console.WriteLine(Module1.gn<string>(2237881303u));
-								} else if (PlaybackState2.RenderMode == 5) {
-									Logger.Log(Module1.gk<string>(3804675937u), 2);
-									Console.WriteLine(Module1.gl<string>(250778984u));
-								}
-								recursif = HandleWork(ref i, fullRender, fileName, index, ref erreur, recursifSub, isReady);
-							} else {
-								recursif = ProcessWork(ref i, fullRender, fileName, index, ref erreur, isReady);
-							}
-							if (PlaybackState2.LayoutManager != null) {
-								PlaybackState2.LayoutManager.Close();
-							}
+							AppState.Clips[index].Settings.SetGlobalsFromBean();
 						} else {
 							by.SetGlobalsFromBean();
+						}
+						if (PlaybackState2.RenderMode == 4 || PlaybackState2.RenderMode == 5) {
+							if (PlaybackState2.RenderMode == 4) {
+								Logger.Log(Module1.gk<string>(1924731264u), 2);
+								Console.WriteLine(Module1.gn<string>(2237881303u));
+							} else if (PlaybackState2.RenderMode == 5) {
+								Logger.Log(Module1.gk<string>(3804675937u), 2);
+								Console.WriteLine(Module1.gl<string>(250778984u));
+							}
+							recursif = ProcessWork(ref i, fullRender, AppState.Clips[index].FilePath, index, ref erreur, isReady);
+						} else {
+							recursif = HandleWork(ref i, fullRender, AppState.Clips[index].FilePath, index, ref erreur, recursifSub, isReady);
+						}
+						if (PlaybackState2.LayoutManager != null) {
+							PlaybackState2.LayoutManager.Close();
 						}
 					}
 					catch (Exception) {
@@ -233,7 +234,7 @@ public partial class MainForm : Form
 						}
 						if (PlaybackState2.IsShadowed && erreur != ThumbnailResult.ReadOnly) {
 							if (fullRender || erreur != ThumbnailResult.Aborted) {
-								recursif = RunJob(ref i, fileName, index, ref erreur, isReady);
+								recursif = RunJob(ref i, AppState.Clips[index].FilePath, index, ref erreur, isReady);
 							}
 						}
 					}
@@ -273,7 +274,7 @@ public partial class MainForm : Form
 					}
 					if (FeatureFlags.Flag47) {
 						bool resolved = false;
-						ThumbnailGenerator.ResolveWithFallback(fileName, index, ref resolved);
+						ThumbnailGenerator.ResolveWithFallback(AppState.Clips[index].FilePath, index, ref resolved);
 					}
 					if (PlaybackState2.Preferences != null) {
 						ThumbnailGenerator.WriteProgressBar(0d);
@@ -514,7 +515,7 @@ public partial class MainForm : Form
 						// output path of the sheet
 						DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
 						string sheetName = Module1.gn<string>(2114130455u);
-						string sheetPath = string.Concat(Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]), Module1.gk<string>(3995989618u), df.Parent.ToString(), sheetName);
+						string sheetPath = string.Concat(Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]), Module1.gk<string>(3995989618u), df.Parent.Name, sheetName);
 
 						// A page label and per-page saving happen only when the sheets are split
 						// into several pages; a single sheet takes the branch that gathers every
@@ -699,7 +700,7 @@ public partial class MainForm : Form
 				string object1 = Module1.gl<string>(3733260866u);
 				// form the output html path
 				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
-				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gl<string>(4107687251u) + df.Parent.ToString() + object1;
+				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gl<string>(4107687251u) + df.Parent.Name + object1;
 
 				FileInfo CurrentFile = new FileInfo(globalRootOutputPath);
 				string __FileName = CurrentFile.Name;
@@ -796,7 +797,7 @@ public partial class MainForm : Form
 
 				// form the output hta path
 				DirectoryInfo df = new DirectoryInfo((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]);
-				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gj<string>(3088065706u) + df.Parent.ToString() + object1;
+				string globalRootOutputPath = Path.GetDirectoryName((string)AppState.ClipTable.Rows[0][Module1.gk<string>(4126589981u)]) + Module1.gj<string>(3088065706u) + df.Parent.Name + object1;
 				FileInfo CurrentFile = new FileInfo(globalRootOutputPath);
 
 				string __FileName = CurrentFile.Name;
