@@ -52,4 +52,39 @@ public class GridTests
 			AppState.Clips.Clear();
 		}
 	}
+
+	[Fact]
+	public void StartMakesASheetForEachListedClip()
+	{
+		string video = Videos.Make("batch.mp4", 10);
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			// The FFmpeg engine (option 3 gives render mode 5), saved: the run loads the settings.
+			FeatureFlags.Number01 = 3;
+			SettingsStore.Save();
+			ThumbnailEntry entry = new ThumbnailEntry(video, 0);
+			AppState.AddClip(entry);
+			TableOperations.AddRecordRow(entry);
+			DateTime started = DateTime.UtcNow;
+			typeof(MainForm).GetMethod("StartUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+			while (!MainForm.div.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.True(MainForm.div.IsCompleted);
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
+			// The sheet's name is made of hidden strings: it lands beside the video's folder.
+			System.IO.FileInfo[] sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
+			Assert.NotEmpty(sheets);
+			foreach (System.IO.FileInfo sheet in sheets)
+			{
+				sheet.Delete();
+			}
+			AppState.Clips.Clear();
+		}
+	}
 }
