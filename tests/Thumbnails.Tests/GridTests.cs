@@ -87,4 +87,49 @@ public class GridTests
 			AppState.Clips.Clear();
 		}
 	}
+
+	[Fact]
+	public void CollageOfAClipAsksForRegistrationAndKeepsTheKeyTyped()
+	{
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			form.Grid.DataSource = null;
+			ThumbnailEntry entry = new ThumbnailEntry("/videos/a.mp4", 0);
+			AppState.AddClip(entry);
+			TableOperations.AddRecordRow(entry);
+			form.Grid.DataSource = AppState.ClipTable;
+			ColumnLayoutHelper.ApplyColumnLayout(form.Grid);
+			form.Grid.Rows[0].Selected = true;
+			Form shown = null;
+			// The dialog is modal: a timer answers it as a user would.
+			Timer answer = new Timer { Interval = 200 };
+			answer.Tick += delegate
+			{
+				foreach (Form open in Application.OpenForms)
+				{
+					if (open is WelcomeDialog || open is PageLayoutForm)
+					{
+						answer.Stop();
+						shown = open;
+						if (open is WelcomeDialog)
+						{
+							((WelcomeDialog)open).DetailsText.Text = "TEST-KEY-1234";
+						}
+						open.DialogResult = DialogResult.OK;
+						return;
+					}
+				}
+			};
+			answer.Start();
+			Call(form, "RefreshEntries", null, EventArgs.Empty);
+			answer.Stop();
+			Assert.IsType<WelcomeDialog>(shown);
+			Assert.Equal("TEST-KEY-1234", SettingsStore.GetValue(Module1.gj<string>(2951970477u)));
+			Assert.False(Logger.CheckAccess());
+			AppState.Clips.Clear();
+		}
+	}
 }
