@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-public class GridTests
+public class MainWindowTests
 {
 	private static void Call(MainForm form, string name, params object[] arguments)
 	{
