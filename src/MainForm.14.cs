@@ -115,6 +115,9 @@ public partial class MainForm : Form
         PlaybackState2.ThumbnailWidth = -1;
         Grid.ScrollBars = ScrollBars.None;
         Grid.DataSource = null;
+        // Rebound at once, as after every other change of the list: the run shows its progress in the rows.
+        Grid.DataSource = AppState.ClipTable;
+        ColumnLayoutHelper.ApplyColumnLayout(Grid);
         RateLink.Visible = false;
         RefreshTimer2.Enabled = true;
 

@@ -311,7 +311,9 @@ public partial class MainForm : Form
 				if (recursif) {
 					break;
 				}
-			} else {
+			} else if (!recursif) {
+				// Only a file that was made gets a preview and Success; a failed one keeps the
+				// status given above.
 				List<long> List4 = new List<long>();
 				List4.Add((long)index);
 				TableOperations.FillRows(List4);

@@ -53,8 +53,31 @@ public class MainWindowTests
 		}
 	}
 
+	// As the Start button does, with the FFmpeg engine (option 3 gives render mode 5), saved:
+	// the run loads the settings.
+	private static ThumbnailEntry[] RunBatch(MainForm form, params string[] paths)
+	{
+		FeatureFlags.Number01 = 3;
+		SettingsStore.Save();
+		ThumbnailEntry[] entries = paths.Select(path => new ThumbnailEntry(path, 0)).ToArray();
+		foreach (ThumbnailEntry entry in entries)
+		{
+			AppState.AddClip(entry);
+			TableOperations.AddRecordRow(entry);
+		}
+		DateTime started = DateTime.UtcNow;
+		Call(form, "StartUpdate", null, null);
+		while (!MainForm.div.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(20);
+		}
+		Assert.True(MainForm.div.IsCompleted);
+		return entries;
+	}
+
 	[Fact]
-	public void StartMakesASheetForEachListedClip()
+	public void StartMakesASheetForEachListedClipAndItsPreviewOpens()
 	{
 		string video = Videos.Make("batch.mp4", 10);
 		AppState.Clips.Clear();
@@ -62,28 +85,43 @@ public class MainWindowTests
 		{
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
-			// The FFmpeg engine (option 3 gives render mode 5), saved: the run loads the settings.
-			FeatureFlags.Number01 = 3;
-			SettingsStore.Save();
-			ThumbnailEntry entry = new ThumbnailEntry(video, 0);
-			AppState.AddClip(entry);
-			TableOperations.AddRecordRow(entry);
-			DateTime started = DateTime.UtcNow;
-			typeof(MainForm).GetMethod("StartUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
-			while (!MainForm.div.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(20);
-			}
-			Assert.True(MainForm.div.IsCompleted);
+			ThumbnailEntry entry = RunBatch(form, video)[0];
 			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
+			// The run shows its progress in the grid's rows, and they stay for the list's next job.
+			Assert.Equal(1, form.Grid.Rows.Count);
 			// The sheet's name is made of hidden strings: it lands beside the video's folder.
 			System.IO.FileInfo[] sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
 			Assert.NotEmpty(sheets);
+
+			Call(form, "ShowPreview", AppState.Clips.Keys.Single());
+			// The borderless window shows the saved sheet.
+			Assert.True(form.ParentForm.Visible);
+			using (System.Drawing.Image saved = System.Drawing.Image.FromFile(entry.ExtraInfo))
+			{
+				Assert.Equal(saved.Size, form.LogoPictureBox.Image.Size);
+			}
+			form.ParentForm.Dispose();
 			foreach (System.IO.FileInfo sheet in sheets)
 			{
 				sheet.Delete();
 			}
+			AppState.Clips.Clear();
+		}
+	}
+
+	[Fact]
+	public void AFileThatIsNoVideoEndsFailedWithoutPreview()
+	{
+		string notVideo = System.IO.Path.Combine(Videos.Folder, "notes.mp4");
+		System.IO.File.WriteAllText(notVideo, "not a video");
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry entry = RunBatch(form, notVideo)[0];
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Failed, entry.Status);
+			Assert.False(entry.HasPreview);
 			AppState.Clips.Clear();
 		}
 	}
