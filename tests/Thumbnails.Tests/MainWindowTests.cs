@@ -109,6 +109,60 @@ public class MainWindowTests
 		}
 	}
 
+	private static readonly System.Reflection.FieldInfo[] OutputSwitches = new[] { "Flag37", "Flag41", "Flag47", "Flag48", "Flag52", "Flag53", "Flag54", "Flag55", "Flag56" }.Select(name => typeof(FeatureFlags).GetField(name)).ToArray();
+
+	/// <summary>
+	/// Outputs beside the sheet, each switched on alone: separate tiles with the animated GIF of
+	/// them (9), the copy with the sheet-record extension with the combined sheet (7), the
+	/// per-video reports and the combined ones (8). The video sits three folders down, since the
+	/// hidden name parts put outputs up to two folders up.
+	/// </summary>
+	[Theory]
+	[InlineData("Flag37,Flag47", 21)]
+	[InlineData("Flag41,Flag48", 3)]
+	[InlineData("Flag52,Flag54,Flag56", 3)]
+	[InlineData("Flag53,Flag55", 2)]
+	public void EachOutputSwitchedOnIsWrittenBesideTheSheet(string switches, int extraFiles)
+	{
+		string root = System.IO.Path.Combine(Videos.Folder, "outputs-" + switches.Replace(",", ""));
+		string video = System.IO.Path.Combine(root, "a", "b", "clip.mp4");
+		System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(video));
+		System.IO.File.Copy(Videos.Make("outputs.mp4", 10), video, true);
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			try
+			{
+				foreach (System.Reflection.FieldInfo output in OutputSwitches)
+				{
+					output.SetValue(null, switches.Split(',').Contains(output.Name));
+				}
+				Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, RunBatch(form, video)[0].Status);
+			}
+			finally
+			{
+				foreach (System.Reflection.FieldInfo output in OutputSwitches)
+				{
+					output.SetValue(null, false);
+				}
+				SettingsStore.Save();
+				AppState.Clips.Clear();
+			}
+		}
+		string[] written = System.IO.Directory.GetFiles(root, "*", System.IO.SearchOption.AllDirectories).Where(path => path != video).ToArray();
+		Assert.Equal(1 + extraFiles, written.Length);
+		if (switches.Contains("Flag47"))
+		{
+			string animation = written.Single(path => System.IO.File.ReadAllText(path).StartsWith("GIF89a"));
+			using (System.Drawing.Image gif = System.Drawing.Image.FromFile(animation))
+			{
+				Assert.Equal(20, gif.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time));
+			}
+		}
+	}
+
 	[Fact]
 	public void AFileThatIsNoVideoEndsFailedWithoutPreview()
 	{

@@ -140,6 +140,8 @@ namespace VideoThumbnailsMaker.Beans
             FeatureFlags.Flag36 = autoCrystal;
             FeatureFlags.Number02 = secondaryEngineID; FeatureFlags.Number03 = formatID; FeatureFlags.Number04 = animationFormatID;
             FeatureFlags.Flag37 = separateTiles;   FeatureFlags.Flag38 = applyEffects;   FeatureFlags.Flag39 = applyWatermark;   FeatureFlags.Flag40 = keepOriginalSize;   FeatureFlags.Flag41 = combineInOne;   FeatureFlags.Number05 = combineParam;
+            // The engines read separate tiles as one value: 0 none, 1 at the video's size, 2 at the tile's size.
+            global::PlaybackState2.Offset = separateTiles ? (keepOriginalSize ? 1 : 2) : 0;
             FeatureFlags.Flag42 = horizontally; FeatureFlags.Flag43 = substBlackFrames; FeatureFlags.Flag44 = outputToYourFolder; FeatureFlags.Text01 = outputPath;
             FeatureFlags.Flag45 = preserveFS;  FeatureFlags.Flag46 = addTime;     FeatureFlags.Flag47 = animategGif;
             FeatureFlags.Number06 = delay;
