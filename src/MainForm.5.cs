@@ -361,6 +361,10 @@ public partial class MainForm : Form
 			#endregion
 		}
 
+		// The global design is put back once clips with designs of their own were made.
+		if (by != null) {
+			by.SetGlobalsFromBean();
+		}
 		by = null;
 
 		// generate the contact sheets

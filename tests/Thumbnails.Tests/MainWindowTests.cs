@@ -57,6 +57,7 @@ public class MainWindowTests
 	// the run loads the settings.
 	private static ThumbnailEntry[] RunBatch(MainForm form, params string[] paths)
 	{
+		// With no paths, the clips listed already are made.
 		FeatureFlags.Number01 = 3;
 		SettingsStore.Save();
 		ThumbnailEntry[] entries = paths.Select(path => new ThumbnailEntry(path, 0)).ToArray();
@@ -180,47 +181,135 @@ public class MainWindowTests
 		}
 	}
 
-	[Fact]
-	public void CollageOfAClipAsksForRegistrationAndKeepsTheKeyTyped()
+	/// <summary>
+	/// Lists a clip as the file list does once its type filter passed it, and selects its row.
+	/// </summary>
+	private static ThumbnailEntry ListAndSelect(MainForm form, string path)
+	{
+		form.Grid.DataSource = null;
+		ThumbnailEntry entry = new ThumbnailEntry(path, 0);
+		AppState.AddClip(entry);
+		TableOperations.AddRecordRow(entry);
+		form.Grid.DataSource = AppState.ClipTable;
+		ColumnLayoutHelper.ApplyColumnLayout(form.Grid);
+		form.Grid.ClearSelection();
+		form.Grid.Rows[form.Grid.Rows.Count - 1].Selected = true;
+		return entry;
+	}
+
+	/// <summary>
+	/// A modal dialog is answered by a timer, as a user would: the first open form of one of the
+	/// types is handed to answer and closed with OK. Gives back that form.
+	/// </summary>
+	private static Form Answer(Action open, Action<Form> answer, params Type[] types)
+	{
+		Form shown = null;
+		Timer timer = new Timer { Interval = 200 };
+		timer.Tick += delegate
+		{
+			foreach (Form dialog in Application.OpenForms)
+			{
+				if (types.Contains(dialog.GetType()))
+				{
+					timer.Stop();
+					shown = dialog;
+					answer(dialog);
+					dialog.DialogResult = DialogResult.OK;
+					return;
+				}
+			}
+		};
+		timer.Start();
+		open();
+		timer.Stop();
+		return shown;
+	}
+
+	// The collage (RefreshEntries) and the frame picker (ReloadMapData) of a selected clip.
+	[Theory]
+	[InlineData("RefreshEntries", typeof(PageLayoutForm))]
+	[InlineData("ReloadMapData", typeof(ContactSheetForm))]
+	public void LicensedScreensAskForRegistrationAndKeepTheKeyTyped(string handler, Type licensedScreen)
 	{
 		AppState.Clips.Clear();
 		using (MainForm form = new MainForm())
 		{
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
-			form.Grid.DataSource = null;
-			ThumbnailEntry entry = new ThumbnailEntry("/videos/a.mp4", 0);
-			AppState.AddClip(entry);
-			TableOperations.AddRecordRow(entry);
-			form.Grid.DataSource = AppState.ClipTable;
-			ColumnLayoutHelper.ApplyColumnLayout(form.Grid);
-			form.Grid.Rows[0].Selected = true;
-			Form shown = null;
-			// The dialog is modal: a timer answers it as a user would.
-			Timer answer = new Timer { Interval = 200 };
-			answer.Tick += delegate
+			ListAndSelect(form, "/videos/a.mp4");
+			Form shown = Answer(() => Call(form, handler, null, EventArgs.Empty), dialog =>
 			{
-				foreach (Form open in Application.OpenForms)
+				if (dialog is WelcomeDialog)
 				{
-					if (open is WelcomeDialog || open is PageLayoutForm)
-					{
-						answer.Stop();
-						shown = open;
-						if (open is WelcomeDialog)
-						{
-							((WelcomeDialog)open).DetailsText.Text = "TEST-KEY-1234";
-						}
-						open.DialogResult = DialogResult.OK;
-						return;
-					}
+					((WelcomeDialog)dialog).DetailsText.Text = "TEST-KEY-1234";
 				}
-			};
-			answer.Start();
-			Call(form, "RefreshEntries", null, EventArgs.Empty);
-			answer.Stop();
+			}, typeof(WelcomeDialog), licensedScreen);
 			Assert.IsType<WelcomeDialog>(shown);
 			Assert.Equal("TEST-KEY-1234", SettingsStore.GetValue(Module1.gj<string>(2951970477u)));
 			Assert.False(Logger.CheckAccess());
+			AppState.Clips.Clear();
+		}
+	}
+
+	[Fact]
+	public void SettingsGivenToASelectedClipMakeItsSheetUntilResetToGlobal()
+	{
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry own = ListAndSelect(form, Videos.Make("own.mp4", 10));
+			int globalColumns = PlaybackState2.FrameWidth;
+			// The grid menu's per-video settings open the design panel for the selection.
+			Call(form, "StartProcessing", null, EventArgs.Empty);
+			SetNumber(MainForm.ActiveDialog, "StepUpDown", 2);
+			SetNumber(MainForm.ActiveDialog, "ColumnsInput", 3);
+			Call(form, "HandleSaveLinkClicked", null, null);
+			Assert.True(own.NeedsRender);
+
+			RunBatch(form);
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, own.Status);
+			// Two columns of three rows: six places on the sheet.
+			Assert.Equal(6, PlaybackState2.PlaylistEntries.Select(region => region.Bounds).Distinct().Count());
+			// The global design is back after the run.
+			Assert.Equal(globalColumns, PlaybackState2.FrameWidth);
+
+			form.Grid.Rows[0].Selected = true;
+			Call(form, "ResetSelectedThumbnails", null, EventArgs.Empty);
+			Assert.False(own.NeedsRender);
+			Assert.Null(own.Settings);
+			AppState.Clips.Clear();
+		}
+	}
+
+	internal static void SetNumber(Control panel, string field, int value)
+	{
+		((NumericUpDown)panel.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Value = value;
+	}
+
+	[Fact]
+	public void AClipNamedByHandGetsItsSheetUnderThatName()
+	{
+		string folder = System.IO.Path.Combine(Videos.Folder, "named", "in");
+		System.IO.Directory.CreateDirectory(folder);
+		string video = System.IO.Path.Combine(folder, "clip.mp4");
+		System.IO.File.Copy(Videos.Make("named.mp4", 10), video, true);
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry entry = ListAndSelect(form, video);
+			Form shown = Answer(() => Call(form, "EditSelected", null, EventArgs.Empty), dialog => ((MessageDialog)dialog).InputBox.Text = "chosen", typeof(MessageDialog));
+			Assert.Equal(video, ((MessageDialog)shown).MessageLabel.Text);
+			Assert.Equal(3, entry.Progress);
+			Assert.StartsWith("chosen", entry.SourcePath);
+
+			RunBatch(form);
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
+			// The name's joint is a hidden string: the sheet lands in the folder above.
+			Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(folder), "in*chosen*"));
 			AppState.Clips.Clear();
 		}
 	}
