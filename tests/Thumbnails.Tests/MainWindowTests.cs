@@ -102,6 +102,11 @@ public class MainWindowTests
 				Assert.Equal(saved.Size, form.LogoPictureBox.Image.Size);
 			}
 			form.ParentForm.Dispose();
+
+			// "Remove finished" clears the made clip from the list.
+			Call(form, "RemoveCheckedEntries", null, null);
+			Assert.Equal(0, form.Grid.Rows.Count);
+			Assert.Empty(AppState.Clips);
 			foreach (System.IO.FileInfo sheet in sheets)
 			{
 				sheet.Delete();
