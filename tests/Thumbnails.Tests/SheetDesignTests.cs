@@ -50,4 +50,30 @@ public class SheetDesignTests
 			Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { grid[3][4], grid[3][5], grid[4][4], grid[4][5] });
 		}
 	}
+
+	[Fact]
+	public void ASettingsFileGivenAtStartIsShownOnTheSettingsPanel()
+	{
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			VideoThumbnailsMaker.Beans.SettingsBean design = new VideoThumbnailsMaker.Beans.SettingsBean();
+			design.SetBeanFromGlobals();
+			design.xTiles = 9;
+			string file = System.IO.Path.Combine(Videos.Folder, "design.dat");
+			Assert.True(design.SaveBeanToFile(file));
+			// As the start does with a path given on the command line.
+			PlaybackState2.Caption = file;
+			try
+			{
+				form.Show();
+				NumericUpDown columns = (NumericUpDown)typeof(SettingsPanel).GetField("StepUpDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(MainForm.ActiveDialog);
+				Assert.Equal(9, (int)columns.Value);
+			}
+			finally
+			{
+				PlaybackState2.Caption = null;
+			}
+		}
+	}
 }
