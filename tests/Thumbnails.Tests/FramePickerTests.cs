@@ -1,0 +1,54 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class FramePickerTests
+{
+	/// <summary>
+	/// The frame picker behind the registration screen, opened directly: each capture keeps the
+	/// frame at the play position, upright, and the selection moves on to the next cell.
+	/// </summary>
+	[Fact]
+	public void CapturesFillTheCellsInTurnWithTheFrameAtThePlayPosition()
+	{
+		string video = Videos.Make("picker.mp4", 10);
+		string expected = Path.Combine(Videos.Folder, "at4.png");
+		Videos.Run("ffmpeg", "-v error -y -ss 4 -i \"" + video + "\" -frames:v 1 \"" + expected + "\"");
+		AppState.Clips.Clear();
+		AppState.AddClip(new ThumbnailEntry(video, 0));
+		using (ContactSheetForm picker = new ContactSheetForm(video, 2, 2, AppState.Clips.Keys.Single()))
+		{
+			picker.Show();
+			MethodInfo capture = typeof(ContactSheetForm).GetMethod("CaptureThumbnails", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (double position in new[] { 4.0, 7.0 })
+			{
+				((DirectShowLib.IMediaPosition)PlaybackState2.Renderer.FilterGraph).put_CurrentPosition(position);
+				capture.Invoke(picker, new object[] { null, EventArgs.Empty });
+			}
+			Assert.Equal(new[] { 4.0, 7.0 }, picker.Entries.Take(2).Select(entry => Math.Round(entry.Position, 1)));
+			Assert.Null(picker.Frames[2]);
+			using (Bitmap reference = new Bitmap(expected))
+			{
+				Bitmap frame = picker.Frames[0];
+				long difference = 0;
+				for (int y = 0; y < 240; y += 8)
+				{
+					for (int x = 0; x < 320; x += 8)
+					{
+						Color got = frame.GetPixel(x, y), want = reference.GetPixel(x, y);
+						difference += Math.Abs(got.R - want.R) + Math.Abs(got.G - want.G) + Math.Abs(got.B - want.B);
+					}
+				}
+				Assert.True(difference / (40 * 30 * 3) < 3, "mean difference " + difference / (40 * 30 * 3));
+			}
+			// Closed as by OK: a close without it asks first whether to drop the captures.
+			picker.DialogResult = DialogResult.OK;
+			picker.Close();
+		}
+		AppState.Clips.Clear();
+	}
+}
