@@ -137,11 +137,12 @@ public partial class MainForm : Form
         }
 
         // The generator is chosen by auto-play: GenerateThumbnails when it is on,
-        // GenerateThumbnails2 when it is off.
+        // GenerateThumbnails2 when it is off. flag is the console batch (IsReady); a run of the
+        // window reports through its job, which is where pause and cancel are read.
         if (PlaybackState2.IsAutoPlay)
-            result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, flag);
+            result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, !flag);
         else
-            result = ThumbnailGenerator.GenerateThumbnails2(ref e, path, index, flag);
+            result = ThumbnailGenerator.GenerateThumbnails2(ref e, path, index, !flag);
 
         if (result == ThumbnailResult.False || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
             success = true;
@@ -184,11 +185,11 @@ public partial class MainForm : Form
             throw CreateException(Module1.gl<string>(3684367180u));
 
         // The auto-play test here is the reverse of HandleWork: GenerateThumbnails runs when
-        // auto-play is off.
+        // auto-play is off. As there, a run of the window reports through its job.
         if (!PlaybackState2.IsAutoPlay)
-            result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, flag, PlaybackState2.RenderMode == 5);
+            result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, !flag, PlaybackState2.RenderMode == 5);
         else
-            result = ThumbnailGenerator.ExtractThumbnails(ref e, path, index, flag, PlaybackState2.RenderMode == 5);
+            result = ThumbnailGenerator.ExtractThumbnails(ref e, path, index, !flag, PlaybackState2.RenderMode == 5);
 
         if (result == ThumbnailResult.False || result == ThumbnailResult.Aborted || result == ThumbnailResult.ReadOnly)
             success = true;

@@ -18,8 +18,8 @@ public partial class ThumbnailGenerator
 		double duration = 0d;
 		var clip = AppState.Clips[x];
 
-		// The last of a batch reports through the worker callback, and the others write the
-		// progress bar directly.
+		// A run under the window's job reports through its callback (progress, pause, cancel);
+		// otherwise the progress bar is written directly.
 		if (isLastOfMany)
 			MainForm.ReportCallback.Invoke(ref e, progress);
 		else

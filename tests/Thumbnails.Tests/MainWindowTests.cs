@@ -66,15 +66,40 @@ public class MainWindowTests
 			AppState.AddClip(entry);
 			TableOperations.AddRecordRow(entry);
 		}
-		DateTime started = DateTime.UtcNow;
 		Call(form, "StartUpdate", null, null);
+		WaitForTheRun();
+		return entries;
+	}
+
+	private static void WaitForTheRun()
+	{
+		DateTime started = DateTime.UtcNow;
 		while (!MainForm.div.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
 		{
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(20);
 		}
 		Assert.True(MainForm.div.IsCompleted);
-		return entries;
+	}
+
+	[Fact]
+	public void CancelDuringARunAbortsTheClipsNotYetMade()
+	{
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry[] entries = new[] { "first.mp4", "second.mp4" }.Select(name => ListAndSelect(form, Videos.Make(name, 10))).ToArray();
+			FeatureFlags.Number01 = 3;
+			SettingsStore.Save();
+			Call(form, "StartUpdate", null, null);
+			Call(form, "CancelDownload", null, null);
+			WaitForTheRun();
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Aborted, entries[1].Status);
+			Assert.False(entries[1].HasPreview);
+			AppState.Clips.Clear();
+		}
 	}
 
 	[Fact]
