@@ -170,6 +170,10 @@ public class MainWindowTests
 				{
 					output.SetValue(null, switches.Split(',').Contains(output.Name));
 				}
+				// Twenty tiles, five by four, whatever design an earlier test left.
+				PlaybackState2.FrameWidth = 5;
+				PlaybackState2.FrameHeight = 4;
+				PlaybackState2.IsLooping = false;
 				Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, RunBatch(form, video)[0].Status);
 			}
 			finally
