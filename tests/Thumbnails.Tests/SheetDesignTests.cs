@@ -27,6 +27,7 @@ public class SheetDesignTests
 			// The other tests make sheets with the design they found.
 			PlaybackState2.FrameWidth = columns;
 			PlaybackState2.FrameHeight = rows;
+			SettingsStore.Save();
 		}
 	}
 
