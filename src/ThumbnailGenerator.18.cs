@@ -143,35 +143,7 @@ public partial class ThumbnailGenerator {
                 Rectangle cell = new Rectangle(col * tileWidth + PlaybackState2.Brightness * (col + 1) + PlaybackState2.ThreadCount / 2, top + row * tileHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, tileWidth, tileHeight);
                 ClipTile(cell);
 
-                if (PlaybackState2.IsMarginFixed) {
-                    DrawBevelBox(cell);
-                }
-
-                if (PlaybackState2.IsOutlined) {
-                    Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
-                    DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
-                    adjusted.Dispose();
-                } else {
-                    DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
-                }
-
-                if (PlaybackState2.IsSkipBlack) {
-                    DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
-                }
-
-                if (PlaybackState2.IsBold) {
-                    // A position of -1 is shown as time zero.
-                    if (stamp == -1d) {
-                        stamp = 0d;
-                    }
-                    if (markers[index].IsActive) {
-                        DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, stamp);
-                    }
-                } else {
-                    // Without stamps drawn, each cell and its time are recorded in
-                    // PlaylistEntries, even for inactive markers.
-                    PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, stamp));
-                }
+                DrawTile(ref frame, cell, stamp, markers[index].IsActive);
 
                 // The clone is disposed for every cell so that only one frame copy is held at a
                 // time.
@@ -183,6 +155,49 @@ public partial class ThumbnailGenerator {
             }
         }
 
+        return FinishSheet(title, headerHeight, sheetWidth, sheetHeight, frameWidth, frameHeight, limit, top);
+    }
+
+    /// <summary>
+    /// Draws one frame into its cell of the sheet, with the cell's effects and its time stamp.
+    /// </summary>
+    internal static void DrawTile(ref Bitmap frame, Rectangle cell, double stamp, bool active) {
+        if (PlaybackState2.IsMarginFixed) {
+            DrawBevelBox(cell);
+        }
+
+        if (PlaybackState2.IsOutlined) {
+            Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
+            DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
+            adjusted.Dispose();
+        } else {
+            DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
+        }
+
+        if (PlaybackState2.IsSkipBlack) {
+            DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
+        }
+
+        if (PlaybackState2.IsBold) {
+            // A position of -1 is shown as time zero.
+            if (stamp == -1d) {
+                stamp = 0d;
+            }
+            if (active) {
+                DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, stamp);
+            }
+        } else {
+            // Without stamps drawn, each cell and its time are recorded in
+            // PlaylistEntries, even for inactive markers.
+            PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, stamp));
+        }
+    }
+
+    /// <summary>
+    /// Ends a sheet: watermark, title lines and border are drawn, and a copy of the sheet is
+    /// returned.
+    /// </summary>
+    internal static Bitmap FinishSheet(string title, int headerHeight, int sheetWidth, int sheetHeight, int frameWidth, int frameHeight, double limit, int top) {
         if (PlaybackState2.IsCaptionVisible) {
             DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
         }

@@ -214,44 +214,10 @@ public partial class ThumbnailGenerator {
             }
             Bitmap frame = (Bitmap)source.Clone();
             Rectangle cell = ((PictureSizeVTM)layout.Items[k]).rect;
-            if (PlaybackState2.IsMarginFixed) {
-                DrawBevelBox(cell);
-            }
-            if (PlaybackState2.IsOutlined) {
-                Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
-                DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
-                adjusted.Dispose();
-            } else {
-                DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
-            }
-            if (PlaybackState2.IsSkipBlack) {
-                DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
-            }
-            double stamp = position == -1d ? 0d : position;
-            if (PlaybackState2.IsBold) {
-                if (markers == null || k >= markers.Count || markers[k].IsActive) {
-                    DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, stamp);
-                }
-            } else {
-                PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, stamp));
-            }
+            DrawTile(ref frame, cell, position == -1d ? 0d : position, markers == null || k >= markers.Count || markers[k].IsActive);
             frame.Dispose();
         }
-
-        if (PlaybackState2.IsCaptionVisible) {
-            DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
-        }
-        if (title == null) {
-            LayoutFields(headerHeight, sheetWidth, sheetHeight, string.Concat((object)frameWidth, (object)Module1.gj<string>(3816897525u), (object)frameHeight), limit);
-        } else {
-            DrawTextLine(title, headerHeight, sheetWidth, sheetHeight, string.Concat((object)frameWidth, (object)Module1.gj<string>(3816897525u), (object)frameHeight), limit);
-        }
-        if (PlaybackState2.IsBorderEnabled) {
-            DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), top);
-        }
-        Bitmap result = (Bitmap)PlaybackState2.ThumbnailBitmap.Clone();
-        ReleaseRenderers();
-        return result;
+        return FinishSheet(title, headerHeight, sheetWidth, sheetHeight, frameWidth, frameHeight, limit, top);
     }
 
     /// <summary>
