@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,11 +22,10 @@ public class FramePickerTests
 		using (ContactSheetForm picker = new ContactSheetForm(video, 2, 2, AppState.Clips.Keys.Single()))
 		{
 			picker.Show();
-			MethodInfo capture = typeof(ContactSheetForm).GetMethod("CaptureThumbnails", BindingFlags.Instance | BindingFlags.NonPublic);
 			foreach (double position in new[] { 4.0, 7.0 })
 			{
 				((DirectShowLib.IMediaPosition)PlaybackState2.Renderer.FilterGraph).put_CurrentPosition(position);
-				capture.Invoke(picker, new object[] { null, EventArgs.Empty });
+				MainWindowTests.Call(picker, "CaptureThumbnails", null, EventArgs.Empty);
 			}
 			Assert.Equal(new[] { 4.0, 7.0 }, picker.Entries.Take(2).Select(entry => Math.Round(entry.Position, 1)));
 			Assert.Null(picker.Frames[2]);

@@ -7,9 +7,9 @@ using Xunit;
 
 public class MainWindowTests
 {
-	private static void Call(MainForm form, string name, params object[] arguments)
+	internal static void Call(object target, string name, params object[] arguments)
 	{
-		typeof(MainForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, arguments);
+		target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, arguments);
 	}
 
 	private static string[] Paths()
@@ -27,16 +27,8 @@ public class MainWindowTests
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			RowTrackingGrid grid = form.Grid;
-			// As the file list adds clips once its type filter passed them.
-			grid.DataSource = null;
-			foreach (string path in new[] { "/videos/a.mp4", "/videos/b.mp4" })
-			{
-				ThumbnailEntry entry = new ThumbnailEntry(path, 0);
-				AppState.AddClip(entry);
-				TableOperations.AddRecordRow(entry);
-			}
-			grid.DataSource = AppState.ClipTable;
-			ColumnLayoutHelper.ApplyColumnLayout(grid);
+			ListAndSelect(form, "/videos/a.mp4");
+			ListAndSelect(form, "/videos/b.mp4");
 			Application.DoEvents();
 
 			grid.ClearSelection();
@@ -60,12 +52,7 @@ public class MainWindowTests
 		// With no paths, the clips listed already are made.
 		FeatureFlags.Number01 = 3;
 		SettingsStore.Save();
-		ThumbnailEntry[] entries = paths.Select(path => new ThumbnailEntry(path, 0)).ToArray();
-		foreach (ThumbnailEntry entry in entries)
-		{
-			AppState.AddClip(entry);
-			TableOperations.AddRecordRow(entry);
-		}
+		ThumbnailEntry[] entries = paths.Select(path => ListAndSelect(form, path)).ToArray();
 		Call(form, "StartUpdate", null, null);
 		WaitForTheRun();
 		return entries;

@@ -5,11 +5,6 @@ using Xunit;
 
 public class SheetDesignTests
 {
-	private static void Call(object target, string name, params object[] arguments)
-	{
-		target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, arguments);
-	}
-
 	[Fact]
 	public void TheDesignSavedOnTheSettingsPanelBecomesTheGlobalDesign()
 	{
@@ -18,10 +13,10 @@ public class SheetDesignTests
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			int columns = PlaybackState2.FrameWidth, rows = PlaybackState2.FrameHeight;
-			Call(form, "HandleStartLinkClicked", null, null);
+			MainWindowTests.Call(form, "HandleStartLinkClicked", null, null);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "StepUpDown", 7);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "ColumnsInput", 2);
-			Call(form, "HandleSaveLinkClicked", null, null);
+			MainWindowTests.Call(form, "HandleSaveLinkClicked", null, null);
 			Assert.Equal(7, PlaybackState2.FrameWidth);
 			Assert.Equal(2, PlaybackState2.FrameHeight);
 			// The other tests make sheets with the design they found.
@@ -41,12 +36,12 @@ public class SheetDesignTests
 			DesignerForm designer = MainForm.ActiveDialog.Callbacks;
 			PictureBox[][] cells = (PictureBox[][])typeof(DesignerForm).GetField("cellGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(designer);
 			designer.Radio32.Checked = true;
-			Call(designer, "OnCellMouseDown", cells[3][4], null);
+			MainWindowTests.Call(designer, "OnCellMouseDown", cells[3][4], null);
 			int[][] grid = designer.BuildCellStateGrid();
 			Assert.Equal(new[] { 4, 2 }, new[] { grid[3][4], grid[3][5] });
 			Assert.Equal(new[] { 2, 2 }, new[] { grid[4][4], grid[4][5] });
 			// A click on a covered cell finds the big tile's corner and splits the whole tile.
-			Call(designer, "OnCellMouseDown", cells[4][5], null);
+			MainWindowTests.Call(designer, "OnCellMouseDown", cells[4][5], null);
 			grid = designer.BuildCellStateGrid();
 			Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { grid[3][4], grid[3][5], grid[4][4], grid[4][5] });
 		}
