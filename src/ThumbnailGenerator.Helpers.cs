@@ -422,38 +422,39 @@ public partial class ThumbnailGenerator {
         }
     }
 
-    // The licence and edition notices only show their text; none of them changes a setting.
+    // The licence and edition notices only show a message; none of them changes a setting. Their
+    // texts stand nowhere, so like the other missing UI texts they are empty.
 
     public static void ShowEditionNotice() {
-        ShowNotice("Edition information is not available in this build.");
+        ShowNotice();
     }
 
     public static void ShowExpiryNotice() {
-        ShowNotice("This copy is not registered.");
+        ShowNotice();
     }
 
     public static void ShowLicenseNotice() {
-        ShowNotice("The licence terms are not available in this build.");
+        ShowNotice();
     }
 
     public static void ShowPremiumNotice() {
-        ShowNotice("The premium edition is not available in this build.");
+        ShowNotice();
     }
 
     public static void ShowRegistrationNotice() {
-        ShowNotice("This copy is not registered.");
+        ShowNotice();
     }
 
     public static void ShowSupportNotice() {
-        ShowNotice("Support information is not available in this build.");
+        ShowNotice();
     }
 
     public static void ShowTrialNotice() {
-        ShowNotice("This copy runs as an unregistered version.");
+        ShowNotice();
     }
 
-    private static void ShowNotice(string text) {
-        MessageBox.Show(text, ConfigInitializer.AppTitleText, MessageBoxButtons.OK, MessageBoxIcon.Information);
+    private static void ShowNotice() {
+        MessageBox.Show("", ConfigInitializer.AppTitleText, MessageBoxButtons.OK, MessageBoxIcon.Information);
     }
 
     // ═══════════════════════════════════════════════════════
