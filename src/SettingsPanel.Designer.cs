@@ -6,7 +6,8 @@ using System.Windows.Forms;
 /// The view of the sheet-design panel, laid out plainly. ResetPanel is the root that MainForm
 /// hosts; it holds the preset links, OptionsPanel with the grid and style settings, and
 /// ExtraOptionsPanel with one framed group per sheet element. Captions and tooltips are set later
-/// by ApplyLayout, so no text is given here.
+/// by ApplyLayout; the links it gives no caption show their member's name, as the missing UI texts
+/// do.
 /// </summary>
 public partial class SettingsPanel : UserControl
 {
@@ -248,6 +249,14 @@ public partial class SettingsPanel : UserControl
 		{
 			preview.Cursor = Cursors.Hand;
 		}
+
+		FontLabel.Text = nameof(FontLabel);
+		linkResetC.Text = nameof(linkResetC);
+		PrevLink.Text = nameof(PrevLink);
+		NextLink.Text = nameof(NextLink);
+		ColorLink.Text = nameof(ColorLink);
+		BorderLink.Text = nameof(BorderLink);
+		FontLink.Text = nameof(FontLink);
 
 		// Event wiring.
 		AutoHeightCheckBox.CheckedChanged += new EventHandler(OnSecondCheckChanged);

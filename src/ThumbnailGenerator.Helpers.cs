@@ -423,7 +423,7 @@ public partial class ThumbnailGenerator {
     }
 
     // The licence and edition notices only show a message; none of them changes a setting. Their
-    // texts stand nowhere, so like the other missing UI texts they are empty.
+    // texts stand nowhere, not even as a member of ConfigInitializer, so they are empty.
 
     public static void ShowEditionNotice() {
         ShowNotice();
@@ -705,8 +705,10 @@ public partial class ThumbnailGenerator {
     internal static Bitmap bxk(Image image) {
         return new Bitmap(image);
     }
+    // The settings name files with '\\' (the default watermark); GDI+ under Mono takes the path
+    // as it is, without MONO_IOMAP's mapping.
     internal static Bitmap LoadBitmap(string path) {
-        return new Bitmap(path);
+        return new Bitmap(path.Replace('\\', Path.DirectorySeparatorChar));
     }
     internal static void DisposeBitmap(Bitmap bitmap) {
         bitmap.Dispose();

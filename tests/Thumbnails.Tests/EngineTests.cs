@@ -39,7 +39,20 @@ public class EngineTests
 	public void FFmpegEngineFillsASheetWithFramesFromSpreadTimes()
 	{
 		string video = Prepare("ffmpeg.mp4");
-		Assert.True(ThumbnailGenerator.GenerateThumbnails(video, 0, true));
+		// The default design draws the watermark shipped beside the program.
+		Assert.True(PlaybackState2.IsCaptionVisible);
+		StringWriter console = new StringWriter();
+		TextWriter standard = Console.Out;
+		Console.SetOut(console);
+		try
+		{
+			Assert.True(ThumbnailGenerator.GenerateThumbnails(video, 0, true));
+		}
+		finally
+		{
+			Console.SetOut(standard);
+		}
+		Assert.DoesNotContain("Cannot load watermark image", console.ToString());
 		Assert.Equal(12, PlaybackState2.PlaylistEntries.Select(region => region.Bounds).Distinct().Count());
 		using (Bitmap sheet = FindSheet(video))
 		{

@@ -309,6 +309,21 @@ public class MainWindowTests
 		((NumericUpDown)panel.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel)).Value = value;
 	}
 
+	/// <summary>
+	/// Every link on a view has a caption, so it has a width and a click can reach it.
+	/// </summary>
+	internal static void AssertLinksCanBeClicked(Control view)
+	{
+		foreach (Control control in view.Controls)
+		{
+			if (control is LinkLabel)
+			{
+				Assert.True(control.Width > 0, control.Text);
+			}
+			AssertLinksCanBeClicked(control);
+		}
+	}
+
 	[Fact]
 	public void AClipNamedByHandGetsItsSheetUnderThatName()
 	{

@@ -19,6 +19,7 @@ public class OptionsTests
 				System.Threading.Thread.Sleep(20);
 			}
 			OptionsPanel panel = MainForm.ExportService;
+			MainWindowTests.AssertLinksCanBeClicked(panel.Panel07);
 			FeatureFlags.Flag60 = false;
 			panel.RefreshControls();
 			// The "remember the window's place" box.

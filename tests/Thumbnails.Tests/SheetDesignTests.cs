@@ -14,6 +14,7 @@ public class SheetDesignTests
 			form.Show();
 			int columns = PlaybackState2.FrameWidth, rows = PlaybackState2.FrameHeight;
 			MainWindowTests.Call(form, "HandleStartLinkClicked", null, null);
+			MainWindowTests.AssertLinksCanBeClicked(MainForm.ActiveDialog.ResetPanel);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "StepUpDown", 7);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "ColumnsInput", 2);
 			MainWindowTests.Call(form, "HandleSaveLinkClicked", null, null);
