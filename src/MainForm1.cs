@@ -218,9 +218,10 @@ public partial class MainForm : Form
             LogoPictureBox.Name = gk<string>(1810310170u);
             try
             {
-                // The file is copied into memory and closed before decoding. Image.FromStream
-                // needs its stream to stay open for the image's lifetime, so the buffer is kept in
-                // the image's Tag, and the file on disk is not locked while the preview is shown.
+                // The file is copied into memory and closed before decoding, so the file on disk
+                // is not locked while the preview is shown. A 32-bit copy of the decoded image is
+                // shown (libgdiplus draws a 24-bit picture at its own size blank); it keeps no
+                // tie to the buffer.
                 MemoryStream buffer = new MemoryStream();
                 using (Stream file = File.OpenRead(path))
                 {
@@ -228,8 +229,10 @@ public partial class MainForm : Form
                 }
 
                 buffer.Position = 0L;
-                LogoPictureBox.Image = Image.FromStream(buffer);
-                LogoPictureBox.Image.Tag = buffer;
+                using (Image decoded = Image.FromStream(buffer))
+                {
+                    LogoPictureBox.Image = new Bitmap(decoded);
+                }
             }
             catch
             {

@@ -165,7 +165,11 @@ public partial class ThumbnailGenerator
 					FileStream stream = bxm(text, FileMode.Open);
 					try
 					{
-						AppState.Clips[positionIndex].Preview = bxi(stream);
+						// A 32-bit copy: libgdiplus draws a 24-bit picture at its own size blank.
+						using (Bitmap decoded = bxi(stream))
+						{
+							AppState.Clips[positionIndex].Preview = new Bitmap(decoded);
+						}
 					}
 					finally
 					{

@@ -89,8 +89,12 @@ public class MainWindowTests
 		}
 	}
 
-	[Fact]
-	public void StartMakesASheetForEachListedClipAndItsPreviewOpens()
+	// The preview shows the saved sheet file (economy mode, the default) or, without it, the
+	// sheet the run loads back.
+	[Theory]
+	[InlineData(true)]
+	[InlineData(false)]
+	public void StartMakesASheetForEachListedClipAndItsPreviewOpens(bool economyMode)
 	{
 		string video = Videos.Make("batch.mp4", 10);
 		AppState.Clips.Clear();
@@ -98,6 +102,7 @@ public class MainWindowTests
 		{
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
+			FeatureFlags.Flag57 = economyMode;
 			ThumbnailEntry entry = RunBatch(form, video)[0];
 			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
 			// The run shows its progress in the grid's rows, and they stay for the list's next job.
@@ -105,6 +110,14 @@ public class MainWindowTests
 			// The sheet's name is made of hidden strings: it lands beside the video's folder.
 			System.IO.FileInfo[] sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
 			Assert.NotEmpty(sheets);
+			if (!economyMode)
+			{
+				// The run loads the sheet back under other hidden name parts than it saves it
+				// with: a copy stands there, and the clip is made again.
+				System.IO.File.Copy(entry.ExtraInfo, ThumbnailGenerator.ResolveOutputPath(video, (int)AppState.Clips.Keys.Single(), true, -1, -1d, false, false), true);
+				RunBatch(form);
+				sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
+			}
 
 			Call(form, "ShowPreview", AppState.Clips.Keys.Single());
 			// The borderless window shows the saved sheet.
@@ -112,6 +125,17 @@ public class MainWindowTests
 			using (System.Drawing.Image saved = System.Drawing.Image.FromFile(entry.ExtraInfo))
 			{
 				Assert.Equal(saved.Size, form.LogoPictureBox.Image.Size);
+			}
+			// On the screen it shows the sheet's frames, not a blank box.
+			Application.DoEvents();
+			System.Drawing.Rectangle shown = form.LogoPictureBox.RectangleToScreen(form.LogoPictureBox.ClientRectangle);
+			using (System.Drawing.Bitmap screen = new System.Drawing.Bitmap(shown.Width, shown.Height))
+			{
+				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(screen))
+				{
+					graphics.CopyFromScreen(shown.Location, System.Drawing.Point.Empty, shown.Size);
+				}
+				Assert.True(Enumerable.Range(0, shown.Width).Select(x => screen.GetPixel(x, shown.Height / 2)).Distinct().Count() > 1);
 			}
 			form.ParentForm.Dispose();
 
@@ -124,6 +148,7 @@ public class MainWindowTests
 				sheet.Delete();
 			}
 			AppState.Clips.Clear();
+			FeatureFlags.Flag57 = true;
 		}
 	}
 
