@@ -107,17 +107,16 @@ public class MainWindowTests
 			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
 			// The run shows its progress in the grid's rows, and they stay for the list's next job.
 			Assert.Equal(1, form.Grid.Rows.Count);
-			// The sheet's name is made of hidden strings: it lands beside the video's folder.
-			System.IO.FileInfo[] sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
-			Assert.NotEmpty(sheets);
 			if (!economyMode)
 			{
 				// The run loads the sheet back under other hidden name parts than it saves it
 				// with: a copy stands there, and the clip is made again.
 				System.IO.File.Copy(entry.ExtraInfo, ThumbnailGenerator.ResolveOutputPath(video, (int)AppState.Clips.Keys.Single(), true, -1, -1d, false, false), true);
 				RunBatch(form);
-				sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
 			}
+			// The sheet's name is made of hidden strings: it lands beside the video's folder.
+			System.IO.FileInfo[] sheets = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(Videos.Folder)).GetFiles(System.IO.Path.GetFileName(Videos.Folder) + "*batch.mp4*");
+			Assert.NotEmpty(sheets);
 
 			Call(form, "ShowPreview", AppState.Clips.Keys.Single());
 			// The borderless window shows the saved sheet.
