@@ -691,7 +691,7 @@ public class KeyMessageFilter : IMessageFilter
 		}
 		// This runs for every message whose WParam matches a watched key, on top of the Tab case
 		// above. Any Tab that gets through also closes tooltips.
-		if (MainForm.ExportService != null && watchedKeys.Contains((Keys)(int)m.WParam))
+		if (MainForm.ExportService != null && watchedKeys.Contains((Keys)(int)(long)m.WParam))
 		{
 			// Both null checks are needed before the cast. The cast itself throws
 			// InvalidCastException if the parent is not a MainForm.
@@ -705,7 +705,7 @@ public class KeyMessageFilter : IMessageFilter
 		}
 		// The export service and the active dialog are handled independently. When both exist,
 		// both get their tooltips closed for the same key.
-		if (MainForm.ActiveDialog != null && watchedKeys.Contains((Keys)(int)m.WParam))
+		if (MainForm.ActiveDialog != null && watchedKeys.Contains((Keys)(int)(long)m.WParam))
 		{
 			if (MainForm.ActiveDialog.alk != null && MainForm.ActiveDialog.alk.Parent != null)
 			{
