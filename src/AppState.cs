@@ -25,7 +25,8 @@ public static class AppState
 				catch (Exception)
 				{
 				}
-				// The path is stored only after Open returns, so a failed open keeps the old name.
+				// The path is stored only after Open returns, so a failed open keeps no name.
+				AppState.currentSource = null;
 				int num2 = AppState.Probe.Open(path);
 				AppState.currentSource = path;
 				num = num2;
