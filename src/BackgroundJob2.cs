@@ -55,7 +55,7 @@ public class BackgroundJob2
 	/// </summary>
 	private void OnWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 	{
-		if (AreEqual(Module1.gk<string>(572358012u), GetResult(e)) || AreEqual(Module1.gj<string>(2883893484u), GetResult(e)))
+		if (e.Error == null && !e.Cancelled && (AreEqual(Module1.gk<string>(572358012u), GetResult(e)) || AreEqual(Module1.gj<string>(2883893484u), GetResult(e))))
 		{
 			IsActive = false;
 		}
