@@ -176,7 +176,7 @@ public class BevelPanel2 : Control {
 			{
 				// The Frame rectangle starts at (1,1) because DrawFrame moves it back one pixel
 				// for the outer ring.
-				this.DrawFrame(e.Graphics, new Rectangle(1, 1, Width - 1, Height - 1));
+				this.DrawFrame(e.Graphics, new Rectangle(1, 1, Width - 2, Height - 2));
 
 				break;
 			}
