@@ -25,8 +25,8 @@ internal class BoolFlags
 		this.firstFlag = first;
 		this.secondFlag = second;
 		this.thirdFlag = third;
-		this.fifthFlag = fourth;
-		this.fourthFlag = fifth;
+		this.fourthFlag = fourth;
+		this.fifthFlag = fifth;
 		this.sixthFlag = sixth;
 	}
 
