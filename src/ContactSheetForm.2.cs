@@ -306,6 +306,7 @@ public partial class ContactSheetForm : Form
                 DisposeImage(Frames[m]);
 
             Frames[m] = null;
+            SetText(SlotLabels[m], emptyLabelText);
         }
 
         // Without GridMask the selection goes to the first cell; with it, starting from -1 lets
