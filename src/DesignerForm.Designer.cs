@@ -1437,7 +1437,7 @@ public partial class DesignerForm : System.Windows.Forms.Form
         this.Link11.Location = new System.Drawing.Point(104, 41);
         this.Link11.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LoadSlotTwoFromLink);
         this.Link11.MouseEnter += new System.EventHandler(this.LoadSlotTwo);
-        this.Link11.MouseLeave += new System.EventHandler(this.SaveBoard);
+        this.Link11.MouseLeave += new System.EventHandler(this.ResetBoard);
         this.Link11.Text = "Grid";
         // 
         // Link10
@@ -1453,7 +1453,7 @@ public partial class DesignerForm : System.Windows.Forms.Form
         this.Link10.Location = new System.Drawing.Point(104, 17);
         this.Link10.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LoadSlotOneFromLink);
         this.Link10.MouseEnter += new System.EventHandler(this.LoadSlotOne);
-        this.Link10.MouseLeave += new System.EventHandler(this.SaveBoard);
+        this.Link10.MouseLeave += new System.EventHandler(this.ResetBoard);
         this.Link10.Text = "HRV";
         // 
         // Link12
@@ -1468,7 +1468,7 @@ public partial class DesignerForm : System.Windows.Forms.Form
         this.Link12.TabIndex = 186;
         this.Link12.TabStop = true;
         this.Link12.MouseEnter += new System.EventHandler(this.LoadSlotThree);
-        this.Link12.MouseLeave += new System.EventHandler(this.SaveBoard);
+        this.Link12.MouseLeave += new System.EventHandler(this.ResetBoard);
         this.Link12.Text = "HRV";
         this.Link12.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LoadSlotThreeFromLink);
         // 
