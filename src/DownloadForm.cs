@@ -365,14 +365,14 @@ public class DownloadForm : Form
 
     private void download_DownloadCompleted(object sender, AsyncCompletedEventArgs e)
     {
-        if (!e.Cancelled)
+        if (!e.Cancelled && e.Error == null)
         {
             Console.WriteLine("Download completed");
             timerUpdateDots.Enabled = false;
             updateText.Text = ConfigInitializer.DownloadCompleteText;
         }
 
-        RetryLink.Enabled = true;
+        RetryLink.Enabled = e.Error == null;
         Console.WriteLine("Download finished");
     }
 
@@ -456,15 +456,18 @@ public class DownloadForm : Form
                     betaVersions = false;
                 }
 
-                onlineLabel.Text = "Online";
-                onlineLabel.Update();
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    onlineLabel.Text = "Online";
+                    onlineLabel.Update();
 
-                versionLabel.Text = newVersion;
-                if (betaVersions)
-                    versionLabel.Text = newVersion + " beta";
-                versionLabel.Update();
+                    versionLabel.Text = newVersion;
+                    if (betaVersions)
+                        versionLabel.Text = newVersion + " beta";
+                    versionLabel.Update();
 
-                arrowLabel.Left = (int)(lAppVersion.Left + lAppVersion.Width + (versionLabel.Left - (lAppVersion.Left + lAppVersion.Width)) / 2d) - arrowLabel.Width / 2 - 1;
+                    arrowLabel.Left = (int)(lAppVersion.Left + lAppVersion.Width + (versionLabel.Left - (lAppVersion.Left + lAppVersion.Width)) / 2d) - arrowLabel.Width / 2 - 1;
+                });
             }
             catch
             {
@@ -473,32 +476,38 @@ public class DownloadForm : Form
                 PlaybackState2.WorkerThread.Abort();
             }
 
-            if (newVersion.CompareTo(lAppVersion.Text) == 0)
+            if (newVersion.CompareTo((string)Invoke(new Func<string>(() => lAppVersion.Text))) == 0)
             {
                 if (!betaVersions)
                 {
-                    timerUpdateDots.Enabled = false;
-                    updateText.Text = ConfigInitializer.UpToDateText;
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        timerUpdateDots.Enabled = false;
+                        updateText.Text = ConfigInitializer.UpToDateText;
+                    });
                     PlaybackState2.WorkerThread.Abort();
                 }
             }
 
-            try
+            BeginInvoke((MethodInvoker)delegate
             {
-                webClient = new WebClient();
-                webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(download_DownloadCompleted);
-                webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(download_DownloadProgressChanged);
+                try
+                {
+                    webClient = new WebClient();
+                    webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(download_DownloadCompleted);
+                    webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(download_DownloadProgressChanged);
 
-                tempFile = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache) + "\\" + Path.GetFileName(downloadUrl);
+                    tempFile = Environment.GetFolderPath(Environment.SpecialFolder.InternetCache) + "\\" + Path.GetFileName(downloadUrl);
 
-                webClient.DownloadFileAsync(new Uri(downloadUrl), tempFile);
-                updateText.Text = ConfigInitializer.DownloadingText;
-            }
-            catch (Exception ex)
-            {
-                Logger.Log("DownloadForm.cs -> DownloadUpdateInfo() download", 2);
-                Console.WriteLine(ex.ToString());
-            }
+                    webClient.DownloadFileAsync(new Uri(downloadUrl), tempFile);
+                    updateText.Text = ConfigInitializer.DownloadingText;
+                }
+                catch (Exception ex)
+                {
+                    Logger.Log("DownloadForm.cs -> DownloadUpdateInfo() download", 2);
+                    Console.WriteLine(ex.ToString());
+                }
+            });
         }
         catch (ThreadAbortException)
         {
@@ -506,8 +515,11 @@ public class DownloadForm : Form
         }
         catch (WebException)
         {
-            onlineLabel.ForeColor = Color.FromArgb(255, 200, 20, 20);
-            onlineLabel.Text = "Connection failed";
+            BeginInvoke((MethodInvoker)delegate
+            {
+                onlineLabel.ForeColor = Color.FromArgb(255, 200, 20, 20);
+                onlineLabel.Text = "Connection failed";
+            });
         }
     }
 
