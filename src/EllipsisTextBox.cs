@@ -32,6 +32,7 @@ public class EllipsisTextBox : TextBox
         {
         }
         DrawText(GetGraphics(e), text, GetFont(this), brush, 0f, 0f);
+        brush.Dispose();
     }
 
     internal static void SetAutoSize(Control control, bool value)
