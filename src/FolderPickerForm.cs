@@ -132,7 +132,19 @@ public class FolderPickerForm : Form
       && e.Node.Nodes[0].Tag == null)
     {
       e.Node.Nodes.Clear();
-      string[] directories = Directory.GetDirectories(e.Node.Tag.ToString());
+      string[] directories;
+      try
+      {
+        directories = Directory.GetDirectories(e.Node.Tag.ToString());
+      }
+      catch (IOException)
+      {
+        directories = new string[0];
+      }
+      catch (UnauthorizedAccessException)
+      {
+        directories = new string[0];
+      }
       int index = 0;
       while (index < directories.Length)
       {
