@@ -50,6 +50,8 @@ public partial class MainForm : Form
 		} else {
 			SettingsStore.Save();
 			SettingsStore.Load();
+			by = new SettingsBean();
+			by.SetBeanFromGlobals();
 		}
 
 		// Reset every clip before the run: the old preview image is disposed, the status goes back
