@@ -111,8 +111,11 @@ public partial class MainForm : Form
                 catch (Exception)
                 {
                     // Reached when the typed name is too short for the extension check, so the
-                    // suffix chosen before the loop is appended unchecked.
-                    dialog.InputBox.Text = dialog.InputBox.Text + suffix;
+                    // suffix chosen before the loop is appended unchecked unless the name is empty.
+                    if (dialog.InputBox.Text != "")
+                    {
+                        dialog.InputBox.Text = dialog.InputBox.Text + suffix;
+                    }
                 }
 
                 // Both the length cap and the file test must pass; otherwise the clip keeps its
