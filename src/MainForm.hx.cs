@@ -212,7 +212,7 @@ public partial class MainForm : System.Windows.Forms.Form
     int selectedIndex = -1;
     // The selected position is recorded only for a single-row removal, because the rebind resets
     // the selection.
-    if (count == 1L)
+    if (count == 1L && this.Grid.SelectedRows.Count > 0)
       selectedIndex = this.Grid.SelectedRows[0].Index;
     this.Grid.SuspendLayout();
     this.Grid.DataSource = null;
