@@ -200,9 +200,10 @@ public class PlaybackState2 {
                 // Errors from closing the previous file are ignored, so a failed close never stops
                 // the new file from opening.
                 try { FrameAnalyzer.Close(); } catch (Exception) { }
+                CachedFileName = null;
                 k = FrameAnalyzer.Open(fileName);
-                // The cache is updated only after Open returns. If Open throws, CachedFileName
-                // still names the previous file, even though that file has already been closed.
+                // The cache is cleared before Open and set only after Open returns. If Open throws,
+                // CachedFileName stays null, so the next call opens its file directly.
                 CachedFileName = fileName; return k;
             }
         } catch (Exception) {
