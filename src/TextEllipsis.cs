@@ -49,11 +49,13 @@ public static class TextEllipsis
     private static SizeF MeasureText(string text, Font font)
     {
         PictureBox pictureBox = CreatePictureBox();
-        PaintEventArgs args = CreatePaintArgs(CreateGraphics(pictureBox), default(Rectangle));
+        Graphics graphics = CreateGraphics(pictureBox);
+        PaintEventArgs args = CreatePaintArgs(graphics, default(Rectangle));
         SetPageUnit(GetPaintGraphics(args), GraphicsUnit.Pixel);
         SetPageScale(GetPaintGraphics(args), 1f);
         SizeF size = MeasureString(GetPaintGraphics(args), text, font);
         DisposePaintArgs(args);
+        graphics.Dispose();
         DisposeComponentItem(pictureBox);
         return size;
     }
