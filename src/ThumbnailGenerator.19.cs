@@ -15,6 +15,7 @@ public partial class ThumbnailGenerator
 		{
 			for (int column = 0; column < bitmapData.Width; column += 2)
 			{
+				ptr = (byte*)(void*)bitmapData.Scan0 + row * bitmapData.Stride + column * 3;
 				sum = 0L;
 				sum += *ptr;
 				sum += *(ptr + 1);
