@@ -186,7 +186,7 @@ public partial class ThumbnailGenerator
 				// One page holds framesPerPage grabs. For example, (599 - 5) / 10 / 20 = 2.97
 				// rounds up to 3 pages. A failed calculation leaves pageCount at 0, which disables
 				// the page output below.
-				pageCount = (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation / framesPerPage);
+				pageCount = (PlaybackState2.Saturation != 0) ? (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation / framesPerPage) : 0;
 			}
 			catch
 			{
@@ -254,7 +254,7 @@ public partial class ThumbnailGenerator
 			{
 				// In page mode the frame count comes from the user interval instead of the grid,
 				// so the progress step is recomputed from it as well.
-				intervalFrames = (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation);
+				intervalFrames = (PlaybackState2.Saturation != 0) ? (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation) : 0;
 			}
 			catch
 			{
