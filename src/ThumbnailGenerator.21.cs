@@ -259,7 +259,10 @@ public partial class ThumbnailGenerator
 					writer.Run(command, false);
 					using (FileStream fileStream = new FileStream(tempFile, FileMode.Open))
 					{
-						frameBitmap = new Bitmap(fileStream);
+						using (Bitmap loadedBitmap = new Bitmap(fileStream))
+						{
+							frameBitmap = new Bitmap(loadedBitmap);
+						}
 					}
 					try
 					{
