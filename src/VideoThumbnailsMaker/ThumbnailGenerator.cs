@@ -53,7 +53,7 @@ public partial class ThumbnailGenerator
 
 													double seconds = double.Parse(text, bvl());
 
-													var formatted = bvm("{0:00}:{1:00}:{2:00}", (object)seconds);
+													var formatted = string.Format("{0:00}:{1:00}:{2:00}", (int)(seconds / 3600), (int)(seconds % 3600 / 60), (int)(seconds % 60));
                                                 // When the formatted text equals "00:00:00", the
                                                 // whole number of seconds is shown instead. The cast
                                                 // truncates, so 0.9 is shown as "0".
