@@ -136,7 +136,6 @@ public partial class ContactSheetForm : Form
 
         DrawRectangle(m, o, 1, 1, by - 2, lw - 2);
 
-        DisposeGraphics(m);
         DisposePen(o);
     }
     private void HandleKeyNavigation(object e, System.Windows.Forms.KeyEventArgs i)

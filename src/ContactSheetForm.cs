@@ -528,7 +528,6 @@ public partial class ContactSheetForm : Form
 		int width = GetWidth((Panel)sender) - 1;
 		int height = GetHeight((Panel)sender) - 1;
 		DrawRectangle(graphics, pen, 0, 0, width, height);
-		DisposeGraphics(graphics);
 		DisposePen(pen);
 	}
 

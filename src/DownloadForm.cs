@@ -301,7 +301,6 @@ public class DownloadForm : Form
         int w = ((Panel) sender).Width - 1;
         int h = ((Panel) sender).Height - 1;
         g.DrawRectangle(pen2, 0, 0, w, h);
-        g.Dispose();
         pen2.Dispose();
     }
 

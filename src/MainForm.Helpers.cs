@@ -46,7 +46,6 @@ public partial class MainForm : Form
 		Graphics graphics = GetPaintGraphics(e);
 		Pen pen = CreatePen(Color.FromArgb(170, 170, 170));
 		DrawRectangleOn(graphics, pen, 0, 0, GetControlWidth((Control)sender) - 1, GetControlHeight((Control)sender) - 1);
-		DisposeGraphics(graphics);
 		DisposePen(pen);
 	}
 

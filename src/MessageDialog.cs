@@ -61,7 +61,6 @@ public class MessageDialog : PopupForm
 		int height = MessageDialog.GetHeight((Panel)sender) - 1;
 		Pen pen = MessageDialog.CreatePen(Color.FromArgb(140, 140, 140));
 		MessageDialog.DrawRectangle(graphics, pen, 0, 0, width, height);
-		MessageDialog.DisposeGraphics(graphics);
 		MessageDialog.DisposePen(pen);
 	}
 

@@ -713,7 +713,6 @@ public partial class OptionsDialog : Form
 		int width = GetWidth((Panel)sender) - 1;
 		int height = GetHeight((Panel)sender) - 1;
 		DrawRectangle(graphics, pen, 0, 0, width, height);
-		DisposeGraphics(graphics);
 		DisposePen(pen);
 	}
 

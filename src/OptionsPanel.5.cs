@@ -206,9 +206,7 @@ public partial class OptionsPanel : UserControl
         Graphics a = GetPaintGraphics(i);
         Pen b = CreatePen(Color.FromArgb(170, 170, 170));
         DrawRectangleOutline(a, b, 0, 0, GetWidth((Panel) e) - 1, GetHeight((Panel) e) - 1);
-        // The Graphics comes from the paint event args and the pen is created here; both are
-        // released when drawing ends.
-        DisposeGraphics(a);
+        // The Graphics belongs to the paint event; only the pen created here is released.
         DisposePen(b);
     }
 

@@ -33,7 +33,6 @@ public partial class SettingsPanel : UserControl
 		// Every panel, including the preview panel, gets a one-pixel outer frame. The size is
 		// reduced by 1 so the right and bottom lines stay inside the client area.
 		DrawRectangleOutline(graphics, pen, 0, 0, width, height);
-		DisposeGraphics(graphics);
 		DisposePen(pen);
 	}
 
