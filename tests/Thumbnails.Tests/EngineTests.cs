@@ -64,6 +64,26 @@ public class EngineTests
 		}
 	}
 
+	// A frame counts as blank when most of it is one shade, judged over the whole frame: one
+	// black at the top only is not.
+	[Theory]
+	[InlineData(100, true)]
+	[InlineData(30, false)]
+	public void AFrameIsBlankWhenMostOfItIsOneShade(int blackRows, bool blank)
+	{
+		Bitmap frame = new Bitmap(100, 100, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+		for (int y = 0; y < 100; y++)
+		{
+			for (int x = 0; x < 100; x++)
+			{
+				frame.SetPixel(x, y, y < blackRows ? Color.Black : Color.FromArgb(x * 2, y * 2, 128));
+			}
+		}
+		object[] arguments = { frame };
+		Assert.Equal(blank, typeof(ThumbnailGenerator).GetMethod("IsMostlyBlank", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, arguments));
+		frame.Dispose();
+	}
+
 	internal static long Checksum(Bitmap bitmap, Rectangle cell)
 	{
 		long sum = 0;

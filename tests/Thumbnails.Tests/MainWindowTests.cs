@@ -209,6 +209,27 @@ public class MainWindowTests
 		}
 	}
 
+	// With no saved design the run saves the one in use and makes the clip with it.
+	[Fact]
+	public void ARunWithNoSavedDesignMakesTheSheet()
+	{
+		string video = Videos.Make("unsaved.mp4", 10);
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry entry = ListAndSelect(form, video);
+			FeatureFlags.Number01 = 3;
+			SettingsStore.Save();
+			System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Thumbnails", "Settings.dat"));
+			Call(form, "StartUpdate", null, null);
+			WaitForTheRun();
+			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
+			AppState.Clips.Clear();
+		}
+	}
+
 	[Fact]
 	public void AFileThatIsNoVideoEndsFailedWithoutPreview()
 	{
