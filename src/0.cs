@@ -707,11 +707,11 @@ public class KeyMessageFilter : IMessageFilter
 		// both get their tooltips closed for the same key.
 		if (MainForm.ActiveDialog != null && watchedKeys.Contains((Keys)(int)(long)m.WParam))
 		{
-			if (MainForm.ActiveDialog.alk != null && MainForm.ActiveDialog.alk.Parent != null)
+			if (MainForm.ActiveDialog.ResetPanel != null && MainForm.ActiveDialog.ResetPanel.Parent != null)
 			{
-				((MainForm)MainForm.ActiveDialog.alk.Parent).ReleaseToolTips();
+				((MainForm)MainForm.ActiveDialog.ResetPanel.Parent).ReleaseToolTips();
 			}
-			MainForm.ActiveDialog.aqd();
+			MainForm.ActiveDialog.ResetToolTips();
 		}
 		// Every message not swallowed above is passed on, including watched keys after their
 		// tooltips are closed.

@@ -380,7 +380,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
 
     private void LoadImages(object sender, System.EventArgs e)
     {
-        SetInitialDirectory(OpenDialog, SettingsStore.biv(Module1.gl<string>(484949094u)));
+        SetInitialDirectory(OpenDialog, SettingsStore.GetValueOrEmpty(Module1.gl<string>(484949094u)));
 
         System.Drawing.Bitmap image;
 
@@ -416,7 +416,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                     RefreshControl(CellPanels[cell]);
                 }
 
-                SettingsStore.biw(Module1.gn<string>(2271841438u), GetDirectoryPath(GetFileName(OpenDialog)));
+                SettingsStore.SetValue(Module1.gn<string>(2271841438u), GetDirectoryPath(GetFileName(OpenDialog)));
             }
         }
         catch

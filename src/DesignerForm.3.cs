@@ -136,7 +136,7 @@ public partial class DesignerForm : Form
 		// An all-empty 12 by 8 grid is never written, so an existing slot keeps its contents.
 		if (filledCells != 0)
 		{
-			SettingsStore.bjs(grid, slot);
+			SettingsStore.SaveLayout(grid, slot);
 		}
 	}
 	private void SaveSlotOneFromLink(object sender, LinkLabelLinkClickedEventArgs args)
@@ -154,7 +154,7 @@ public partial class DesignerForm : Form
 	private void LoadSlot(int slot)
 	{
 		// A null result leaves the board unchanged, but LoadLevel still runs.
-		int[][] board = SettingsStore.bjt(slot);
+		int[][] board = SettingsStore.LoadLayout(slot);
 		if (board != null)
 		{
 			RenderBoard(board);

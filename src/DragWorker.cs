@@ -6,13 +6,13 @@ public partial class MainForm
 	/// </summary>
 	private sealed class DragWorker
 	{
-		public long egl;
+		public long ClipId;
 
-		public MainForm egm;
+		public MainForm Owner;
 
-		public void egn()
+		public void Run()
 		{
-			egm.KillProcess(egl);
+			Owner.OpenClipFile(ClipId);
 		}
 	}
 }

@@ -486,7 +486,7 @@ public class FolderPickerForm : Form
       FeatureFlags.Flag61 = false;
     }
     // The new flag value is written to the settings store at once, rather than on OK.
-    SettingsStore.bjb();
+    SettingsStore.SaveEnvironment();
     FolderTree.Focus();
   }
 

@@ -166,20 +166,20 @@ public class FrameCollection : IDisposable
             percent += step;
             progress = (int)Math.Ceiling(percent);
             ThumbnailGenerator.WriteProgressBar(progress);
-            if (MainForm.div != null)
+            if (MainForm.BatchJob != null)
             {
                 // While paused, polls every 100 ms and leaves the wait early if a cancel arrives.
-                while (MainForm.div.StopRequested)
+                while (MainForm.BatchJob.StopRequested)
                 {
                     Thread.Sleep(100);
-                    if (MainForm.div.PollCancellation())
+                    if (MainForm.BatchJob.PollCancellation())
                     {
                         break;
                     }
                 }
                 // Cancelling stops adding frames, but the frames already written are still saved
                 // before the cancel is handled below.
-                if (MainForm.div.PollCancellation())
+                if (MainForm.BatchJob.PollCancellation())
                 {
                     break;
                 }
@@ -216,7 +216,7 @@ public class FrameCollection : IDisposable
             return;
         }
         // A cancel discovered after saving removes the file that was just written.
-        if (MainForm.div == null || !MainForm.div.PollCancellation())
+        if (MainForm.BatchJob == null || !MainForm.BatchJob.PollCancellation())
         {
             continue2 = true;
             return;

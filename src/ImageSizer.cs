@@ -10,7 +10,7 @@ public static class ImageSizer
 	/// <summary>
 	/// Reads the size from the file's header without decoding the pixels.
 	/// </summary>
-	public static Size fci(string path)
+	public static Size GetImageSize(string path)
 	{
 		using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 		using (Image image = Image.FromStream(stream, false, false))

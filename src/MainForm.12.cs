@@ -205,7 +205,7 @@ public partial class MainForm : Form
 		}
 	}
 
-	private void KillProcess(long e)
+	private void OpenClipFile(long e)
 	{
 		// Any failure while starting the clip's file is ignored, so a click never raises an error.
 		try
@@ -227,11 +227,11 @@ public partial class MainForm : Form
 		if (((RowTrackingGrid)e).CurrentRowKey == ((RowTrackingGrid)e).PreviousRowKey)
 		{
 			DragWorker worker = new DragWorker();
-			worker.egm = this;
-			worker.egl = (long)ActiveGrid.Rows[i.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
+			worker.Owner = this;
+			worker.ClipId = (long)ActiveGrid.Rows[i.RowIndex].Cells[Module1.gn<string>(95157303u)].Value;
 			if (i.Button == MouseButtons.Left || i.Button == MouseButtons.Middle)
 			{
-				Thread thread = new Thread(new ThreadStart(worker.egn));
+				Thread thread = new Thread(new ThreadStart(worker.Run));
 				thread.Start();
 			}
 		}

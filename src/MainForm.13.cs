@@ -417,7 +417,7 @@ public void OnBrowseClick(object sender, EventArgs e)
 		if (SelectedPaths.Count > 0)
 		{
 			FeatureFlags.Text01 = SelectedPaths[0];
-			SettingsStore.bjb();
+			SettingsStore.SaveEnvironment();
 			RefreshLayout();
 		}
 	}

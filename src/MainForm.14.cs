@@ -40,10 +40,10 @@ public partial class MainForm : Form
     public void RunDownloadWork(ref DoWorkEventArgs e, int progress)
     {
         ThumbnailGenerator.WriteProgressBar(progress);
-        div.ReportIndeterminateProgress();
+        BatchJob.ReportIndeterminateProgress();
 
         // e is passed by ref so the Cancel flag set here reaches the worker's own event args.
-        if (div.PollCancellation())
+        if (BatchJob.PollCancellation())
         {
             e.Cancel = true;
         }
@@ -63,14 +63,14 @@ public partial class MainForm : Form
 
         // Each call toggles the pending stop; a second call withdraws the request and restores the
         // normal caption.
-        if (div.StopRequested)
+        if (BatchJob.StopRequested)
         {
-            div.StopRequested = false;
+            BatchJob.StopRequested = false;
             ContactLink.Text = ConfigInitializer.LinkCaption;
         }
         else
         {
-            div.StopRequested = true;
+            BatchJob.StopRequested = true;
             ContactLink.Text = ConfigInitializer.StopRequestedCaption;
         }
 
@@ -93,7 +93,7 @@ public partial class MainForm : Form
     // отмена фоновой работы
     private void CancelDownload(object sender, MouseEventArgs e)
     {
-        div.Cancel();
+        BatchJob.Cancel();
     }
 
     private void HandleCancelClick(object sender, MouseEventArgs e)
@@ -121,9 +121,9 @@ public partial class MainForm : Form
         RateLink.Visible = false;
         RefreshTimer2.Enabled = true;
 
-        // A new BackgroundJob is created on every start, so div always refers to the latest run;
+        // A new BackgroundJob is created on every start, so BatchJob always refers to the latest run;
         // ResetLayout is its completion action and restores the window.
-        div = new BackgroundJob(new BackgroundJob.WorkItemHandler(ProcessVideos), new BackgroundJob.CompletedAction(ResetLayout), new BackgroundJob.ProgressAction(ApplyLocalizedText));
+        BatchJob = new BackgroundJob(new BackgroundJob.WorkItemHandler(ProcessVideos), new BackgroundJob.CompletedAction(ResetLayout), new BackgroundJob.ProgressAction(ApplyLocalizedText));
         InvokeControl(this, new Action(LayoutLinks));
 
         ApplySkipStatus();

@@ -237,7 +237,7 @@ public partial class MainForm: Form
 		RateLink.TabIndex = 13;
 		RateLink.TabStop = true;
 		RateLink.Text = Module1.gm<string>(4011983251u);
-		RateLink.LinkClicked += new LinkLabelLinkClickedEventHandler(ImportFromFiles);
+		RateLink.LinkClicked += new LinkLabelLinkClickedEventHandler(RestoreStoppedBatch);
 
 		LicenseLink.AutoSize = true;
 		LicenseLink.Font = new Font(Module1.gl<string>(4190381404u), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);

@@ -20,7 +20,7 @@ public partial class MainForm : Form
 		SetControlVisible(RateLink, false);
 		try
 		{
-			if (SettingsStore.bjq())
+			if (SettingsStore.HasStoppedBatch())
 			{
 				SetControlVisible(RateLink, true);
 			}

@@ -104,7 +104,7 @@ public partial class MainForm : System.Windows.Forms.Form
         if (GetCheckState(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag44 = true;
-            SettingsStore.bjb();
+            SettingsStore.SaveEnvironment();
             RefreshLayout();
             SetControlEnabled(NotifyCheck, true);
             FocusControl(Grid);
@@ -121,7 +121,7 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             FeatureFlags.Text01 = GetFolderSelectedPath(FolderDialog);
             RefreshLayout();
-            SettingsStore.bjb();
+            SettingsStore.SaveEnvironment();
         }
     }
     private void OnShowHiddenChanged(object sender, EventArgs args)
@@ -129,7 +129,7 @@ public partial class MainForm : System.Windows.Forms.Form
         if (GetCheckState(MinimizeToTrayCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag37 = true;
-            SettingsStore.bjb();
+            SettingsStore.SaveEnvironment();
         }
         else
         {
@@ -144,7 +144,7 @@ public partial class MainForm : System.Windows.Forms.Form
             OnBrowseClick(sender, args);
             if (LastDialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                SettingsStore.bjb();
+                SettingsStore.SaveEnvironment();
                 RefreshLayout();
             }
             else
@@ -154,7 +154,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 // no chosen target.
                 SetCheckBoxChecked(AutoStartCheck, false);
                 FeatureFlags.Flag44 = false;
-                SettingsStore.bjb();
+                SettingsStore.SaveEnvironment();
                 RefreshLayout();
             }
         }
@@ -167,7 +167,7 @@ public partial class MainForm : System.Windows.Forms.Form
             SetControlEnabled(FormatComboBox, true);
             SetControlVisible(OptionPicture4, true);
             SetControlVisible(FillerPicture, true);
-            SettingsStore.bjb();
+            SettingsStore.SaveEnvironment();
             RefreshLayout();
             FocusControl(Grid);
         }
@@ -184,7 +184,7 @@ public partial class MainForm : System.Windows.Forms.Form
         if (GetCheckState(NotifyCheck) == System.Windows.Forms.CheckState.Checked)
         {
             FeatureFlags.Flag45 = true;
-            SettingsStore.bjb();
+            SettingsStore.SaveEnvironment();
         }
         else
         {
@@ -274,7 +274,7 @@ public partial class MainForm : System.Windows.Forms.Form
             }
             // On completion the refresh timer stops, the progress panels are hidden, and the grid
             // gets its context menu and vertical scrolling back.
-            if (div.IsCompleted)
+            if (BatchJob.IsCompleted)
             {
                 RefreshTimer2.Enabled = false;
                 BadgePicture.Visible = false;
@@ -294,7 +294,7 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             ApplyOutputFormat();
         }
-        SettingsStore.bjh($"{PlaybackState2.SelectedIndex.ToString()}{Module1.gm<string>(3447446287u)}{PlaybackState2.Position.ToString()}");
+        SettingsStore.WriteSession($"{PlaybackState2.SelectedIndex.ToString()}{Module1.gm<string>(3447446287u)}{PlaybackState2.Position.ToString()}");
         try
         {
             // A value of -1 means no row to select. Any failure from a stale or out-of-range row

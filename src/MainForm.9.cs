@@ -156,9 +156,9 @@ public partial class MainForm : Form
             {
                 try
                 {
-                    // The stored position is applied only when bjc reports success; any failure
+                    // The stored position is applied only when LoadEnvironment reports success; any failure
                     // leaves the window where it is.
-                    bool restored = SettingsStore.bjc();
+                    bool restored = SettingsStore.LoadEnvironment();
                     if (restored)
                     {
                         SetControlLeft(this, FeatureFlags.Number09);
@@ -274,7 +274,7 @@ public partial class MainForm : Form
             WelcomeDialog welcome = new WelcomeDialog();
             if (ShowFormDialog(welcome) == DialogResult.OK && GetStringLength(TrimString(GetControlText(welcome.DetailsText))) < 500)
             {
-                SettingsStore.biw(Module1.gj<string>(2951970477u), TrimString(GetControlText(welcome.DetailsText)));
+                SettingsStore.SetValue(Module1.gj<string>(2951970477u), TrimString(GetControlText(welcome.DetailsText)));
             }
 
             DisposeComponent(welcome);

@@ -157,7 +157,7 @@ public partial class MainForm : Form
 
 	public static MessageCallback ReportCallback;
 
-	public static BackgroundJob div;
+	public static BackgroundJob BatchJob;
 
 	public static bool IsClosing;
 

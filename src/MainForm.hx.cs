@@ -151,12 +151,12 @@ public partial class MainForm : System.Windows.Forms.Form
   {
   }
 
-  private void ImportFromFiles(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+  private void RestoreStoppedBatch(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
   {
     long previousCount = 0;
     try
     {
-      string[] files = SettingsStore.BrowseFiles();
+      string[] files = SettingsStore.ReadStoppedBatch();
       if (files != null)
       {
         this.Grid.SuspendLayout();

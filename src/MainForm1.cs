@@ -357,10 +357,10 @@ public partial class MainForm : Form
 
     void ApplyModeSelection(object sender, EventArgs e)
     {
-        // The chosen format is saved at once through bjb, so it persists without any separate save
+        // The chosen format is saved at once through SaveEnvironment, so it persists without any separate save
         // step.
         FeatureFlags.Number05 = GetSelectedIndex(FormatComboBox);
-        SettingsStore.bjb();
+        SettingsStore.SaveEnvironment();
         FocusControl(Grid);
     }
 
@@ -395,7 +395,7 @@ public partial class MainForm : Form
             SetControlForeColor(ExportCheck, Color.DimGray);
         }
 
-        SettingsStore.bjb();
+        SettingsStore.SaveEnvironment();
         RefreshLayout();
         FocusControl(Grid);
     }

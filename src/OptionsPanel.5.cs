@@ -251,7 +251,7 @@ public partial class OptionsPanel : UserControl
         if (ShowFormDialog(a) == DialogResult.OK && GetTextLength(TrimText(GetText(a.DetailsText))) < 500)
         {
             // Texts are stored trimmed, so a caption of only spaces is stored as an empty value.
-            SettingsStore.biw(Module1.gl<string>(1999731998u), TrimText(GetText(a.DetailsText)));
+            SettingsStore.SetValue(Module1.gl<string>(1999731998u), TrimText(GetText(a.DetailsText)));
             // Arranging the controls again refreshes every caption and position after the stored
             // caption has changed.
             ArrangeControls();
@@ -289,27 +289,27 @@ public partial class OptionsPanel : UserControl
     /// </summary>
     private void SelectDisplayMode(object e, MouseEventArgs i)
     {
-        if (CompareText(SettingsStore.biv(Module1.gj<string>(2965718613u)), Module1.gl<string>(4135984297u)) == 0)
+        if (CompareText(SettingsStore.GetValueOrEmpty(Module1.gj<string>(2965718613u)), Module1.gl<string>(4135984297u)) == 0)
         {
-            SettingsStore.biw(Module1.gj<string>(2965718613u), Module1.gn<string>(67517764u));
+            SettingsStore.SetValue(Module1.gj<string>(2965718613u), Module1.gn<string>(67517764u));
             PlaybackState2.ZoomLevel = 2;
         }
-        else if (CompareText(SettingsStore.biv(Module1.gk<string>(1894208299u)), Module1.gj<string>(4120200815u)) != 0)
+        else if (CompareText(SettingsStore.GetValueOrEmpty(Module1.gk<string>(1894208299u)), Module1.gj<string>(4120200815u)) != 0)
         {
-            if (CompareText(SettingsStore.biv(Module1.gn<string>(271906878u)), Module1.gm<string>(3783085667u)) == 0)
+            if (CompareText(SettingsStore.GetValueOrEmpty(Module1.gn<string>(271906878u)), Module1.gm<string>(3783085667u)) == 0)
             {
-                SettingsStore.biw(Module1.gk<string>(1894208299u), Module1.gm<string>(2296881388u));
+                SettingsStore.SetValue(Module1.gk<string>(1894208299u), Module1.gm<string>(2296881388u));
                 PlaybackState2.ZoomLevel = 4;
             }
             else
             {
-                SettingsStore.biw(Module1.gk<string>(1894208299u), Module1.gj<string>(3098797872u));
+                SettingsStore.SetValue(Module1.gk<string>(1894208299u), Module1.gj<string>(3098797872u));
                 PlaybackState2.ZoomLevel = 1;
             }
         }
         else
         {
-            SettingsStore.biw(Module1.gn<string>(271906878u), Module1.gn<string>(3488731177u));
+            SettingsStore.SetValue(Module1.gn<string>(271906878u), Module1.gn<string>(3488731177u));
             PlaybackState2.ZoomLevel = 3;
         }
 
@@ -322,14 +322,14 @@ public partial class OptionsPanel : UserControl
     /// </summary>
     private void SelectAlternateMode(object e, MouseEventArgs i)
     {
-        if (CompareText(SettingsStore.biv(Module1.gk<string>(4272536014u)), Module1.gm<string>(3720884073u)) == 0)
+        if (CompareText(SettingsStore.GetValueOrEmpty(Module1.gk<string>(4272536014u)), Module1.gm<string>(3720884073u)) == 0)
         {
-            SettingsStore.biw(Module1.gk<string>(4272536014u), Module1.gj<string>(4120200815u));
+            SettingsStore.SetValue(Module1.gk<string>(4272536014u), Module1.gj<string>(4120200815u));
             PlaybackState2.InitialStep = 2;
         }
         else
         {
-            SettingsStore.biw(Module1.gn<string>(4097855821u), Module1.gj<string>(3098797872u));
+            SettingsStore.SetValue(Module1.gn<string>(4097855821u), Module1.gj<string>(3098797872u));
             PlaybackState2.InitialStep = 1;
         }
 
@@ -390,7 +390,7 @@ public partial class OptionsPanel : UserControl
     private void SaveSelection(object e, EventArgs i)
     {
         FeatureFlags.Number06 = GetSelectedIndex(LanguageCombo);
-        SettingsStore.bjb();
+        SettingsStore.SaveEnvironment();
     }
 
     private void SetPresetOne(object e, MouseEventArgs i)
@@ -461,7 +461,7 @@ public partial class OptionsPanel : UserControl
         FeatureFlags.Flag07 = IsChecked(LayoutSource.Option7);
         FeatureFlags.Flag11 = IsChecked(LayoutSource.Option11);
         FeatureFlags.Flag22 = IsChecked(LayoutSource.Option21);
-        SettingsStore.bjf();
+        SettingsStore.SaveEnvironment();
         InitializeStringTable();
     }
 

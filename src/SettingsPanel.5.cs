@@ -145,14 +145,14 @@ RunSetupSteps();
 }
 private void LoadLogoFile(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 {
-    SetFileDialogInitialDirectory(ImageFileDialog, SettingsStore.biv("activeVideoDefaultPath"));
+    SetFileDialogInitialDirectory(ImageFileDialog, SettingsStore.GetValueOrEmpty("activeVideoDefaultPath"));
     try
     {
         if (ShowCommonDialog(ImageFileDialog) == System.Windows.Forms.DialogResult.OK)
         {
             // Remembers the folder of the chosen file so the next pick opens there. The icon
             // picker reads and writes the same key, so both pickers share one last-used folder.
-            SettingsStore.biw("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(ImageFileDialog)));
+            SettingsStore.SetValue("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(ImageFileDialog)));
         }
     }
     catch
@@ -162,7 +162,7 @@ private void LoadLogoFile(object sender, System.Windows.Forms.LinkLabelLinkClick
         SetFileDialogFileName(ImageFileDialog, "");
         if (ShowCommonDialog(ImageFileDialog) == System.Windows.Forms.DialogResult.OK)
         {
-            SettingsStore.biw("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(ImageFileDialog)));
+            SettingsStore.SetValue("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(ImageFileDialog)));
         }
     }
 }
@@ -170,12 +170,12 @@ private void LoadIconFile(object sender, System.Windows.Forms.LinkLabelLinkClick
  {
     // Starts in the same remembered folder as the logo picker, because both use the key
     // "activeVideoDefaultPath".
-    SetFileDialogInitialDirectory(CustomBGFileDialog, SettingsStore.biv("activeVideoDefaultPath"));
+    SetFileDialogInitialDirectory(CustomBGFileDialog, SettingsStore.GetValueOrEmpty("activeVideoDefaultPath"));
     try
     {
         if (ShowCommonDialog(CustomBGFileDialog) == System.Windows.Forms.DialogResult.OK)
         {
-            SettingsStore.biw("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(CustomBGFileDialog)));
+            SettingsStore.SetValue("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(CustomBGFileDialog)));
         }
     }
     catch
@@ -184,7 +184,7 @@ private void LoadIconFile(object sender, System.Windows.Forms.LinkLabelLinkClick
         SetFileDialogFileName(CustomBGFileDialog, "");
         if (ShowCommonDialog(CustomBGFileDialog) == System.Windows.Forms.DialogResult.OK)
         {
-            SettingsStore.biw("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(CustomBGFileDialog)));
+            SettingsStore.SetValue("activeVideoDefaultPath", GetDirectoryPath(GetFileDialogFileName(CustomBGFileDialog)));
         }
     }
 }

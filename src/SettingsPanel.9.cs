@@ -371,21 +371,4 @@ public partial class SettingsPanel : UserControl
 			}
 		}
 	}
-
-	// The root panel that MainForm hosts, the marker image drawn on the animated-PNG cell, and the
-	// tooltip reset, under the names 0.cs and ThumbnailGenerator call them by.
-	public Panel alk
-	{
-		get { return ResetPanel; }
-	}
-
-	public PictureBox alu
-	{
-		get { return ImportImageB; }
-	}
-
-	public void aqd()
-	{
-		ResetToolTips();
-	}
 }

@@ -39,7 +39,7 @@ public static class SettingsStore
 		{
 			settings.SetGlobalsFromBean();
 		}
-		return bjc() && loaded;
+		return LoadEnvironment() && loaded;
 	}
 
 	public static bool TryLoad()
@@ -50,7 +50,7 @@ public static class SettingsStore
 	/// <summary>
 	/// Loads the program options alone into the globals.
 	/// </summary>
-	public static bool bjc()
+	public static bool LoadEnvironment()
 	{
 		EnvironmentBean environment = new EnvironmentBean();
 		if (!environment.LoadBeanFromFile(environmentFile))
@@ -85,7 +85,7 @@ public static class SettingsStore
 	/// <summary>
 	/// Saves the program options alone, after a change made on the main window or the options.
 	/// </summary>
-	public static void bjb()
+	public static void SaveEnvironment()
 	{
 		try
 		{
@@ -98,11 +98,6 @@ public static class SettingsStore
 		{
 			Logger.Log("Cannot write " + environmentFile, Logger.Error);
 		}
-	}
-
-	public static void bjf()
-	{
-		bjb();
 	}
 
 	/// <summary>
@@ -230,14 +225,9 @@ public static class SettingsStore
 	/// <summary>
 	/// The stored value of a key, or "" when none is stored: its callers compare the text.
 	/// </summary>
-	public static string biv(string key)
+	public static string GetValueOrEmpty(string key)
 	{
 		return GetValue(key) ?? "";
-	}
-
-	public static void biw(string key, string value)
-	{
-		SetValue(key, value);
 	}
 
 	/// <summary>
@@ -253,15 +243,10 @@ public static class SettingsStore
 		SetValue("Session", text);
 	}
 
-	public static void bjh(string text)
-	{
-		WriteSession(text);
-	}
-
 	/// <summary>
 	/// Stores a designer grid layout under its slot number, rows split by ';' and cells by ','.
 	/// </summary>
-	public static void bjs(int[][] grid, int slot)
+	public static void SaveLayout(int[][] grid, int slot)
 	{
 		SetValue("Layout" + slot, string.Join(";", grid.Select(row => string.Join(",", row))));
 	}
@@ -269,7 +254,7 @@ public static class SettingsStore
 	/// <summary>
 	/// The grid layout stored under a slot number, or null when the slot is empty.
 	/// </summary>
-	public static int[][] bjt(int slot)
+	public static int[][] LoadLayout(int slot)
 	{
 		string text = GetValue("Layout" + slot);
 		if (string.IsNullOrEmpty(text))
@@ -308,15 +293,15 @@ public static class SettingsStore
 	/// <summary>
 	/// Whether a stopped batch left files to restore.
 	/// </summary>
-	public static bool bjq()
+	public static bool HasStoppedBatch()
 	{
-		return BrowseFiles() != null;
+		return ReadStoppedBatch() != null;
 	}
 
 	/// <summary>
 	/// The files a stopped batch left, or null when there are none.
 	/// </summary>
-	public static string[] BrowseFiles()
+	public static string[] ReadStoppedBatch()
 	{
 		lock (sync)
 		{

@@ -14,16 +14,16 @@ public partial class ThumbnailGenerator
 	public static ThumbnailResult SaveThumbnail(ref Bitmap bitmap, string sourceFile, int clipIndex, bool register, int number, double position, bool withSuffix, bool secondary = false, VideoThumbnailsMaker.Beans.VTXBean bean = null)
 	{
 		WriteBitmapMetadata(ref bitmap);
-		ImageCodecInfo codec = FindImageCodec(bzy());
+		ImageCodecInfo codec = FindImageCodec(GetJpegFormat());
 		System.Drawing.Imaging.Encoder qualityEncoder = System.Drawing.Imaging.Encoder.Quality;
-		EncoderParameters encoderParams = bzz(1);
+		EncoderParameters encoderParams = CreateEncoderParameters(1);
 		long quality = FeatureFlags.Number07;
-		EncoderParameter qualityParam = caa(qualityEncoder, quality);
-		cab(encoderParams)[0] = qualityParam;
+		EncoderParameter qualityParam = CreateEncoderParameter(qualityEncoder, quality);
+		GetEncoderParams(encoderParams)[0] = qualityParam;
 		string paddedNumber = PadWithZeros(number, 4);
-		FileInfo fileInfo = bsd(sourceFile);
-		string baseName = bze(fileInfo);
-		string folder = bzf(fileInfo);
+		FileInfo fileInfo = CreateFileInfo(sourceFile);
+		string baseName = GetName(fileInfo);
+		string folder = GetDirectoryName(fileInfo);
 		fileInfo = null;
 
 		if (StringsDiffer(FeatureFlags.Text01, "") && FeatureFlags.Flag44)
@@ -33,15 +33,15 @@ public partial class ThumbnailGenerator
 			{
 				try
 				{
-					string root = bsq(sourceFile);
+					string root = GetDirectoryName(sourceFile);
 					// Drops the first two characters of the source root from the mirrored folder.
 					// For a root like "C:\", this keeps only "\" under Text01, so outputs are
 					// grouped by drive.
 					folder = CombineText(FeatureFlags.Text01, SubstringOf(root, 2, GetLength(root) - 2));
-					DirectoryInfo folderInfo = bzh(folder);
-					if (!bzi(folderInfo))
+					DirectoryInfo folderInfo = CreateDirectoryInfo(folder);
+					if (!DirectoryExists(folderInfo))
 					{
-						bzl(folderInfo);
+						CreateDirectory(folderInfo);
 					}
 					root = null;
 					folderInfo = null;
@@ -53,8 +53,8 @@ public partial class ThumbnailGenerator
 					// catch.
 					if (folder != null)
 					{
-						Logger.Log(bsr(Module1.gn<string>(805097754u), folder, Module1.gm<string>(1379457136u)), 2);
-						ShowMessage(bsr(Module1.gn<string>(805097754u), folder, Module1.gk<string>(2586073207u)));
+						Logger.Log(CombineText(Module1.gn<string>(805097754u), folder, Module1.gm<string>(1379457136u)), 2);
+						ShowMessage(CombineText(Module1.gn<string>(805097754u), folder, Module1.gk<string>(2586073207u)));
 					}
 					else
 					{
@@ -76,14 +76,14 @@ public partial class ThumbnailGenerator
 			}
 			if (AppState.Clips[clipIndex].Progress == 2)
 			{
-				DirectoryInfo directory = bzh(sourceFile);
-				if (StringsDiffer(bsh(bzj(directory)), ""))
+				DirectoryInfo directory = CreateDirectoryInfo(sourceFile);
+				if (StringsDiffer(GetName(GetParent(directory)), ""))
 				{
-					baseName = bsr(bsh(bzj(directory)), Module1.gl<string>(780885790u), baseName);
+					baseName = CombineText(GetName(GetParent(directory)), Module1.gl<string>(780885790u), baseName);
 				}
 				else
 				{
-					char initial = GetCharAt(bsh(bzk(directory)), 0);
+					char initial = GetCharAt(GetName(GetRoot(directory)), 0);
 					baseName = string.Concat(initial.ToString(), Module1.gn<string>(1947964774u), baseName);
 				}
 				directory = null;
@@ -163,7 +163,7 @@ public partial class ThumbnailGenerator
 					readOnly = true;
 					if (FeatureFlags.Flag41)
 					{
-						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.fci(outputPath);
+						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.GetImageSize(outputPath);
 						// When Flag41 is set, the sheet is still saved as PNG to the read-only
 						// path whatever the configured format. That save will typically raise
 						// ExternalException, which is caught below and returns ReadOnly.
@@ -275,7 +275,7 @@ public partial class ThumbnailGenerator
 					readOnly = true;
 					if (FeatureFlags.Flag41)
 					{
-						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.fci(outputPath);
+						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.GetImageSize(outputPath);
 					}
 					keptExisting = true;
 				}

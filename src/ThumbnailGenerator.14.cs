@@ -13,7 +13,7 @@ public partial class ThumbnailGenerator
         {
             if (useClipName)
             {
-                path = bsr(outputFolder, Module1.gm<string>(170016748u), AppState.Clips[clipIndex].SourcePath);
+                path = CombineText(outputFolder, Module1.gm<string>(170016748u), AppState.Clips[clipIndex].SourcePath);
             }
             else
             {
@@ -31,9 +31,9 @@ public partial class ThumbnailGenerator
                 parts[3] = Module1.gm<string>(3253823649u);
                 parts[4] = label;
                 parts[5] = Module1.gn<string>(2828775404u);
-                // The duration is formatted and then passed through bto before it becomes part of
+                // The duration is formatted and then passed through ReplaceText before it becomes part of
                 // the name.
-                parts[6] = bto(FormatSecondsAsDuration(durationSeconds), Module1.gj<string>(2650355783u), Module1.gk<string>(3964132067u));
+                parts[6] = ReplaceText(FormatSecondsAsDuration(durationSeconds), Module1.gj<string>(2650355783u), Module1.gk<string>(3964132067u));
                 parts[7] = fileSuffix;
             }
             else
@@ -44,7 +44,7 @@ public partial class ThumbnailGenerator
                 parts[3] = Module1.gm<string>(3253823649u);
                 parts[4] = label;
                 parts[5] = Module1.gk<string>(2378580257u);
-                parts[6] = bto(FormatSecondsAsDuration(durationSeconds), Module1.gj<string>(2650355783u), Module1.gj<string>(2585353517u));
+                parts[6] = ReplaceText(FormatSecondsAsDuration(durationSeconds), Module1.gj<string>(2650355783u), Module1.gj<string>(2585353517u));
                 parts[7] = fileSuffix;
             }
             path = JoinStrings(parts);
@@ -77,48 +77,48 @@ public partial class ThumbnailGenerator
         {
             try
             {
-                string folderName = bww(path);
-                string parentFolder = bsq(path);
+                string folderName = GetFileNameWithoutExtension(path);
+                string parentFolder = GetDirectoryName(path);
 
                 if (!shortName || trimFolderName)
                 {
                     string sourceName;
                     if (useClipName)
                     {
-                        sourceName = bsr(outputFolder, Module1.gj<string>(7697701u), AppState.Clips[clipIndex].SourcePath);
+                        sourceName = CombineText(outputFolder, Module1.gj<string>(7697701u), AppState.Clips[clipIndex].SourcePath);
                     }
                     else
                     {
                         sourceName = ConcatFour(outputFolder, Module1.gn<string>(1271874158u), baseName, fileSuffix);
                     }
-                    folderName = bww(sourceName);
+                    folderName = GetFileNameWithoutExtension(sourceName);
                     if (trimFolderName)
                     {
                         // Drops the last five characters of the folder name; the name must be at
                         // least five characters long.
-                        folderName = bss(folderName, GetLength(folderName) - 5);
+                        folderName = RemoveFrom(folderName, GetLength(folderName) - 5);
                     }
                 }
 
-                DirectoryInfo folder = bzh(bsr(parentFolder, Module1.gn<string>(1271874158u), folderName));
+                DirectoryInfo folder = CreateDirectoryInfo(CombineText(parentFolder, Module1.gn<string>(1271874158u), folderName));
                 // Falls back to other folder names when the first candidate already exists as a
                 // file.
-                if (FileExists(btx(folder)))
+                if (FileExists(GetFullName(folder)))
                 {
-                    folder = bzh(bsr(parentFolder, Module1.gm<string>(170016748u), bww(folderName)));
+                    folder = CreateDirectoryInfo(CombineText(parentFolder, Module1.gm<string>(170016748u), GetFileNameWithoutExtension(folderName)));
                 }
-                if (FileExists(btx(folder)))
+                if (FileExists(GetFullName(folder)))
                 {
-                    folder = bzh(ConcatFour(parentFolder, Module1.gj<string>(7697701u), folderName, Module1.gm<string>(1482896746u)));
+                    folder = CreateDirectoryInfo(ConcatFour(parentFolder, Module1.gj<string>(7697701u), folderName, Module1.gm<string>(1482896746u)));
                 }
 
                 // Creation is skipped for an existing folder, and an IOException from creating it
                 // is ignored, so the path is still moved into the folder.
-                if (!bzi(folder))
+                if (!DirectoryExists(folder))
                 {
                     try
                     {
-                        bzl(folder);
+                        CreateDirectory(folder);
                     }
                     catch (IOException)
                     {
@@ -126,7 +126,7 @@ public partial class ThumbnailGenerator
                 }
 
                 // Keeps the file name of the built path but places it inside the chosen subfolder.
-                path = bsr(btx(folder), Module1.gj<string>(7697701u), bst(path));
+                path = CombineText(GetFullName(folder), Module1.gj<string>(7697701u), GetFileName(path));
                 folder = null;
             }
             catch (Exception ex)
@@ -142,8 +142,8 @@ public partial class ThumbnailGenerator
         // path is returned as is.
         if (FeatureFlags.Flag62 && !FeatureFlags.Flag58 && FileExists(path))
         {
-            string name = bww(path);
-            string directory = bsq(path);
+            string name = GetFileNameWithoutExtension(path);
+            string directory = GetDirectoryName(path);
             string extension = GetFileExtension(path);
             int counter = 1;
             // Counter 1 padded to width 3 gives "001"; 42 gives "042", and 1234 stays "1234".

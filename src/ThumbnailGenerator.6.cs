@@ -219,7 +219,7 @@ public partial class ThumbnailGenerator
             string fullPath = ResolveFullPath(outputPath);
             // When a converted output exists, the name is built from the converted file's parts
             // rather than the source path, so cached results follow the converted file.
-            description = bsr(bsq(fullPath), Module1.gl<string>(4123938006u), bww(fullPath));
+            description = CombineText(GetDirectoryName(fullPath), Module1.gl<string>(4123938006u), GetFileNameWithoutExtension(fullPath));
         }
         description = CombineText(description, Module1.gn<string>(3312127851u));
         return description;
@@ -236,7 +236,7 @@ public partial class ThumbnailGenerator
         else
         {
             string fullPath = ResolveFullPath(outputPath);
-            candidate = bsr(bsq(fullPath), Module1.gk<string>(3868058427u), bww(fullPath));
+            candidate = CombineText(GetDirectoryName(fullPath), Module1.gk<string>(3868058427u), GetFileNameWithoutExtension(fullPath));
         }
         candidate = CombineText(candidate, Module1.gk<string>(2540204572u));
         try
@@ -261,7 +261,7 @@ public partial class ThumbnailGenerator
             }
             // The session is closed before the delete, and Preferences is cleared only afterwards,
             // so a failed delete still leaves no open session behind.
-            PlaybackState2.Preferences.axn();
+            PlaybackState2.Preferences.ReleaseFrames();
             try
             {
                 // Delete failures are ignored, so a file that is still locked simply stays in
@@ -290,14 +290,14 @@ public partial class ThumbnailGenerator
         else
         {
             string fullPath = ResolveFullPath(outputPath);
-            videoFile = bsr(bsq(fullPath), Module1.gl<string>(4123938006u), bww(fullPath));
+            videoFile = CombineText(GetDirectoryName(fullPath), Module1.gl<string>(4123938006u), GetFileNameWithoutExtension(fullPath));
         }
         videoFile = CombineText(videoFile, Module1.gl<string>(3330986449u));
         try
         {
             // Preferences may already be null or closed here, and the exception is swallowed so
             // the stale file can still be removed.
-            PlaybackState2.Preferences.axn();
+            PlaybackState2.Preferences.ReleaseFrames();
         }
         catch (Exception)
         {

@@ -17,8 +17,8 @@ public partial class ThumbnailGenerator
 		string text = null;
 		try
 		{
-			text = bsp(bso());
-			text = bto(text, Module1.gl<string>(2180803958u), Module1.gl<string>(2736302303u));
+			text = GetAssemblyLocation(GetExecutingAssembly());
+			text = ReplaceText(text, Module1.gl<string>(2180803958u), Module1.gl<string>(2736302303u));
 		}
 		catch
 		{
@@ -48,37 +48,37 @@ public partial class ThumbnailGenerator
 		{
 			try
 			{
-				MemoryStream memoryStream = bxe();
-				Stream stream = bxf(text);
+				MemoryStream memoryStream = CreateMemoryStream();
+				Stream stream = OpenRead(text);
 				try
 				{
-					bxg(stream, memoryStream);
+					CopyStream(stream, memoryStream);
 				}
 				finally
 				{
 					if (stream != null)
 					{
-						bta(stream);
+						DisposeStream(stream);
 					}
 				}
 				// CopyTo leaves the position at the end, so the stream is rewound before decoding.
 				// Copying first lets the file be closed straight away.
-				bxh(memoryStream, 0L);
-				Bitmap bitmap2 = bxi(memoryStream);
-				btj(memoryStream);
-				bxj(memoryStream);
+				SetStreamPosition(memoryStream, 0L);
+				Bitmap bitmap2 = ReadBitmap(memoryStream);
+				CloseStream(memoryStream);
+				DisposeStream(memoryStream);
 				PlaybackState2.ThumbnailRecords[positionIndex] = LoadBean(text);
 				return bitmap2;
 			}
 			catch (OutOfMemoryException)
 			{
-				Logger.Log(bsr(Module1.gl<string>(134851465u), text, Module1.gl<string>(3578147546u)), 4);
-				ShowMessage(bsr(Module1.gj<string>(1833969360u), text, Module1.gj<string>(637217841u)));
+				Logger.Log(CombineText(Module1.gl<string>(134851465u), text, Module1.gl<string>(3578147546u)), 4);
+				ShowMessage(CombineText(Module1.gj<string>(1833969360u), text, Module1.gj<string>(637217841u)));
 			}
 			catch (Exception)
 			{
-				Logger.Log(bsr(Module1.gj<string>(4156018213u), text, Module1.gj<string>(637217841u)), 4);
-				ShowMessage(bsr(Module1.gl<string>(244921302u), text, Module1.gl<string>(3578147546u)));
+				Logger.Log(CombineText(Module1.gj<string>(4156018213u), text, Module1.gj<string>(637217841u)), 4);
+				ShowMessage(CombineText(Module1.gl<string>(244921302u), text, Module1.gl<string>(3578147546u)));
 			}
 		}
 		try
@@ -89,10 +89,10 @@ public partial class ThumbnailGenerator
 			{
 				MainForm.ActiveJob = new SplashForm();
 			}
-			bitmap = bxk(SplashForm.Thumbnail);
+			bitmap = CopyBitmap(SplashForm.Thumbnail);
 			graphics = CreateGraphics(bitmap);
 			brush = CreateSolidBrush(PlaybackState2.LabelColor);
-			bxl(graphics, InterpolationMode.HighQualityBicubic);
+			SetInterpolationMode(graphics, InterpolationMode.HighQualityBicubic);
 			num2 = GetTextHeight();
 			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(GetImageWidth(bitmap) - PlaybackState2.PendingCount * 2), (float)num2);
 			// The clip title is drawn only when the board index refers to an existing clip.
@@ -133,7 +133,7 @@ public partial class ThumbnailGenerator
 		try
 		{
 			// Both caches are keyed by the clip's Ordinal, not by positionIndex.
-			PlaybackState2.ThumbnailSizes[AppState.Clips[positionIndex].Ordinal] = ImageSizer.fci(text);
+			PlaybackState2.ThumbnailSizes[AppState.Clips[positionIndex].Ordinal] = ImageSizer.GetImageSize(text);
 			PlaybackState2.ThumbnailRecords[AppState.Clips[positionIndex].Ordinal] = LoadBean(text);
 		}
 		catch
@@ -153,7 +153,7 @@ public partial class ThumbnailGenerator
 		// The previous image is released before it is replaced or cleared.
 		if (AppState.Clips[positionIndex].Preview != null)
 		{
-			bui(AppState.Clips[positionIndex].Preview);
+			DisposeImage(AppState.Clips[positionIndex].Preview);
 		}
 		if (!FeatureFlags.Flag57)
 		{
@@ -162,11 +162,11 @@ public partial class ThumbnailGenerator
 			{
 				try
 				{
-					FileStream stream = bxm(text, FileMode.Open);
+					FileStream stream = CreateFileStream(text, FileMode.Open);
 					try
 					{
 						// A 32-bit copy: libgdiplus draws a 24-bit picture at its own size blank.
-						using (Bitmap decoded = bxi(stream))
+						using (Bitmap decoded = ReadBitmap(stream))
 						{
 							AppState.Clips[positionIndex].Preview = new Bitmap(decoded);
 						}
@@ -175,7 +175,7 @@ public partial class ThumbnailGenerator
 					{
 						if (stream != null)
 						{
-							bta(stream);
+							DisposeStream(stream);
 						}
 					}
 				}
@@ -207,15 +207,15 @@ public partial class ThumbnailGenerator
 		double result = 0.0;
 		try
 		{
-			Regex regex = bxn(Module1.gn<string>(329022654u));
-			Match match = bxo(regex, entry.Tag);
-			if (bxp(match))
+			Regex regex = CreateRegex(Module1.gn<string>(329022654u));
+			Match match = MatchRegex(regex, entry.Tag);
+			if (IsSuccess(match))
 			{
-				input = bxs(bxr(bxq(match), 0));
+				input = GetGroupValue(GetGroup(GetGroups(match), 0));
 				array = new char[2];
 				array[0] = ' ';
 				array[1] = ':';
-				array2 = bxt(input, array, StringSplitOptions.RemoveEmptyEntries);
+				array2 = SplitText(input, array, StringSplitOptions.RemoveEmptyEntries);
 				// Needs exactly three tokens after splitting on spaces and colons. For example, "x
 				// 16:9" gives 16 / 9 ≈ 1.778.
 				if (array2.Length == 3)
@@ -283,7 +283,7 @@ public partial class ThumbnailGenerator
 			return;
 		}
 		float num = resizeWidth;
-		string path = CombineText(bxv(Environment.SpecialFolder.InternetCache), Module1.gn<string>(1202776537u));
+		string path = CombineText(GetFolderPath(Environment.SpecialFolder.InternetCache), Module1.gn<string>(1202776537u));
 		int num2 = GetRowHeight();
 		string text = string.Format(Module1.gm<string>(3924185451u) + num2.ToString() + Module1.gl<string>(905694585u), entry.FilePath, num, path);
 		// Deletes matching leftovers before the writer runs, so frames from an earlier clip cannot
@@ -301,7 +301,7 @@ public partial class ThumbnailGenerator
 			{
 			}
 		}
-		writer.fhh(text, true);
+		writer.Run(text, true);
 		for (int num3 = 1; num3 <= num2; num3++)
 		{
 			Bitmap bitmap = null;
@@ -367,21 +367,21 @@ public partial class ThumbnailGenerator
 				// The second half of the progress bar, running from 50 to 100. For example, frame
 				// 20 of 40 gives 75.
 				WriteProgressBar(50.0 + 50.0 * num3 / num2);
-				if (MainForm.div != null)
+				if (MainForm.BatchJob != null)
 				{
 					// While paused, this polls every 100 ms and leaves early if cancel is
 					// requested.
-					while (MainForm.div.StopRequested)
+					while (MainForm.BatchJob.StopRequested)
 					{
 						Thread.Sleep(100);
-						if (MainForm.div.PollCancellation())
+						if (MainForm.BatchJob.PollCancellation())
 						{
 							break;
 						}
 					}
 					// On cancel, it frees the current page, clears OutputDirectory, deletes every
 					// numbered frame file and stops without saving.
-					if (MainForm.div.PollCancellation())
+					if (MainForm.BatchJob.PollCancellation())
 					{
 						try
 						{
@@ -440,7 +440,7 @@ public partial class ThumbnailGenerator
 
 	public static void ClearTempFiles()
 	{
-		string str = CombineText(bxv(Environment.SpecialFolder.InternetCache), Module1.gl<string>(1218944819u));
+		string str = CombineText(GetFolderPath(Environment.SpecialFolder.InternetCache), Module1.gl<string>(1218944819u));
 		int num = GetRowHeight();
 		for (int num2 = 1; num2 <= num; num2++)
 		{

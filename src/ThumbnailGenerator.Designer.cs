@@ -1,22 +1,22 @@
 public partial class ThumbnailGenerator {
     public static string ResolveOutputPath(string path, int index, bool flag, int size, double position, bool option, bool alternate = false) {
         string counter = PadWithZeros(-1, 4);
-        System.IO.FileInfo fileInfo = bsd(path);
-        string baseName = bze(fileInfo);
-        string outputDir = bzf(fileInfo);
+        System.IO.FileInfo fileInfo = CreateFileInfo(path);
+        string baseName = GetName(fileInfo);
+        string outputDir = GetDirectoryName(fileInfo);
         fileInfo = null;
         if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
             if (FeatureFlags.Flag45) {
                 try {
-                    string sourceDir = bsq(path);
+                    string sourceDir = GetDirectoryName(path);
                     outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
-                    System.IO.DirectoryInfo targetDir = bzh(outputDir);
-                    if (!bzi(targetDir)) {
-                        bzl(targetDir);
+                    System.IO.DirectoryInfo targetDir = CreateDirectoryInfo(outputDir);
+                    if (!DirectoryExists(targetDir)) {
+                        CreateDirectory(targetDir);
                     }
                 } catch (System.Exception) {
                     if (outputDir != null) {
-                        Logger.Log(bsr(Module1.gj<string>(2472654924u), outputDir, Module1.gn<string>(129007138u)), 2);
+                        Logger.Log(CombineText(Module1.gj<string>(2472654924u), outputDir, Module1.gn<string>(129007138u)), 2);
                     }
                     Logger.Log(Module1.gl<string>(722166132u), 2);
                     ShowMessage(Module1.gl<string>(722166132u));
@@ -30,12 +30,12 @@ public partial class ThumbnailGenerator {
                 baseName = AppState.Clips[index].SourcePath;
             }
             if (AppState.Clips[index].Progress == 2) {
-                System.IO.DirectoryInfo clipDir = bzh(path);
-                if (!StringsDiffer(bsh(bzj(clipDir)), "")) {
-                    char driveLetter = GetCharAt(bsh(bzk(clipDir)), 0);
+                System.IO.DirectoryInfo clipDir = CreateDirectoryInfo(path);
+                if (!StringsDiffer(GetName(GetParent(clipDir)), "")) {
+                    char driveLetter = GetCharAt(GetName(GetRoot(clipDir)), 0);
                     baseName = string.Concat(driveLetter.ToString(), Module1.gn<string>(1947964774u), baseName);
                 } else {
-                    baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
+                    baseName = CombineText(GetName(GetParent(clipDir)), Module1.gl<string>(780885790u), baseName);
                 }
                 clipDir = null;
             }
@@ -109,17 +109,17 @@ public partial class ThumbnailGenerator {
             if (entry.Directory != null) {
                 WriteTextLine(PlaybackState2.PipeWriter, CombineText(Module1.gn<string>(890881718u), entry.Directory));
             }
-            bza(PlaybackState2.PipeWriter);
-            bzb(PlaybackState2.Pipe);
+            FlushWriter(PlaybackState2.PipeWriter);
+            WaitForPipeDrain(PlaybackState2.Pipe);
         }
         if (entry.Extension != null) {
-            Logger.Log(bsr(Module1.gk<string>(1944413304u), entry.Extension, Module1.gk<string>(2586073207u)), 2);
+            Logger.Log(CombineText(Module1.gk<string>(1944413304u), entry.Extension, Module1.gk<string>(2586073207u)), 2);
         }
         if (entry.Name != null) {
-            Logger.Log(bsr(Module1.gk<string>(2500006893u), entry.Name, Module1.gn<string>(129007138u)), 2);
+            Logger.Log(CombineText(Module1.gk<string>(2500006893u), entry.Name, Module1.gn<string>(129007138u)), 2);
         }
         if (entry.Directory != null) {
-            Logger.Log(bsr(Module1.gn<string>(336079401u), entry.Directory, Module1.gl<string>(3578147546u)), 2);
+            Logger.Log(CombineText(Module1.gn<string>(336079401u), entry.Directory, Module1.gl<string>(3578147546u)), 2);
         }
         if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48) {
             AppState.Clips[index].Tag = entry.Extension;
@@ -132,23 +132,23 @@ public partial class ThumbnailGenerator {
         string primaryPath = null;
         FileEntry result = null;
         string counter = PadWithZeros(-1, 4);
-        System.IO.FileInfo fileInfo = bsd(path);
-        string baseName = bze(fileInfo);
-        string outputDir = bzf(fileInfo);
+        System.IO.FileInfo fileInfo = CreateFileInfo(path);
+        string baseName = GetName(fileInfo);
+        string outputDir = GetDirectoryName(fileInfo);
         fileInfo = null;
         if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
             if (FeatureFlags.Flag45) {
                 try {
-                    string sourceDir = bsq(path);
+                    string sourceDir = GetDirectoryName(path);
                     outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
-                    System.IO.DirectoryInfo targetDir = bzh(outputDir);
-                    if (!bzi(targetDir)) {
-                        bzl(targetDir);
+                    System.IO.DirectoryInfo targetDir = CreateDirectoryInfo(outputDir);
+                    if (!DirectoryExists(targetDir)) {
+                        CreateDirectory(targetDir);
                     }
                 } catch (System.Exception) {
                     if (outputDir != null) {
-                        Logger.Log(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gm<string>(1379457136u)), 2);
-                        ShowMessage(bsr(Module1.gl<string>(2195424829u), outputDir, Module1.gn<string>(129007138u)));
+                        Logger.Log(CombineText(Module1.gl<string>(2195424829u), outputDir, Module1.gm<string>(1379457136u)), 2);
+                        ShowMessage(CombineText(Module1.gl<string>(2195424829u), outputDir, Module1.gn<string>(129007138u)));
                     }
                     Logger.Log(Module1.gm<string>(2918573834u), 2);
                     ShowMessage(Module1.gn<string>(1838437720u));
@@ -162,12 +162,12 @@ public partial class ThumbnailGenerator {
                 baseName = AppState.Clips[index].SourcePath;
             }
             if (AppState.Clips[index].Progress == 2) {
-                System.IO.DirectoryInfo clipDir = bzh(path);
-                if (!StringsDiffer(bsh(bzj(clipDir)), "")) {
-                    char driveLetter = GetCharAt(bsh(bzk(clipDir)), 0);
+                System.IO.DirectoryInfo clipDir = CreateDirectoryInfo(path);
+                if (!StringsDiffer(GetName(GetParent(clipDir)), "")) {
+                    char driveLetter = GetCharAt(GetName(GetRoot(clipDir)), 0);
                     baseName = string.Concat(driveLetter.ToString(), Module1.gm<string>(2647245620u), baseName);
                 } else {
-                    baseName = bsr(bsh(bzj(clipDir)), Module1.gl<string>(780885790u), baseName);
+                    baseName = CombineText(GetName(GetParent(clipDir)), Module1.gl<string>(780885790u), baseName);
                 }
                 clipDir = null;
             }

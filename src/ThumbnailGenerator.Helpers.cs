@@ -461,46 +461,46 @@ public partial class ThumbnailGenerator {
     // Framework wrappers
     // ═══════════════════════════════════════════════════════
 
-    internal static FileInfo bsd(string path) {
+    internal static FileInfo CreateFileInfo(string path) {
         return new FileInfo(path);
     }
-    internal static string bze(FileInfo fileInfo) {
+    internal static string GetName(FileInfo fileInfo) {
         return fileInfo.Name;
     }
-    internal static string bzf(FileInfo fileInfo) {
+    internal static string GetDirectoryName(FileInfo fileInfo) {
         return fileInfo.DirectoryName;
     }
-    internal static DirectoryInfo bzh(string path) {
+    internal static DirectoryInfo CreateDirectoryInfo(string path) {
         return new DirectoryInfo(path);
     }
-    internal static bool bzi(DirectoryInfo directory) {
+    internal static bool DirectoryExists(DirectoryInfo directory) {
         return directory.Exists;
     }
-    internal static DirectoryInfo bzj(DirectoryInfo directory) {
+    internal static DirectoryInfo GetParent(DirectoryInfo directory) {
         return directory.Parent;
     }
-    internal static DirectoryInfo bzk(DirectoryInfo directory) {
+    internal static DirectoryInfo GetRoot(DirectoryInfo directory) {
         return directory.Root;
     }
-    internal static void bzl(DirectoryInfo directory) {
+    internal static void CreateDirectory(DirectoryInfo directory) {
         directory.Create();
     }
-    internal static string bsh(DirectoryInfo directory) {
+    internal static string GetName(DirectoryInfo directory) {
         return directory.Name;
     }
-    internal static string btx(DirectoryInfo directory) {
+    internal static string GetFullName(DirectoryInfo directory) {
         return directory.FullName;
     }
-    internal static string bsq(string path) {
+    internal static string GetDirectoryName(string path) {
         return Path.GetDirectoryName(path);
     }
-    internal static string bww(string path) {
+    internal static string GetFileNameWithoutExtension(string path) {
         return Path.GetFileNameWithoutExtension(path);
     }
-    internal static string bst(string path) {
+    internal static string GetFileName(string path) {
         return Path.GetFileName(path);
     }
-    internal static string bxv(Environment.SpecialFolder folder) {
+    internal static string GetFolderPath(Environment.SpecialFolder folder) {
         return Environment.GetFolderPath(folder);
     }
     internal static bool FileExists(string path) {
@@ -509,7 +509,7 @@ public partial class ThumbnailGenerator {
     internal static void DeleteFile(string path) {
         File.Delete(path);
     }
-    internal static string bsr(string first, string second, string third) {
+    internal static string CombineText(string first, string second, string third) {
         return first + second + third;
     }
     internal static string CombineText(string first, string second) {
@@ -518,10 +518,10 @@ public partial class ThumbnailGenerator {
     internal static string JoinStrings(string[] values) {
         return string.Concat(values);
     }
-    internal static string bss(string text, int startIndex) {
+    internal static string RemoveFrom(string text, int startIndex) {
         return text.Remove(startIndex);
     }
-    internal static string bto(string text, string oldValue, string newValue) {
+    internal static string ReplaceText(string text, string oldValue, string newValue) {
         return text.Replace(oldValue, newValue);
     }
     internal static string ReplaceChar(string text, char oldChar, char newChar) {
@@ -545,16 +545,16 @@ public partial class ThumbnailGenerator {
     internal static bool TextEquals(string first, string second) {
         return first == second;
     }
-    internal static bool bvj(string text) {
+    internal static bool IsNullOrEmpty(string text) {
         return string.IsNullOrEmpty(text);
     }
-    internal static string bvk(string text) {
+    internal static string TrimText(string text) {
         return text.Trim();
     }
-    internal static IFormatProvider bvl() {
+    internal static IFormatProvider GetInvariantCulture() {
         return CultureInfo.InvariantCulture;
     }
-    internal static string bvm(string format, object arg0) {
+    internal static string FormatText(string format, object arg0) {
         return string.Format(format, arg0);
     }
     internal static int ToInteger(string text) {
@@ -618,79 +618,73 @@ public partial class ThumbnailGenerator {
     internal static void WriteTextLine(TextWriter writer, string text) {
         writer.WriteLine(text);
     }
-    internal static void bza(TextWriter writer) {
+    internal static void FlushWriter(TextWriter writer) {
         writer.Flush();
     }
-    internal static void bzb(PipeStream pipe) {
+    internal static void WaitForPipeDrain(PipeStream pipe) {
         pipe.WaitForPipeDrain();
     }
-    internal static MemoryStream bxe() {
+    internal static MemoryStream CreateMemoryStream() {
         return new MemoryStream();
     }
-    internal static Stream bxf(string path) {
+    internal static Stream OpenRead(string path) {
         return File.OpenRead(path);
     }
-    internal static void bxg(Stream source, Stream destination) {
+    internal static void CopyStream(Stream source, Stream destination) {
         source.CopyTo(destination);
     }
-    internal static void bxh(Stream stream, long position) {
+    internal static void SetStreamPosition(Stream stream, long position) {
         stream.Position = position;
     }
-    internal static Bitmap bxi(Stream stream) {
+    internal static Bitmap ReadBitmap(Stream stream) {
         return new Bitmap(stream);
     }
-    internal static void bta(Stream stream) {
+    internal static void DisposeStream(Stream stream) {
         stream.Dispose();
     }
-    internal static void btj(Stream stream) {
-        stream.Close();
-    }
-    internal static void bxj(Stream stream) {
-        stream.Dispose();
-    }
-    internal static FileStream bxm(string path, FileMode mode) {
+    internal static FileStream CreateFileStream(string path, FileMode mode) {
         return new FileStream(path, mode);
     }
-    internal static void bui(Image image) {
+    internal static void DisposeImage(Image image) {
         image.Dispose();
     }
-    internal static Regex bxn(string pattern) {
+    internal static Regex CreateRegex(string pattern) {
         return new Regex(pattern);
     }
-    internal static Match bxo(Regex regex, string input) {
+    internal static Match MatchRegex(Regex regex, string input) {
         return regex.Match(input);
     }
-    internal static bool bxp(Match match) {
+    internal static bool IsSuccess(Match match) {
         return match.Success;
     }
-    internal static GroupCollection bxq(Match match) {
+    internal static GroupCollection GetGroups(Match match) {
         return match.Groups;
     }
-    internal static Group bxr(GroupCollection groups, int index) {
+    internal static Group GetGroup(GroupCollection groups, int index) {
         return groups[index];
     }
-    internal static string bxs(Group group) {
+    internal static string GetGroupValue(Group group) {
         return group.Value;
     }
-    internal static string[] bxt(string text, char[] separator, StringSplitOptions options) {
+    internal static string[] SplitText(string text, char[] separator, StringSplitOptions options) {
         return text.Split(separator, options);
     }
-    internal static Assembly bso() {
+    internal static Assembly GetExecutingAssembly() {
         return Assembly.GetExecutingAssembly();
     }
-    internal static string bsp(Assembly assembly) {
+    internal static string GetAssemblyLocation(Assembly assembly) {
         return assembly.Location;
     }
-    internal static ImageFormat bzy() {
+    internal static ImageFormat GetJpegFormat() {
         return ImageFormat.Jpeg;
     }
-    internal static EncoderParameters bzz(int count) {
+    internal static EncoderParameters CreateEncoderParameters(int count) {
         return new EncoderParameters(count);
     }
-    internal static EncoderParameter caa(System.Drawing.Imaging.Encoder encoder, long value) {
+    internal static EncoderParameter CreateEncoderParameter(System.Drawing.Imaging.Encoder encoder, long value) {
         return new EncoderParameter(encoder, value);
     }
-    internal static EncoderParameter[] cab(EncoderParameters parameters) {
+    internal static EncoderParameter[] GetEncoderParams(EncoderParameters parameters) {
         return parameters.Param;
     }
     internal static Screen GetCurrentScreen() {
@@ -702,7 +696,7 @@ public partial class ThumbnailGenerator {
     internal static Bitmap CreateBitmap(int width, int height) {
         return new Bitmap(width, height);
     }
-    internal static Bitmap bxk(Image image) {
+    internal static Bitmap CopyBitmap(Image image) {
         return new Bitmap(image);
     }
     // The settings name files with '\\' (the default watermark); GDI+ under Mono takes the path
@@ -749,7 +743,7 @@ public partial class ThumbnailGenerator {
     internal static void DisposeGraphics(Graphics graphics) {
         graphics.Dispose();
     }
-    internal static void bxl(Graphics graphics, InterpolationMode mode) {
+    internal static void SetInterpolationMode(Graphics graphics, InterpolationMode mode) {
         graphics.InterpolationMode = mode;
     }
     internal static void SetTextRenderingHint(Graphics graphics, TextRenderingHint hint) {

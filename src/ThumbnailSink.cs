@@ -97,7 +97,7 @@ public class ThumbnailSink
 		}
 		finally
 		{
-			axn();
+			ReleaseFrames();
 		}
 	}
 
@@ -109,7 +109,7 @@ public class ThumbnailSink
 	/// <summary>
 	/// Drops the frames and the file without writing anything.
 	/// </summary>
-	public void axn()
+	public void ReleaseFrames()
 	{
 		frames.Dispose();
 		outputPath = null;

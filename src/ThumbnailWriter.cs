@@ -66,11 +66,6 @@ public class ThumbnailWriter
 		}
 	}
 
-	public void fhh(string command, bool manyFrames)
-	{
-		Run(command, manyFrames);
-	}
-
 	private static Process StartProcess(string program, string arguments, bool readOutput)
 	{
 		ProcessStartInfo info = new ProcessStartInfo(program, arguments);

@@ -71,7 +71,7 @@ using Timer = System.Windows.Forms.Timer;
 			FileScanner = null;
 			CurrentWaitDialog = null;
 			Worker = null;
-			div = null;
+			BatchJob = null;
 			IsClosing = false;
 			ActiveIndex = 0;
 		}

@@ -42,16 +42,16 @@ public partial class ThumbnailGenerator
                                     // The text read here is later appended to the dimension
                                     // string, not shown as its own row.
                                     extraInfo = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, "StreamCount", InfoKind.Text, InfoKind.Name);
-                                        if (!bvj(extraInfo))
+                                        if (!IsNullOrEmpty(extraInfo))
                                         {
                                             try
                                             {
-                                                // If bvk or the parse below throws, the catch only
+                                                // If TrimText or the parse below throws, the catch only
                                                 // clears suffix. extraInfo keeps the value read
                                                 // above and still receives the "Duration: " prefix.
-                                                var text = bvk(bto(extraInfo, "Duration/String3", ""));
+                                                var text = TrimText(ReplaceText(extraInfo, "Duration/String3", ""));
 
-													double seconds = double.Parse(text, bvl());
+													double seconds = double.Parse(text, GetInvariantCulture());
 
 													var formatted = string.Format("{0:00}:{1:00}:{2:00}", (int)(seconds / 3600), (int)(seconds % 3600 / 60), (int)(seconds % 60));
                                                 // When the formatted text equals "00:00:00", the

@@ -47,7 +47,7 @@ public class CoreTests
 		SettingsStore.SetValue("test key", "line1\nline2=x");
 		Assert.Equal("line1\nline2=x", SettingsStore.GetValue("test key"));
 		Assert.Null(SettingsStore.GetValue("never stored"));
-		Assert.Equal("", SettingsStore.biv("never stored"));
+		Assert.Equal("", SettingsStore.GetValueOrEmpty("never stored"));
 	}
 
 	[Fact]
@@ -68,11 +68,11 @@ public class CoreTests
 		AppState.AddClip(first);
 		AppState.AddClip(second);
 		SettingsStore.SaveSampleList(new[] { "/videos/a.mp4", "/videos/b.mp4" });
-		Assert.True(SettingsStore.bjq());
+		Assert.True(SettingsStore.HasStoppedBatch());
 		SettingsStore.MarkProcessed((int)first.FileSize);
-		Assert.Equal(new[] { "/videos/b.mp4" }, SettingsStore.BrowseFiles());
+		Assert.Equal(new[] { "/videos/b.mp4" }, SettingsStore.ReadStoppedBatch());
 		SettingsStore.MarkProcessed((int)second.FileSize);
-		Assert.False(SettingsStore.bjq());
+		Assert.False(SettingsStore.HasStoppedBatch());
 		AppState.Clips.Clear();
 	}
 

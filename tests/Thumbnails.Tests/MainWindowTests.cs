@@ -61,12 +61,12 @@ public class MainWindowTests
 	private static void WaitForTheRun()
 	{
 		DateTime started = DateTime.UtcNow;
-		while (!MainForm.div.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
+		while (!MainForm.BatchJob.IsCompleted && DateTime.UtcNow < started.AddSeconds(60))
 		{
 			Application.DoEvents();
 			System.Threading.Thread.Sleep(20);
 		}
-		Assert.True(MainForm.div.IsCompleted);
+		Assert.True(MainForm.BatchJob.IsCompleted);
 	}
 
 	[Fact]
