@@ -70,7 +70,7 @@ public partial class DesignerForm : Form
                 SetControlCursor(this.cellGrid[i][j], GetHandCursor());
                 // The grid is read as [row][column] and must hold at least 12 rows of 8 values.
                 // Values 3 and above 4 leave the picture box at its default size with no image.
-                int value = PlaybackState2.ThumbnailGrid[i][j];
+                int value = PlaybackState2.PresenceArray[i][j];
                 // Value 4 takes the large image. The three cells it covers are expected to be
                 // stored as 2 and are drawn with the marked image.
                 if (value == 4)
@@ -97,7 +97,7 @@ public partial class DesignerForm : Form
                 this.cellGrid[i][j].Top = point.Y + i * 16;
                 // The tag keeps Point(row, column), so X is the row and Y is the column.
                 // OnCellMouseDown reads it that way.
-                this.cellGrid[i][j].Tag = new CellState(new Point(i, j), PlaybackState2.ThumbnailGrid[i][j]);
+                this.cellGrid[i][j].Tag = new CellState(new Point(i, j), PlaybackState2.PresenceArray[i][j]);
                 this.cellGrid[i][j].MouseDown += new MouseEventHandler(this.OnCellMouseDown);
                 this.cellGrid[i][j].Enabled = true;
                 this.cellGrid[i][j].Visible = true;

@@ -107,7 +107,7 @@ public partial class MainForm : Form
     {
         if (FeatureFlags.Flag37)
             return false;
-        if (PlaybackState2.IsLooping && FeatureFlags.Flag51)
+        if (PlaybackState2.SpecificTime && FeatureFlags.Flag51)
             return false;
         if (!ThumbnailGenerator.ConfigureEntry(path, index))
             return false;
@@ -139,7 +139,7 @@ public partial class MainForm : Form
         // The generator is chosen by auto-play: GenerateThumbnails when it is on,
         // GenerateThumbnails2 when it is off. flag is the console batch (IsReady); a run of the
         // window reports through its job, which is where pause and cancel are read.
-        if (PlaybackState2.IsAutoPlay)
+        if (PlaybackState2.SimpleMatrixOrTemplate)
             result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, !flag);
         else
             result = ThumbnailGenerator.GenerateThumbnails2(ref e, path, index, !flag);
@@ -186,7 +186,7 @@ public partial class MainForm : Form
 
         // The auto-play test here is the reverse of HandleWork: GenerateThumbnails runs when
         // auto-play is off. As there, a run of the window reports through its job.
-        if (!PlaybackState2.IsAutoPlay)
+        if (!PlaybackState2.SimpleMatrixOrTemplate)
             result = ThumbnailGenerator.GenerateThumbnails(ref e, path, index, !flag, PlaybackState2.RenderMode == 5);
         else
             result = ThumbnailGenerator.ExtractThumbnails(ref e, path, index, !flag, PlaybackState2.RenderMode == 5);

@@ -234,7 +234,7 @@ public partial class MainForm : Form
 						if (PlaybackState2.LayoutManager != null) {
 							PlaybackState2.LayoutManager.Close();
 						}
-						if (PlaybackState2.IsShadowed && erreur != ThumbnailResult.ReadOnly) {
+						if (PlaybackState2.AnimatedPNG && erreur != ThumbnailResult.ReadOnly) {
 							if (fullRender || erreur != ThumbnailResult.Aborted) {
 								recursif = RunJob(ref i, AppState.Clips[index].FilePath, index, ref erreur, isReady);
 							}
@@ -249,7 +249,7 @@ public partial class MainForm : Form
 			if (recursif) {
 				// Without shadow mode the file is final: inactive, without a preview, and given a
 				// status from erreur.
-				if (!PlaybackState2.IsShadowed) {
+				if (!PlaybackState2.AnimatedPNG) {
 					AppState.Clips[index].IsActive = false;
 					AppState.Clips[index].HasPreview = false;
 					if (erreur == ThumbnailResult.Aborted)
@@ -540,16 +540,16 @@ public partial class MainForm : Form
 
 							int textHeight = ThumbnailGenerator.GetTextHeight();
 							// The label band starts at the left and top margins and spans the
-							// width minus both side margins; with LabelSpacing zero the text is
+							// width minus both side margins; with DetailsPosition zero the text is
 							// right-aligned against the right margin instead.
 							RectangleF area = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(picture.Width - PlaybackState2.PendingCount * 2), (float)textHeight);
-							using (SolidBrush solidBrush = new SolidBrush(PlaybackState2.LabelColor)) {
-								Size sizeText = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
+							using (SolidBrush solidBrush = new SolidBrush(PlaybackState2.DetailsColor)) {
+								Size sizeText = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
 								int textWidth = sizeText.Width;
-								if (PlaybackState2.LabelSpacing != 0)
-									TextRenderer.DrawText(g, label, PlaybackState2.LabelFont, new Rectangle((int)area.X, (int)area.Y, (int)area.Width, (int)area.Height), solidBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+								if (PlaybackState2.DetailsPosition != 0)
+									TextRenderer.DrawText(g, label, PlaybackState2.DetailsFont, new Rectangle((int)area.X, (int)area.Y, (int)area.Width, (int)area.Height), solidBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 								else
-									TextRenderer.DrawText(g, label, PlaybackState2.LabelFont, new Rectangle(picture.Width - textWidth - PlaybackState2.PendingCount + 2, (int)area.Y, (int)area.Width, (int)area.Height), solidBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+									TextRenderer.DrawText(g, label, PlaybackState2.DetailsFont, new Rectangle(picture.Width - textWidth - PlaybackState2.PendingCount + 2, (int)area.Y, (int)area.Width, (int)area.Height), solidBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 							}
 							label = null;
 

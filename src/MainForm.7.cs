@@ -200,7 +200,7 @@ public partial class MainForm : System.Windows.Forms.Form
         // must hold their new text before this line runs.
         SetControlLeftPosition(DetailsLink, GetControlLeft(HelpLink2) + GetControlWidth(HelpLink2) + 5);
         SetControlText(PathTextBox, PlaybackState2.FileExtension);
-        if (PlaybackState2.IsShadowed)
+        if (PlaybackState2.AnimatedPNG)
         {
             // Number04 chooses which single panel is shown (1, 2 or 3). Any other value hides all
             // three.

@@ -302,20 +302,20 @@ public partial class MainForm : Form
                 sheet = new ContactSheetForm(AppState.Clips[id].FilePath, AppState.Clips[id].Settings.xTiles, AppState.Clips[id].Settings.yTiles, id, (int[][])null);
             }
         }
-        else if (!PlaybackState2.IsAutoPlay)
+        else if (!PlaybackState2.SimpleMatrixOrTemplate)
         {
-            if (PlaybackState2.IsRepeat)
+            if (PlaybackState2.FullyCustomMatrix)
             {
-                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, PlaybackState2.ThumbnailGrid);
+                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.XTiles, PlaybackState2.YTiles, id, PlaybackState2.PresenceArray);
             }
             else
             {
-                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
+                sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.XTiles, PlaybackState2.YTiles, id, ThumbnailLayout.ComputeOffset(PlaybackState2.TemplateNumber));
             }
         }
         else
         {
-            sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.FrameWidth, PlaybackState2.FrameHeight, id, (int[][])null);
+            sheet = new ContactSheetForm(AppState.Clips[id].FilePath, PlaybackState2.XTiles, PlaybackState2.YTiles, id, (int[][])null);
         }
 
         // On OK the clip's old frames are released and its markers cleared before the sheet's

@@ -66,15 +66,15 @@ public partial class MainForm : Form
             DisposeComponent(ActiveJob);
             ActiveJob = null;
         }
-        if (PlaybackState2.TitleFont != null)
+        if (PlaybackState2.TimeFont != null)
         {
-            DisposeFont(PlaybackState2.TitleFont);
-            PlaybackState2.TitleFont = null;
+            DisposeFont(PlaybackState2.TimeFont);
+            PlaybackState2.TimeFont = null;
         }
-        if (PlaybackState2.LabelFont != null)
+        if (PlaybackState2.DetailsFont != null)
         {
-            DisposeFont(PlaybackState2.LabelFont);
-            PlaybackState2.LabelFont = null;
+            DisposeFont(PlaybackState2.DetailsFont);
+            PlaybackState2.DetailsFont = null;
         }
         StatusLabel = null;
         MainPictureBox = null;

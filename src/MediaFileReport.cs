@@ -201,15 +201,15 @@ public class MediaFileReport
 			Logger.Log(Module1.gn<string>(2096707961u), 2);
 			WriteConsole(Module1.gm<string>(1418333843u));
 		}
-		if (PlaybackState2.IsLabelVisible)
+		if (PlaybackState2.DetailsFileName)
 		{
 			this.FileName = AppendText(Module1.gk<string>(1714236530u), GetFileName(fileInfo));
 		}
-		if (PlaybackState2.IsTimestampVisible || PlaybackState2.IsGridLines || PlaybackState2.IsFrameBorder)
+		if (PlaybackState2.DetailsFileSizeGB || PlaybackState2.DetailsFileSize || PlaybackState2.DetailsFileSizeBytes)
 		{
 			this.FileSize = AppendText(Module1.gj<string>(1911875464u), ThumbnailGenerator.FormatSizeAuto(GetFileLength(fileInfo)));
 		}
-		if (PlaybackState2.IsShowName)
+		if (PlaybackState2.DetailsResolution)
 		{
 			try
 			{
@@ -246,7 +246,7 @@ public class MediaFileReport
 				Console.WriteLine(Module1.gm<string>(1456659238u), 2);
 			}
 		}
-		if (PlaybackState2.IsShowSize)
+		if (PlaybackState2.DetailsDuration)
 		{
 			try
 			{
@@ -264,7 +264,7 @@ public class MediaFileReport
 				Console.WriteLine(Module1.gn<string>(2491924195u));
 			}
 		}
-		if (PlaybackState2.IsShowDuration)
+		if (PlaybackState2.DetailsVideo)
 		{
 			try
 			{
@@ -334,7 +334,7 @@ public class MediaFileReport
 				Console.WriteLine(Module1.gm<string>(3753797710u), 2);
 			}
 		}
-		if (PlaybackState2.IsShowCodec)
+		if (PlaybackState2.DetailsAudio)
 		{
 			try
 			{

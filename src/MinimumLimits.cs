@@ -4,10 +4,10 @@ using System.Windows.Forms;
 /// Lower bounds checked by AreSettingsValid; a value equal to its bound still passes.
 /// </summary>
 public class MinimumLimits {
-    public static int MinWidth = 1, MinHeight = 1;
-    public static int MinBitRate = 20, MinVolume = 20, MinBrightness = 0;
-    public static int MinContrast = 0, MinSaturation = 1, MinSharpness = 0;
-    public static int MinRotation = -1, MinDelay = 1, MinMarginLeft = 10;
-    public static int MaxMarginLeft = 10, MinMarginTop = 1, MinProgressHeight = 10;
-    public static int MinMarginRight = 1, MinMarginBottom = 2;
+    public static int MinXTiles = 1, MinYTiles = 1;
+    public static int MinTileWidth = 20, MinTileHeight = 20, MinGapWidth = 0;
+    public static int MinGapHeight = 0, MinSpecificStep = 1, MinSpecificBeg = 0;
+    public static int MinSpecificEnd = -1, MinWhiteBordersSize = 1, MinTimeOpacity = 10;
+    public static int MinShadowOpacity = 10, MinShadowOffset = 1, MinWaterMarkOpacity = 10;
+    public static int MinAnimatedTileNum = 1, MinAnimatedDuration = 2;
 }

@@ -22,22 +22,22 @@ using Microsoft.Win32;
 /// are static and writable, so changing one here changes validation for the whole process.
 /// </summary>
 public class MaximumLimits {
-    public static int MaxFrameWidth = 50;
-    public static int MaxFrameHeight = 50;
-    public static int MaxBitRate = 1600;
-    public static int MaxVolume = 1200;
-    public static int MaxBrightness = 20;
-    public static int MaxContrast = 20;
-    public static int MaxSaturation = 9999;
-    public static int MaxSharpness = 29999;
-    public static int MaxRotation = 29999;
-    public static int MaxDelay = 20;
-    public static int MaxShadowOffsetY = 100;
-    public static int MaxMarginRight = 100;
-    public static int MaxMarginBottom = 20;
-    public static int MaxProgressHeight = 100;
-    public static int MaxMarginLeft = 120;
-    public static int MaxMarginTop = 10;
+    public static int MaxXTiles = 50;
+    public static int MaxYTiles = 50;
+    public static int MaxTileWidth = 1600;
+    public static int MaxTileHeight = 1200;
+    public static int MaxGapWidth = 20;
+    public static int MaxGapHeight = 20;
+    public static int MaxSpecificStep = 9999;
+    public static int MaxSpecificBeg = 29999;
+    public static int MaxSpecificEnd = 29999;
+    public static int MaxWhiteBordersSize = 20;
+    public static int MaxTimeOpacity = 100;
+    public static int MaxShadowOpacity = 100;
+    public static int MaxShadowOffset = 20;
+    public static int MaxWaterMarkOpacity = 100;
+    public static int MaxAnimatedTileNum = 120;
+    public static int MaxAnimatedDuration = 10;
 }
 
 /// <summary>
@@ -143,45 +143,45 @@ public class PlaybackState2 {
     public static LayoutSettings2 LayoutManager = new LayoutSettings2();
 
     public static string DefaultFolder = Module1.gk<string>(3243744004u);
-    public static int FrameWidth = 0, FrameHeight = 0, BitRate = 0, Volume = 0;
-    public static bool IsFullscreen = false, IsTopmost = false, IsDragging = false;
-    public static int Brightness = 0, Contrast = 0; public static bool IsLooping = false;
-    public static int Saturation = 0, Sharpness = 0; public static bool IsAutoPlay = false;
-    public static int Hue = 0; public static bool IsMirrored = false;
-    public static int Rotation = 0; public static bool IsCropped = false;
-    public static bool IsSmoothing = false; public static int Delay = 0;
-    public static bool IsRepeat = false; public static int[][] ThumbnailGrid = null;
-    public static int GridColumns = 0; public static bool IsGridVisible = false;
-    public static int Padding = 0; public static Color BackColor;
-    public static bool IsBorderVisible = false; public static string FontName = null;
-    public static bool IsBold = false; public static Font TitleFont;
-    public static Color TitleColor; public static bool IsTitleVisible = false;
+    public static int XTiles = 0, YTiles = 0, TileWidth = 0, TileHeight = 0;
+    public static bool AutoHeight = false, FitScreen = false, AsOriginal = false;
+    public static int GapWidth = 0, GapHeight = 0; public static bool SpecificTime = false;
+    public static int SpecificStep = 0, SpecificBeg = 0; public static bool SimpleMatrixOrTemplate = false;
+    public static int TemplateNumber = 0; public static bool AutoTemplateForSmallCountOfPictures = false;
+    public static int AutoTemplateRule = 0; public static bool DrawEmptyFrames = false;
+    public static bool WhiteBorders = false; public static int WhiteBordersSize = 0;
+    public static bool FullyCustomMatrix = false; public static int[][] PresenceArray = null;
+    public static int TimelineDirection = 0; public static bool SpecificEndIsSet = false;
+    public static int SpecificEnd = 0; public static Color BgColor;
+    public static bool CustomBG = false; public static string CustomBGPath = null;
+    public static bool TimeStamp = false; public static Font TimeFont;
+    public static Color TimeColor; public static bool TimeContour = false;
+    public static Color TimeContourColor;
+    public static int TimeContourType = 0, TimeOpacity = 0, TimePosition = 0;
+    public static bool GrayScale = false;
+    public static bool AnimatedPNG = false;
+    public static int AnimatedTileNum = 0, AnimatedDuration = 0;
+    public static bool DropShadow = false;
     public static Color ShadowColor;
-    public static int ShadowOffsetX = 0, ShadowOffsetY = 0, OutlineWidth = 0;
-    public static bool IsOutlined = false;
-    public static bool IsShadowed = false;
-    public static int MarginLeft = 0, MarginTop = 0;
-    public static bool IsMarginFixed = false;
-    public static Color TextColor;
-    public static bool IsTextBold = false;
-    public static Color HighlightColor;
-    public static int MarginRight = 0, MarginBottom = 0; public static bool IsCaptionVisible = false;
-    public static string CaptionFormat = null; public static Color ProgressColor;
-    public static int ProgressHeight = 0, ProgressWidth = 0;
-    public static bool IsProgressVisible = false;
-    public static Font LabelFont = null; public static Color LabelColor;
-    public static int LabelSpacing = 0; public static bool IsLabelVisible = false;
-    public static bool IsTimestampVisible = false;
-    public static bool IsGridLines = false; public static bool IsFrameBorder = false;
-    public static bool IsShowName = false; public static bool IsShowSize = false;
-    public static bool IsShowDuration = false, IsShowCodec = false, IsShowBitrate = false;
-    public static string OutputFormat = null;
-    public static bool IsOverwrite = false;
-    public static bool IsSkipShort = false; public static int MinimumDuration = 0;
-    public static bool IsSkipBlack = false; public static Color BorderColor;
-    public static bool IsBorderEnabled = false;
+    public static bool ShadowContour = false;
+    public static Color ShadowContourColor;
+    public static int ShadowOpacity = 0, ShadowOffset = 0; public static bool WaterMark = false;
+    public static string WaterMarkPath = null; public static Color WaterMarkColor;
+    public static int WaterMarkOpacity = 0, WaterMarkPosition = 0;
+    public static bool FileDetails = false;
+    public static Font DetailsFont = null; public static Color DetailsColor;
+    public static int DetailsPosition = 0; public static bool DetailsFileName = false;
+    public static bool DetailsFileSizeGB = false;
+    public static bool DetailsFileSize = false; public static bool DetailsFileSizeBytes = false;
+    public static bool DetailsResolution = false; public static bool DetailsDuration = false;
+    public static bool DetailsVideo = false, DetailsAudio = false, DetailsComment = false;
+    public static string DetailsCommentString = null;
+    public static bool DetailsSeparateFPS = false;
+    public static bool CutEdges = false; public static int CutStyle = 0;
+    public static bool StrokeInside = false; public static Color StrokeInsideColor;
+    public static bool StrokeOutside = false;
 
-    public static Color GridColor;
+    public static Color StrokeOutsideColor;
 
     /// <summary>
     /// Opens a file in FrameAnalyzer only when it differs from the last one opened, so that
@@ -219,42 +219,39 @@ public class PlaybackState2 {
     /// </summary>
     public static bool AreSettingsValid() {
 
-        // With MinWidth 1 and MaxFrameWidth 50, FrameWidth passes for 1 through 50 and fails for 0
+        // With MinXTiles 1 and MaxXTiles 50, XTiles passes for 1 through 50 and fails for 0
         // or 51.
-        if (FrameWidth < MinimumLimits.MinWidth) return false; if (FrameHeight < MinimumLimits.MinHeight) return false;
+        if (XTiles < MinimumLimits.MinXTiles) return false; if (YTiles < MinimumLimits.MinYTiles) return false;
 
-        if (BitRate < MinimumLimits.MinBitRate) return false; if (Volume < MinimumLimits.MinVolume) return false;
+        if (TileWidth < MinimumLimits.MinTileWidth) return false; if (TileHeight < MinimumLimits.MinTileHeight) return false;
 
-        if (Brightness < MinimumLimits.MinBrightness) return false; if (Contrast < MinimumLimits.MinContrast) return false;
+        if (GapWidth < MinimumLimits.MinGapWidth) return false; if (GapHeight < MinimumLimits.MinGapHeight) return false;
 
-        if (Saturation < MinimumLimits.MinSaturation) return false; if (Sharpness < MinimumLimits.MinSharpness) return false;
+        if (SpecificStep < MinimumLimits.MinSpecificStep) return false; if (SpecificBeg < MinimumLimits.MinSpecificBeg) return false;
 
-        // Padding is checked against the rotation bounds, which allow -1 through 29999.
-        if (Delay < MinimumLimits.MinDelay) return false; if (Padding < MinimumLimits.MinRotation) return false;
+        if (WhiteBordersSize < MinimumLimits.MinWhiteBordersSize) return false; if (SpecificEnd < MinimumLimits.MinSpecificEnd) return false;
 
-        // The margin, progress and shadow checks below pair each field with the exact constant
-        // named in the condition. Check that pairing before renaming or moving a limit.
-        if (MarginLeft < MinimumLimits.MinMarginRight) return false; if (MarginTop < MinimumLimits.MinMarginBottom) return false;
+        if (AnimatedTileNum < MinimumLimits.MinAnimatedTileNum) return false; if (AnimatedDuration < MinimumLimits.MinAnimatedDuration) return false;
 
-        if (MarginRight < MinimumLimits.MaxMarginLeft) return false; if (MarginBottom < MinimumLimits.MinMarginTop) return false;
+        if (ShadowOpacity < MinimumLimits.MinShadowOpacity) return false; if (ShadowOffset < MinimumLimits.MinShadowOffset) return false;
 
-        if (ProgressHeight < MinimumLimits.MinProgressHeight) return false; if (ShadowOffsetY < MinimumLimits.MinMarginLeft) return false;
+        if (WaterMarkOpacity < MinimumLimits.MinWaterMarkOpacity) return false; if (TimeOpacity < MinimumLimits.MinTimeOpacity) return false;
 
-        if (FrameWidth > MaximumLimits.MaxFrameWidth) return false; if (FrameHeight > MaximumLimits.MaxFrameHeight) return false;
+        if (XTiles > MaximumLimits.MaxXTiles) return false; if (YTiles > MaximumLimits.MaxYTiles) return false;
 
-        if (BitRate > MaximumLimits.MaxBitRate) return false; if (Volume > MaximumLimits.MaxVolume) return false;
+        if (TileWidth > MaximumLimits.MaxTileWidth) return false; if (TileHeight > MaximumLimits.MaxTileHeight) return false;
 
-        if (Brightness > MaximumLimits.MaxBrightness) return false; if (Contrast > MaximumLimits.MaxContrast) return false;
+        if (GapWidth > MaximumLimits.MaxGapWidth) return false; if (GapHeight > MaximumLimits.MaxGapHeight) return false;
 
-        if (Saturation > MaximumLimits.MaxSaturation) return false; if (Sharpness > MaximumLimits.MaxSharpness) return false;
+        if (SpecificStep > MaximumLimits.MaxSpecificStep) return false; if (SpecificBeg > MaximumLimits.MaxSpecificBeg) return false;
 
-        if (Delay > MaximumLimits.MaxDelay) return false; if (Padding > MaximumLimits.MaxRotation) return false;
+        if (WhiteBordersSize > MaximumLimits.MaxWhiteBordersSize) return false; if (SpecificEnd > MaximumLimits.MaxSpecificEnd) return false;
 
-        if (MarginLeft > MaximumLimits.MaxMarginLeft) return false; if (MarginTop > MaximumLimits.MaxMarginTop) return false;
+        if (AnimatedTileNum > MaximumLimits.MaxAnimatedTileNum) return false; if (AnimatedDuration > MaximumLimits.MaxAnimatedDuration) return false;
 
-        if (MarginRight > MaximumLimits.MaxMarginRight) return false; if (MarginBottom > MaximumLimits.MaxMarginBottom) return false;
+        if (ShadowOpacity > MaximumLimits.MaxShadowOpacity) return false; if (ShadowOffset > MaximumLimits.MaxShadowOffset) return false;
 
-        if (ProgressHeight > MaximumLimits.MaxProgressHeight) return false; if (ShadowOffsetY > MaximumLimits.MaxShadowOffsetY) return false;
+        if (WaterMarkOpacity > MaximumLimits.MaxWaterMarkOpacity) return false; if (TimeOpacity > MaximumLimits.MaxTimeOpacity) return false;
 
         return true;
     }

@@ -36,44 +36,44 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
     /// </summary>
     private void ApplyGlobals()
     {
-        SetControlBackColor(panelDuration, PlaybackState2.BackColor);
-        SetControlBackColor(panelSpacing, PlaybackState2.TitleColor);
-        SetControlBackColor(panelSmoothingB, PlaybackState2.BorderColor);
-        SetControlBackColor(panelSmoothingC, PlaybackState2.GridColor);
-        SetControlBackColor(panelCompression, PlaybackState2.LabelColor);
-        SetControlBackColor(panelMargin, PlaybackState2.TextColor);
-        SetControlBackColor(panelQuality, PlaybackState2.ProgressColor);
-        SetControlBackColor(panelFontSize, PlaybackState2.ShadowColor);
-        SetControlBackColor(panelAccent, PlaybackState2.HighlightColor);
+        SetControlBackColor(panelDuration, PlaybackState2.BgColor);
+        SetControlBackColor(panelSpacing, PlaybackState2.TimeColor);
+        SetControlBackColor(panelSmoothingB, PlaybackState2.StrokeInsideColor);
+        SetControlBackColor(panelSmoothingC, PlaybackState2.StrokeOutsideColor);
+        SetControlBackColor(panelCompression, PlaybackState2.DetailsColor);
+        SetControlBackColor(panelMargin, PlaybackState2.ShadowColor);
+        SetControlBackColor(panelQuality, PlaybackState2.WaterMarkColor);
+        SetControlBackColor(panelFontSize, PlaybackState2.TimeContourColor);
+        SetControlBackColor(panelAccent, PlaybackState2.ShadowContourColor);
 
-        SetNumericUpDownValue(StepUpDown, (decimal)PlaybackState2.FrameWidth);
-        SetNumericUpDownValue(ColumnsInput, (decimal)PlaybackState2.FrameHeight);
-        SetNumericUpDownValue(HeightUpDown, (decimal)PlaybackState2.BitRate);
-        SetNumericUpDownValue(GridSpacing, (decimal)PlaybackState2.Volume);
-        SetCheckBoxChecked(AutoHeightCheckBox, PlaybackState2.IsFullscreen);
-        SetCheckBoxChecked(AutoFitCheck, PlaybackState2.IsTopmost);
-        SetCheckBoxChecked(AsOriginalCheckBox, PlaybackState2.IsDragging);
-        SetNumericUpDownValue(GapWidthUpDown, (decimal)PlaybackState2.Brightness);
-        SetNumericUpDownValue(GapHeightUpDown, (decimal)PlaybackState2.Contrast);
-        SetCheckBoxChecked(EnableCache, PlaybackState2.IsLooping);
-        SetNumericUpDownValue(MarginUpDown, (decimal)PlaybackState2.Saturation);
-        SetNumericUpDownValue(MaxSizeInput, (decimal)PlaybackState2.Sharpness);
-        SetCheckBoxChecked(CaptureCheck, PlaybackState2.IsGridVisible);
-        SetNumericUpDownValue(NotifyDelayInput, (decimal)PlaybackState2.Padding);
-        SetNumericUpDownValue(AnimatedTileNumUpDown, (decimal)PlaybackState2.MarginLeft);
+        SetNumericUpDownValue(StepUpDown, (decimal)PlaybackState2.XTiles);
+        SetNumericUpDownValue(ColumnsInput, (decimal)PlaybackState2.YTiles);
+        SetNumericUpDownValue(HeightUpDown, (decimal)PlaybackState2.TileWidth);
+        SetNumericUpDownValue(GridSpacing, (decimal)PlaybackState2.TileHeight);
+        SetCheckBoxChecked(AutoHeightCheckBox, PlaybackState2.AutoHeight);
+        SetCheckBoxChecked(AutoFitCheck, PlaybackState2.FitScreen);
+        SetCheckBoxChecked(AsOriginalCheckBox, PlaybackState2.AsOriginal);
+        SetNumericUpDownValue(GapWidthUpDown, (decimal)PlaybackState2.GapWidth);
+        SetNumericUpDownValue(GapHeightUpDown, (decimal)PlaybackState2.GapHeight);
+        SetCheckBoxChecked(EnableCache, PlaybackState2.SpecificTime);
+        SetNumericUpDownValue(MarginUpDown, (decimal)PlaybackState2.SpecificStep);
+        SetNumericUpDownValue(MaxSizeInput, (decimal)PlaybackState2.SpecificBeg);
+        SetCheckBoxChecked(CaptureCheck, PlaybackState2.SpecificEndIsSet);
+        SetNumericUpDownValue(NotifyDelayInput, (decimal)PlaybackState2.SpecificEnd);
+        SetNumericUpDownValue(AnimatedTileNumUpDown, (decimal)PlaybackState2.AnimatedTileNum);
 
-        if (PlaybackState2.IsAutoPlay)
+        if (PlaybackState2.SimpleMatrixOrTemplate)
             SelectControl(ClassicStyle);
         else
             SelectControl(AutoRadio);
 
-        if (PlaybackState2.IsRepeat)
+        if (PlaybackState2.FullyCustomMatrix)
         {
-            Callbacks.RenderBoard(PlaybackState2.ThumbnailGrid);
+            Callbacks.RenderBoard(PlaybackState2.PresenceArray);
         }
         else
         {
-            switch (PlaybackState2.Hue)
+            switch (PlaybackState2.TemplateNumber)
             {
                 case 1:
                     SetRadioButtonChecked(Callbacks.Choice1, true);
@@ -166,9 +166,9 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
                     SetRadioButtonChecked(Callbacks.Choice30, true);
                     break;
             }
-            // The layout is applied through ComputeOffset of Hue even when Hue is outside 1 to 30
+            // The layout is applied through ComputeOffset of TemplateNumber even when TemplateNumber is outside 1 to 30
             // and no layout radio was checked above.
-            Callbacks.RenderBoard(ThumbnailLayout.ComputeOffset(PlaybackState2.Hue));
+            Callbacks.RenderBoard(ThumbnailLayout.ComputeOffset(PlaybackState2.TemplateNumber));
         }
         // LoadLevel runs after either branch has applied a layout, so it always sees the layout
         // just chosen.
@@ -176,7 +176,7 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
 
         // Only values 0, 1 and 2 select a grid radio; any other value leaves the previous grid
         // choice checked.
-        switch (PlaybackState2.GridColumns)
+        switch (PlaybackState2.TimelineDirection)
         {
             case 0:
                 SetRadioButtonChecked(Callbacks.Radio33, true);
@@ -189,11 +189,11 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
                 break;
         }
 
-        SetCheckBoxChecked(CropCheck, PlaybackState2.IsSmoothing);
+        SetCheckBoxChecked(CropCheck, PlaybackState2.WhiteBorders);
         // SelectedItem is matched against the number's text, so the combo's items must hold the
         // same string form or nothing is selected.
-        FormatCombo.SelectedItem = PlaybackState2.Delay.ToString();
-        AnimatedDurationComboBox.SelectedItem = PlaybackState2.MarginTop.ToString();
+        FormatCombo.SelectedItem = PlaybackState2.WhiteBordersSize.ToString();
+        AnimatedDurationComboBox.SelectedItem = PlaybackState2.AnimatedDuration.ToString();
         // Only values 1, 2 and 3 change the enabled state; any other value keeps whatever state
         // the combo already had.
         if (FeatureFlags.Number04 == 1)
@@ -201,63 +201,63 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
         else if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
             AnimatedDurationComboBox.Enabled = true;
 
-        BackColorDialog.Color = PlaybackState2.BackColor;
-        CustomBGCheckBox.Checked = PlaybackState2.IsBorderVisible;
-        CustomBGFileDialog.FileName = PlaybackState2.FontName;
-        AutoStart.Checked = PlaybackState2.IsBold;
-        TextFontDialog.Font = PlaybackState2.TitleFont;
-        AccentColorDialog.Color = PlaybackState2.TitleColor;
-        CompactMode.Checked = PlaybackState2.IsTitleVisible;
-        GlowColorDialog.Color = PlaybackState2.ShadowColor;
-        IconPreviewBox.Tag = PlaybackState2.ShadowOffsetX;
+        BackColorDialog.Color = PlaybackState2.BgColor;
+        CustomBGCheckBox.Checked = PlaybackState2.CustomBG;
+        CustomBGFileDialog.FileName = PlaybackState2.CustomBGPath;
+        AutoStart.Checked = PlaybackState2.TimeStamp;
+        TextFontDialog.Font = PlaybackState2.TimeFont;
+        AccentColorDialog.Color = PlaybackState2.TimeColor;
+        CompactMode.Checked = PlaybackState2.TimeContour;
+        GlowColorDialog.Color = PlaybackState2.TimeContourColor;
+        IconPreviewBox.Tag = PlaybackState2.TimeContourType;
         // TrackBar.Value throws when the value lies outside Minimum to Maximum, so stored values
         // must stay within the range set at design time.
-        TimeOpacityTrackBar.Value = PlaybackState2.ShadowOffsetY;
-        IconPreview.Tag = PlaybackState2.OutlineWidth;
+        TimeOpacityTrackBar.Value = PlaybackState2.TimeOpacity;
+        IconPreview.Tag = PlaybackState2.TimePosition;
         // These image-list lookups use the stored value as an index, so a value outside the list's
         // range throws and stops the rest of this method, including RunSetupSteps.
-        IconPreview.Image = gridImages.Images[PlaybackState2.OutlineWidth];
-        IconPreviewBox.Image = IconImages.Images[PlaybackState2.ShadowOffsetX];
-        GrayScaleCheckBox.Checked = PlaybackState2.IsOutlined;
-        AnimatedPNGCheckBox.Checked = PlaybackState2.IsShadowed;
-        DropShadowCheckBox.Checked = PlaybackState2.IsMarginFixed;
-        ShadowColorDialog.Color = PlaybackState2.TextColor;
-        ShadowContourCheckBox.Checked = PlaybackState2.IsTextBold;
-        ShadowContourColorDialog.Color = PlaybackState2.HighlightColor;
-        BrightnessSlider.Value = PlaybackState2.MarginRight;
+        IconPreview.Image = gridImages.Images[PlaybackState2.TimePosition];
+        IconPreviewBox.Image = IconImages.Images[PlaybackState2.TimeContourType];
+        GrayScaleCheckBox.Checked = PlaybackState2.GrayScale;
+        AnimatedPNGCheckBox.Checked = PlaybackState2.AnimatedPNG;
+        DropShadowCheckBox.Checked = PlaybackState2.DropShadow;
+        ShadowColorDialog.Color = PlaybackState2.ShadowColor;
+        ShadowContourCheckBox.Checked = PlaybackState2.ShadowContour;
+        ShadowContourColorDialog.Color = PlaybackState2.ShadowContourColor;
+        BrightnessSlider.Value = PlaybackState2.ShadowOpacity;
         // NumericUpDown.Value likewise throws for a value outside Minimum to Maximum.
-        ShadowOffsetUpDown.Value = (decimal)PlaybackState2.MarginBottom;
-        ShowBorder.Checked = PlaybackState2.IsCaptionVisible;
+        ShadowOffsetUpDown.Value = (decimal)PlaybackState2.ShadowOffset;
+        ShowBorder.Checked = PlaybackState2.WaterMark;
         // The stored caption value is turned into a full path before it becomes the dialog's
         // initial file name.
-        ImageFileDialog.FileName = ThumbnailGenerator.ResolveFullPath(PlaybackState2.CaptionFormat);
-        colorDialogHighlight.Color = PlaybackState2.ProgressColor;
-        WaterMarkOpacityTrackBar.Value = PlaybackState2.ProgressHeight;
-        LogoPreview.Tag = PlaybackState2.ProgressWidth;
-        LogoPreview.Image = gridImages.Images[PlaybackState2.ProgressWidth];
-        EnableSounds.Checked = PlaybackState2.IsProgressVisible;
-        fontDialogTitle.Font = PlaybackState2.LabelFont;
-        DetailsColorDialog.Color = PlaybackState2.LabelColor;
-        BannerPreview.Tag = PlaybackState2.LabelSpacing;
-        BannerPreview.Image = gridImages.Images[PlaybackState2.LabelSpacing];
-        DetailsFileNameCheckBox.Checked = PlaybackState2.IsLabelVisible;
-        checkBoxReset.Checked = PlaybackState2.IsTimestampVisible;
-        DetailsFileSizeCheckBox.Checked = PlaybackState2.IsGridLines;
-        ConfirmExit.Checked = PlaybackState2.IsFrameBorder;
-        DetailsResolutionCheckBox.Checked = PlaybackState2.IsShowName;
-        DetailsDurationCheckBox.Checked = PlaybackState2.IsShowSize;
-        AutoComplete.Checked = PlaybackState2.IsShowDuration;
-        DetailsAudioCheckBox.Checked = PlaybackState2.IsShowCodec;
-        CustomTextCheck.Checked = PlaybackState2.IsShowBitrate;
-        DetailsCommentTextBox.Text = PlaybackState2.OutputFormat;
-        ConfirmDelete.Checked = PlaybackState2.IsOverwrite;
-        CutEdgesCheckBox.Checked = PlaybackState2.IsSkipShort;
-        CursorPreview.Tag = PlaybackState2.MinimumDuration;
-        CursorPreview.Image = sextImages.Images[PlaybackState2.MinimumDuration];
-        AllowResize.Checked = PlaybackState2.IsSkipBlack;
-        HighlightColorDialog.Color = PlaybackState2.BorderColor;
-        ShowGridLines.Checked = PlaybackState2.IsBorderEnabled;
-        BorderColorDialog.Color = PlaybackState2.GridColor;
+        ImageFileDialog.FileName = ThumbnailGenerator.ResolveFullPath(PlaybackState2.WaterMarkPath);
+        colorDialogHighlight.Color = PlaybackState2.WaterMarkColor;
+        WaterMarkOpacityTrackBar.Value = PlaybackState2.WaterMarkOpacity;
+        LogoPreview.Tag = PlaybackState2.WaterMarkPosition;
+        LogoPreview.Image = gridImages.Images[PlaybackState2.WaterMarkPosition];
+        EnableSounds.Checked = PlaybackState2.FileDetails;
+        fontDialogTitle.Font = PlaybackState2.DetailsFont;
+        DetailsColorDialog.Color = PlaybackState2.DetailsColor;
+        BannerPreview.Tag = PlaybackState2.DetailsPosition;
+        BannerPreview.Image = gridImages.Images[PlaybackState2.DetailsPosition];
+        DetailsFileNameCheckBox.Checked = PlaybackState2.DetailsFileName;
+        checkBoxReset.Checked = PlaybackState2.DetailsFileSizeGB;
+        DetailsFileSizeCheckBox.Checked = PlaybackState2.DetailsFileSize;
+        ConfirmExit.Checked = PlaybackState2.DetailsFileSizeBytes;
+        DetailsResolutionCheckBox.Checked = PlaybackState2.DetailsResolution;
+        DetailsDurationCheckBox.Checked = PlaybackState2.DetailsDuration;
+        AutoComplete.Checked = PlaybackState2.DetailsVideo;
+        DetailsAudioCheckBox.Checked = PlaybackState2.DetailsAudio;
+        CustomTextCheck.Checked = PlaybackState2.DetailsComment;
+        DetailsCommentTextBox.Text = PlaybackState2.DetailsCommentString;
+        ConfirmDelete.Checked = PlaybackState2.DetailsSeparateFPS;
+        CutEdgesCheckBox.Checked = PlaybackState2.CutEdges;
+        CursorPreview.Tag = PlaybackState2.CutStyle;
+        CursorPreview.Image = sextImages.Images[PlaybackState2.CutStyle];
+        AllowResize.Checked = PlaybackState2.StrokeInside;
+        HighlightColorDialog.Color = PlaybackState2.StrokeInsideColor;
+        ShowGridLines.Checked = PlaybackState2.StrokeOutside;
+        BorderColorDialog.Color = PlaybackState2.StrokeOutsideColor;
 
         // Dependent controls are refreshed only after every checkbox and value above is set,
         // because each handler reads the current state of the controls.

@@ -190,7 +190,7 @@ public partial class SettingsPanel : UserControl
 			sample = (Bitmap)SourceImageBox.Image;
 		}
 		Bitmap preview;
-		if (PlaybackState2.IsAutoPlay)
+		if (PlaybackState2.SimpleMatrixOrTemplate)
 		{
 			preview = ThumbnailGenerator.TileImage(sample, 630d);
 		}

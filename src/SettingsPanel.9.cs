@@ -77,7 +77,7 @@ public partial class SettingsPanel : UserControl
 		Bitmap image = null;
 		try
 		{
-			image = (PlaybackState2.IsAutoPlay ? ThumbnailGenerator.TileImage(bitmap, 630.0) : ThumbnailGenerator.CreateThumbnailSheet(bitmap, 630.0));
+			image = (PlaybackState2.SimpleMatrixOrTemplate ? ThumbnailGenerator.TileImage(bitmap, 630.0) : ThumbnailGenerator.CreateThumbnailSheet(bitmap, 630.0));
 		}
 		catch
 		{

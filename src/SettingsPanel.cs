@@ -370,28 +370,28 @@ public partial class SettingsPanel : UserControl {
         // Each minimum is set before its maximum. If a maximum were set below the control's
         // current minimum first, WinForms would move the minimum down to match, so reordering
         // these lines can change the final range.
-        StepUpDown.Minimum = (decimal)MinimumLimits.MinWidth;
-        ColumnsInput.Minimum = (decimal)MinimumLimits.MinHeight;
-        HeightUpDown.Minimum = (decimal)MinimumLimits.MinBitRate;
-        GridSpacing.Minimum = (decimal)MinimumLimits.MinVolume;
-        GapWidthUpDown.Minimum = (decimal)MinimumLimits.MinBrightness;
-        GapHeightUpDown.Minimum = (decimal)MinimumLimits.MinContrast;
-        ShadowOffsetUpDown.Minimum = (decimal)MinimumLimits.MinMarginTop;
+        StepUpDown.Minimum = (decimal)MinimumLimits.MinXTiles;
+        ColumnsInput.Minimum = (decimal)MinimumLimits.MinYTiles;
+        HeightUpDown.Minimum = (decimal)MinimumLimits.MinTileWidth;
+        GridSpacing.Minimum = (decimal)MinimumLimits.MinTileHeight;
+        GapWidthUpDown.Minimum = (decimal)MinimumLimits.MinGapWidth;
+        GapHeightUpDown.Minimum = (decimal)MinimumLimits.MinGapHeight;
+        ShadowOffsetUpDown.Minimum = (decimal)MinimumLimits.MinShadowOffset;
         // TrackBar limits are plain ints, while NumericUpDown limits are decimal, which is why
         // only the up-down controls get casts.
-        TimeOpacityTrackBar.Minimum = MinimumLimits.MinMarginLeft;
-        BrightnessSlider.Minimum = MinimumLimits.MaxMarginLeft;
-        WaterMarkOpacityTrackBar.Minimum = MinimumLimits.MinProgressHeight;
-        StepUpDown.Maximum = (decimal)MaximumLimits.MaxFrameWidth;
-        ColumnsInput.Maximum = (decimal)MaximumLimits.MaxFrameHeight;
-        HeightUpDown.Maximum = (decimal)MaximumLimits.MaxBitRate;
-        GridSpacing.Maximum = (decimal)MaximumLimits.MaxVolume;
-        GapWidthUpDown.Maximum = (decimal)MaximumLimits.MaxBrightness;
-        GapHeightUpDown.Maximum = (decimal)MaximumLimits.MaxBrightness;
-        ShadowOffsetUpDown.Maximum = (decimal)MaximumLimits.MaxMarginBottom;
-        TimeOpacityTrackBar.Maximum = MaximumLimits.MaxShadowOffsetY;
-        BrightnessSlider.Maximum = MaximumLimits.MaxMarginRight;
-        WaterMarkOpacityTrackBar.Maximum = MaximumLimits.MaxProgressHeight;
+        TimeOpacityTrackBar.Minimum = MinimumLimits.MinTimeOpacity;
+        BrightnessSlider.Minimum = MinimumLimits.MinShadowOpacity;
+        WaterMarkOpacityTrackBar.Minimum = MinimumLimits.MinWaterMarkOpacity;
+        StepUpDown.Maximum = (decimal)MaximumLimits.MaxXTiles;
+        ColumnsInput.Maximum = (decimal)MaximumLimits.MaxYTiles;
+        HeightUpDown.Maximum = (decimal)MaximumLimits.MaxTileWidth;
+        GridSpacing.Maximum = (decimal)MaximumLimits.MaxTileHeight;
+        GapWidthUpDown.Maximum = (decimal)MaximumLimits.MaxGapWidth;
+        GapHeightUpDown.Maximum = (decimal)MaximumLimits.MaxGapWidth;
+        ShadowOffsetUpDown.Maximum = (decimal)MaximumLimits.MaxShadowOffset;
+        TimeOpacityTrackBar.Maximum = MaximumLimits.MaxTimeOpacity;
+        BrightnessSlider.Maximum = MaximumLimits.MaxShadowOpacity;
+        WaterMarkOpacityTrackBar.Maximum = MaximumLimits.MaxWaterMarkOpacity;
         try {
             // The extension list is built once and placed twice into the image filter. A Windows
             // file dialog filter is made of description and pattern pairs separated by '|'.

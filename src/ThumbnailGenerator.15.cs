@@ -21,26 +21,26 @@ public partial class ThumbnailGenerator
         int sourceHeight = GetImageHeight(e);
         double aspect = (double)sourceWidth / (double)sourceHeight;
         int headerHeight = MeasureTextHeight();
-        // Without looping the duration is split into FrameWidth*FrameHeight+1 equal steps and the
+        // Without looping the duration is split into XTiles*YTiles+1 equal steps and the
         // first cell starts one step in, so neither the very start nor the very end is used. For
         // example, a duration of 100 with a 3x3 grid gives a step of 10 and cell times 10 through
         // 90.
-        double step = i / (PlaybackState2.FrameWidth * PlaybackState2.FrameHeight + 1);
+        double step = i / (PlaybackState2.XTiles * PlaybackState2.YTiles + 1);
         double time = step;
-        int rows = PlaybackState2.FrameHeight;
+        int rows = PlaybackState2.YTiles;
         double startOffset = 0d;
 
-        // In looping mode cells are Saturation apart starting at Sharpness, and the row count
-        // follows from the duration rather than FrameHeight. The FrameWidth and Saturation checks
+        // In looping mode cells are SpecificStep apart starting at SpecificBeg, and the row count
+        // follows from the duration rather than YTiles. The XTiles and SpecificStep checks
         // keep the division below from dividing by zero.
-        if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0 && PlaybackState2.FrameWidth != 0) {
-            startOffset = PlaybackState2.Sharpness;
-            rows = (int)RoundUp((i - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
-            step = PlaybackState2.Saturation;
+        if (PlaybackState2.SpecificTime && PlaybackState2.SpecificStep != 0 && PlaybackState2.XTiles != 0) {
+            startOffset = PlaybackState2.SpecificBeg;
+            rows = (int)RoundUp((i - startOffset) / (PlaybackState2.SpecificStep * PlaybackState2.XTiles));
+            step = PlaybackState2.SpecificStep;
             time = startOffset;
             // Drops a row when the last full row would start past the duration by more than one
             // step.
-            if (!(PlaybackState2.FrameWidth * (rows - 1) * PlaybackState2.Saturation + step - startOffset <= i + PlaybackState2.Saturation)) {
+            if (!(PlaybackState2.XTiles * (rows - 1) * PlaybackState2.SpecificStep + step - startOffset <= i + PlaybackState2.SpecificStep)) {
                 rows--;
             }
         }
@@ -48,50 +48,50 @@ public partial class ThumbnailGenerator
         ResetTileState();
 
         int sheetWidth, sheetHeight, cellWidth, cellHeight;
-        // Screen fitting is only done when neither IsDragging nor IsLooping is set. It first sizes
+        // Screen fitting is only done when neither AsOriginal nor SpecificTime is set. It first sizes
         // cells to the work area width, then shrinks both sides by the same scale if the grid plus
         // header would be taller than the primary screen.
-        if (PlaybackState2.IsTopmost && !PlaybackState2.IsDragging && !PlaybackState2.IsLooping) {
+        if (PlaybackState2.FitScreen && !PlaybackState2.AsOriginal && !PlaybackState2.SpecificTime) {
             Rectangle workArea = GetScreenBounds(GetCurrentScreen());
             sheetWidth = workArea.Width;
             Rectangle screenBounds = Screen.PrimaryScreen.Bounds;
             sheetHeight = screenBounds.Height;
-            // Brightness is the horizontal gap, taken FrameWidth+1 times, and ThreadCount is the
+            // GapWidth is the horizontal gap, taken XTiles+1 times, and ThreadCount is the
             // outer margin. The same terms must appear in the sheet size and in the cell position
             // below, or the cells drift.
-            cellWidth = (sheetWidth - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
+            cellWidth = (sheetWidth - PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) - PlaybackState2.ThreadCount) / PlaybackState2.XTiles;
             cellHeight = (int)(cellWidth / aspect);
-            double gridHeight = cellHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount;
+            double gridHeight = cellHeight * PlaybackState2.YTiles + PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) + PlaybackState2.ThreadCount;
             if (gridHeight <= sheetHeight - headerHeight) {
                 sheetHeight = (int)gridHeight + headerHeight;
-                sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+                sheetWidth = cellWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
             } else {
                 // The scale is the height left for cells per row divided by the current cell
                 // height. Flooring both sides can make the grid slightly narrower than the work
                 // area.
-                double scale = (double)(sheetHeight - headerHeight - PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) - PlaybackState2.ThreadCount) / (double)PlaybackState2.FrameHeight / cellHeight;
+                double scale = (double)(sheetHeight - headerHeight - PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) - PlaybackState2.ThreadCount) / (double)PlaybackState2.YTiles / cellHeight;
                 cellWidth = (int)Math.Floor(cellWidth * scale);
                 cellHeight = (int)Math.Floor(cellHeight * scale);
-                sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-                sheetHeight = cellHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount + headerHeight;
+                sheetWidth = cellWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+                sheetHeight = cellHeight * PlaybackState2.YTiles + PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) + PlaybackState2.ThreadCount + headerHeight;
             }
         } else {
-            if (PlaybackState2.IsFullscreen) {
-                cellWidth = PlaybackState2.BitRate;
+            if (PlaybackState2.AutoHeight) {
+                cellWidth = PlaybackState2.TileWidth;
                 cellHeight = (int)(cellWidth / aspect);
             } else {
-                cellWidth = PlaybackState2.BitRate;
-                cellHeight = PlaybackState2.Volume;
+                cellWidth = PlaybackState2.TileWidth;
+                cellHeight = PlaybackState2.TileHeight;
             }
-            // IsDragging overrides both sizing modes and draws cells at the source size.
-            if (PlaybackState2.IsDragging) {
+            // AsOriginal overrides both sizing modes and draws cells at the source size.
+            if (PlaybackState2.AsOriginal) {
                 cellWidth = sourceWidth;
                 cellHeight = sourceHeight;
             }
-            sheetWidth = cellWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-            // Uses rows, not FrameHeight, so a looping sheet gets exactly as many rows as the
+            sheetWidth = cellWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+            // Uses rows, not YTiles, so a looping sheet gets exactly as many rows as the
             // duration needs.
-            sheetHeight = cellHeight * rows + PlaybackState2.Contrast * (rows + 1) + PlaybackState2.ThreadCount;
+            sheetHeight = cellHeight * rows + PlaybackState2.GapHeight * (rows + 1) + PlaybackState2.ThreadCount;
             sheetHeight += headerHeight;
         }
 
@@ -101,7 +101,7 @@ public partial class ThumbnailGenerator
         PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
         DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
 
-        PlaybackState2.PendingCount = PlaybackState2.Brightness <= 8 ? 8 : PlaybackState2.Brightness + 1;
+        PlaybackState2.PendingCount = PlaybackState2.GapWidth <= 8 ? 8 : PlaybackState2.GapWidth + 1;
         PlaybackState2.RetryCount = 8;
         int top = ResolveValue(headerHeight);
 
@@ -112,7 +112,7 @@ public partial class ThumbnailGenerator
         for (int rowIndex = 0; rowIndex < rows; rowIndex++) {
             row++;
             column = -1;
-            for (int colIndex = 0; colIndex < PlaybackState2.FrameWidth; colIndex++) {
+            for (int colIndex = 0; colIndex < PlaybackState2.XTiles; colIndex++) {
                 // Cells past the duration stay empty. Since column is not advanced, the rest of
                 // the row is skipped as well.
                 if (time > i) {
@@ -137,14 +137,14 @@ public partial class ThumbnailGenerator
                 ResetTileState();
                 // Half of ThreadCount is the offset on each side, and top moves the grid below the
                 // header.
-                Rectangle cell = new Rectangle(column * cellWidth + PlaybackState2.Brightness * (column + 1) + PlaybackState2.ThreadCount / 2, top + row * cellHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
+                Rectangle cell = new Rectangle(column * cellWidth + PlaybackState2.GapWidth * (column + 1) + PlaybackState2.ThreadCount / 2, top + row * cellHeight + PlaybackState2.GapHeight * (row + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
                 ClipTile(cell);
 
-                if (PlaybackState2.IsMarginFixed) {
+                if (PlaybackState2.DropShadow) {
                     DrawBevelBox(cell);
                 }
 
-                if (PlaybackState2.IsOutlined) {
+                if (PlaybackState2.GrayScale) {
                     Bitmap processed = CloneBitmap(frame, 0f, 1f);
                     DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref processed, cell, true);
                     processed.Dispose();
@@ -152,19 +152,19 @@ public partial class ThumbnailGenerator
                     DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
                 }
 
-                if (PlaybackState2.IsSkipBlack) {
+                if (PlaybackState2.StrokeInside) {
                     DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
                 }
 
-                if (PlaybackState2.IsBold) {
+                if (PlaybackState2.TimeStamp) {
                     DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, cellTime);
                 }
 
-                if (PlaybackState2.IsShadowed && PlaybackState2.LayoutManager != null && !markerDrawn) {
-                    // The marker goes on cell number MarginLeft, counted from one, or on the last
+                if (PlaybackState2.AnimatedPNG && PlaybackState2.LayoutManager != null && !markerDrawn) {
+                    // The marker goes on cell number AnimatedTileNum, counted from one, or on the last
                     // cell if that is never reached. markerDrawn keeps it to a single marker.
-                    if (PlaybackState2.FrameWidth * rowIndex + colIndex == PlaybackState2.MarginLeft - 1
-                        || (rowIndex == rows - 1 && colIndex == PlaybackState2.FrameWidth - 1)) {
+                    if (PlaybackState2.XTiles * rowIndex + colIndex == PlaybackState2.AnimatedTileNum - 1
+                        || (rowIndex == rows - 1 && colIndex == PlaybackState2.XTiles - 1)) {
                         markerDrawn = true;
                         PlaybackState2.ThumbnailGraphics.DrawImage((Image)(Bitmap)MainForm.ActiveDialog.ImportImageB.Image.Clone(), cell.X, cell.Y);
                     }
@@ -181,13 +181,13 @@ public partial class ThumbnailGenerator
             }
         }
 
-        if (PlaybackState2.IsCaptionVisible) {
+        if (PlaybackState2.WaterMark) {
             DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
         }
 
         LayoutFields(headerHeight, sheetWidth, sheetHeight, string.Concat((object)sourceWidth, (object)Module1.gk<string>(939475467u), (object)sourceHeight), i);
 
-        if (PlaybackState2.IsBorderEnabled) {
+        if (PlaybackState2.StrokeOutside) {
             DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), top);
         }
 

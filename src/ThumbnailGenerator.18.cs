@@ -7,7 +7,7 @@ using System.Windows.Forms;
 public partial class ThumbnailGenerator {
     /// <summary>
     /// Builds the contact sheet from the frames and their markers. Frames and markers are indexed
-    /// together as row * FrameWidth + column, so both need at least FrameHeight * FrameWidth
+    /// together as row * XTiles + column, so both need at least YTiles * XTiles
     /// entries. Returns null when frames is null.
     /// </summary>
     public static Bitmap ComposeTiles(string title, Bitmap placeholder, Bitmap[] frames, List<ContactSheetForm.Marker> markers, double limit) {
@@ -27,7 +27,7 @@ public partial class ThumbnailGenerator {
         double position = 0d;
         position = markers[0].Position;
 
-        int rows = PlaybackState2.FrameHeight;
+        int rows = PlaybackState2.YTiles;
         ResetTileState();
 
         int sheetWidth;
@@ -35,51 +35,51 @@ public partial class ThumbnailGenerator {
         int tileWidth;
         int tileHeight;
 
-        // Fixed tile sizes are used unless both IsTopmost and IsFullscreen are set. When
-        // IsDragging is set, the first frame's own size is used instead.
-        if (!PlaybackState2.IsTopmost || !PlaybackState2.IsFullscreen) {
-            tileWidth = PlaybackState2.BitRate;
-            tileHeight = PlaybackState2.Volume;
-            if (PlaybackState2.IsDragging) {
+        // Fixed tile sizes are used unless both FitScreen and AutoHeight are set. When
+        // AsOriginal is set, the first frame's own size is used instead.
+        if (!PlaybackState2.FitScreen || !PlaybackState2.AutoHeight) {
+            tileWidth = PlaybackState2.TileWidth;
+            tileHeight = PlaybackState2.TileHeight;
+            if (PlaybackState2.AsOriginal) {
                 tileWidth = frameWidth;
                 tileHeight = frameHeight;
             }
-            // Width is tiles plus one Brightness gap on each side of every column plus
+            // Width is tiles plus one GapWidth gap on each side of every column plus
             // ThreadCount. For example, 4 columns of 160 with a gap of 5 and ThreadCount 10 give
             // 640 + 25 + 10 = 675.
-            sheetWidth = tileWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-            sheetHeight = tileHeight * rows + PlaybackState2.Contrast * (rows + 1) + PlaybackState2.ThreadCount;
+            sheetWidth = tileWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+            sheetHeight = tileHeight * rows + PlaybackState2.GapHeight * (rows + 1) + PlaybackState2.ThreadCount;
             sheetHeight += headerHeight;
-        } else if (PlaybackState2.IsDragging) {
-            tileWidth = PlaybackState2.BitRate;
+        } else if (PlaybackState2.AsOriginal) {
+            tileWidth = PlaybackState2.TileWidth;
             // Height is derived from the width and the frame aspect. For example, 320 / (16/9)
             // gives 180.
             tileHeight = (int)(tileWidth / aspect);
-            sheetWidth = tileWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-            sheetHeight = tileHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount + headerHeight;
+            sheetWidth = tileWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+            sheetHeight = tileHeight * PlaybackState2.YTiles + PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) + PlaybackState2.ThreadCount + headerHeight;
         } else {
             // Width comes from the target screen, but height comes from the primary screen.
             Rectangle screenBounds = GetScreenBounds(GetCurrentScreen());
             sheetWidth = screenBounds.Width;
             Rectangle primaryBounds = Screen.PrimaryScreen.Bounds;
             sheetHeight = primaryBounds.Height;
-            tileWidth = (sheetWidth - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
+            tileWidth = (sheetWidth - PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) - PlaybackState2.ThreadCount) / PlaybackState2.XTiles;
             tileHeight = (int)(tileWidth / aspect);
-            double neededHeight = tileHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount;
+            double neededHeight = tileHeight * PlaybackState2.YTiles + PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) + PlaybackState2.ThreadCount;
             // If the fitted grid plus the header fits the available height, the sheet shrinks to
             // the grid. Otherwise both tile sides are scaled down by the same factor so the rows
             // fit.
             if (neededHeight <= sheetHeight - headerHeight) {
                 sheetHeight = (int)neededHeight + headerHeight;
-                sheetWidth = tileWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+                sheetWidth = tileWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
             } else {
                 // Scale is the height available per row divided by the current tile height.
                 // Flooring both sides keeps the total at or under the screen height.
-                double scale = (double)(sheetHeight - headerHeight - PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) - PlaybackState2.ThreadCount) / (double)PlaybackState2.FrameHeight / tileHeight;
+                double scale = (double)(sheetHeight - headerHeight - PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) - PlaybackState2.ThreadCount) / (double)PlaybackState2.YTiles / tileHeight;
                 tileHeight = (int)Math.Floor(tileHeight * scale);
                 tileWidth = (int)Math.Floor(tileWidth * scale);
-                sheetWidth = tileWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-                sheetHeight = tileHeight * PlaybackState2.FrameHeight + PlaybackState2.Contrast * (PlaybackState2.FrameHeight + 1) + PlaybackState2.ThreadCount + headerHeight;
+                sheetWidth = tileWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+                sheetHeight = tileHeight * PlaybackState2.YTiles + PlaybackState2.GapHeight * (PlaybackState2.YTiles + 1) + PlaybackState2.ThreadCount + headerHeight;
             }
         }
 
@@ -89,9 +89,9 @@ public partial class ThumbnailGenerator {
         PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
         DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
 
-        // The pending count is one more than the Brightness gap, with a minimum of 8.
-        if (PlaybackState2.Brightness > 8) {
-            PlaybackState2.PendingCount = PlaybackState2.Brightness + 1;
+        // The pending count is one more than the GapWidth gap, with a minimum of 8.
+        if (PlaybackState2.GapWidth > 8) {
+            PlaybackState2.PendingCount = PlaybackState2.GapWidth + 1;
         } else {
             PlaybackState2.PendingCount = 8;
         }
@@ -105,7 +105,7 @@ public partial class ThumbnailGenerator {
         for (int r = 0; r < rows; r++) {
             row++;
             col = -1;
-            for (int c = 0; c < PlaybackState2.FrameWidth; c++) {
+            for (int c = 0; c < PlaybackState2.XTiles; c++) {
                 // Once a position past the limit is seen, every later cell is skipped, because the
                 // position is only refreshed inside the loop. Col is not advanced for a skipped
                 // cell.
@@ -124,7 +124,7 @@ public partial class ThumbnailGenerator {
                     PlaybackState2.BufferGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 }
 
-                int index = r * PlaybackState2.FrameWidth + c;
+                int index = r * PlaybackState2.XTiles + c;
                 position = markers[index].Position;
                 stamp = position;
 
@@ -140,7 +140,7 @@ public partial class ThumbnailGenerator {
                 ResetTileState();
                 // The cell origin adds one gap before each column or row, and half of ThreadCount.
                 // The header offset top is added to y, so tiles sit below the title area.
-                Rectangle cell = new Rectangle(col * tileWidth + PlaybackState2.Brightness * (col + 1) + PlaybackState2.ThreadCount / 2, top + row * tileHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, tileWidth, tileHeight);
+                Rectangle cell = new Rectangle(col * tileWidth + PlaybackState2.GapWidth * (col + 1) + PlaybackState2.ThreadCount / 2, top + row * tileHeight + PlaybackState2.GapHeight * (row + 1) + PlaybackState2.ThreadCount / 2, tileWidth, tileHeight);
                 ClipTile(cell);
 
                 DrawTile(ref frame, cell, stamp, markers[index].IsActive);
@@ -162,11 +162,11 @@ public partial class ThumbnailGenerator {
     /// Draws one frame into its cell of the sheet, with the cell's effects and its time stamp.
     /// </summary>
     internal static void DrawTile(ref Bitmap frame, Rectangle cell, double stamp, bool active) {
-        if (PlaybackState2.IsMarginFixed) {
+        if (PlaybackState2.DropShadow) {
             DrawBevelBox(cell);
         }
 
-        if (PlaybackState2.IsOutlined) {
+        if (PlaybackState2.GrayScale) {
             Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
             DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
             adjusted.Dispose();
@@ -174,11 +174,11 @@ public partial class ThumbnailGenerator {
             DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
         }
 
-        if (PlaybackState2.IsSkipBlack) {
+        if (PlaybackState2.StrokeInside) {
             DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
         }
 
-        if (PlaybackState2.IsBold) {
+        if (PlaybackState2.TimeStamp) {
             // A position of -1 is shown as time zero.
             if (stamp == -1d) {
                 stamp = 0d;
@@ -198,7 +198,7 @@ public partial class ThumbnailGenerator {
     /// returned.
     /// </summary>
     internal static Bitmap FinishSheet(string title, int headerHeight, int sheetWidth, int sheetHeight, int frameWidth, int frameHeight, double limit, int top) {
-        if (PlaybackState2.IsCaptionVisible) {
+        if (PlaybackState2.WaterMark) {
             DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
         }
 
@@ -208,7 +208,7 @@ public partial class ThumbnailGenerator {
             DrawTextLine(title, headerHeight, sheetWidth, sheetHeight, string.Concat((object)frameWidth, (object)Module1.gm<string>(3584165180u), (object)frameHeight), limit);
         }
 
-        if (PlaybackState2.IsBorderEnabled) {
+        if (PlaybackState2.StrokeOutside) {
             DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), top);
         }
 

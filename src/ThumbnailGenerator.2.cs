@@ -12,33 +12,33 @@ public partial class ThumbnailGenerator
         private static int GetVerticalPadding()
         {
             int padding;
-            if (PlaybackState2.IsBorderEnabled)
+            if (PlaybackState2.StrokeOutside)
             {
                 padding = PlaybackState2.FontSize;
             }
-            else if (10 < PlaybackState2.Contrast)
+            else if (10 < PlaybackState2.GapHeight)
             {
                 padding = 1;
             }
             else
             {
-                padding = 12 - PlaybackState2.Contrast;
+                padding = 12 - PlaybackState2.GapHeight;
             }
             // The bottom margin is added only when the margin is fixed, the area is shown, the
             // spacing is 2 or 3, and at least one line is counted.
-            if (PlaybackState2.IsMarginFixed && PlaybackState2.IsProgressVisible
-                && (PlaybackState2.LabelSpacing == 2 || PlaybackState2.LabelSpacing == 3)
-                && (PlaybackState2.IsLabelVisible
-                    || PlaybackState2.IsTimestampVisible
-                    || PlaybackState2.IsGridLines
-                    || PlaybackState2.IsFrameBorder
-                    || PlaybackState2.IsShowName
-                    || PlaybackState2.IsShowSize
-                    || PlaybackState2.IsShowDuration
-                    || PlaybackState2.IsShowCodec
-                    || PlaybackState2.IsShowBitrate))
+            if (PlaybackState2.DropShadow && PlaybackState2.FileDetails
+                && (PlaybackState2.DetailsPosition == 2 || PlaybackState2.DetailsPosition == 3)
+                && (PlaybackState2.DetailsFileName
+                    || PlaybackState2.DetailsFileSizeGB
+                    || PlaybackState2.DetailsFileSize
+                    || PlaybackState2.DetailsFileSizeBytes
+                    || PlaybackState2.DetailsResolution
+                    || PlaybackState2.DetailsDuration
+                    || PlaybackState2.DetailsVideo
+                    || PlaybackState2.DetailsAudio
+                    || PlaybackState2.DetailsComment))
             {
-                padding += PlaybackState2.MarginBottom;
+                padding += PlaybackState2.ShadowOffset;
             }
             return padding;
         }
@@ -50,7 +50,7 @@ public partial class ThumbnailGenerator
             Graphics graphics = null;
             SizeF size = default(SizeF);
             int count = 0;
-            if (!PlaybackState2.IsProgressVisible)
+            if (!PlaybackState2.FileDetails)
             {
                 // With the info area hidden, the height is 0 and no padding is added.
                 return 0;
@@ -58,35 +58,35 @@ public partial class ThumbnailGenerator
             // The 1x1 bitmap exists only to get a Graphics object for measuring text.
             bitmap = CreateBitmap(1, 1);
             graphics = CreateGraphics(bitmap);
-            size = MeasureString(graphics, Module1.gm<string>(2180047368u), PlaybackState2.LabelFont);
+            size = MeasureString(graphics, Module1.gm<string>(2180047368u), PlaybackState2.DetailsFont);
             count = 0;
-            if (PlaybackState2.IsLabelVisible)
+            if (PlaybackState2.DetailsFileName)
             {
                 count++;
             }
             // These three flags share one line, because FormatSizeAuto joins its GB, MB and byte
             // parts from the same flags.
-            if (PlaybackState2.IsTimestampVisible || PlaybackState2.IsGridLines || PlaybackState2.IsFrameBorder)
+            if (PlaybackState2.DetailsFileSizeGB || PlaybackState2.DetailsFileSize || PlaybackState2.DetailsFileSizeBytes)
             {
                 count++;
             }
-            if (PlaybackState2.IsShowName)
+            if (PlaybackState2.DetailsResolution)
             {
                 count++;
             }
-            if (PlaybackState2.IsShowSize)
+            if (PlaybackState2.DetailsDuration)
             {
                 count++;
             }
-            if (PlaybackState2.IsShowDuration)
+            if (PlaybackState2.DetailsVideo)
             {
                 count++;
             }
-            if (PlaybackState2.IsShowCodec)
+            if (PlaybackState2.DetailsAudio)
             {
                 count++;
             }
-            if (PlaybackState2.IsShowBitrate)
+            if (PlaybackState2.DetailsComment)
             {
                 count++;
             }
@@ -132,17 +132,17 @@ public partial class ThumbnailGenerator
             string megabytes = megabytesRounded.ToString().Replace(',', '.');
             // The timestamp, grid-line and frame-border flags choose which of the gigabyte,
             // megabyte and byte parts are joined.
-            if (PlaybackState2.IsTimestampVisible)
+            if (PlaybackState2.DetailsFileSizeGB)
             {
-                if (!PlaybackState2.IsGridLines && !PlaybackState2.IsFrameBorder)
+                if (!PlaybackState2.DetailsFileSize && !PlaybackState2.DetailsFileSizeBytes)
                 {
                     return gigabytes + Module1.gm<string>(3753246398u);
                 }
-                if (!PlaybackState2.IsFrameBorder)
+                if (!PlaybackState2.DetailsFileSizeBytes)
                 {
                     return gigabytes + Module1.gl<string>(2824381790u) + megabytes + Module1.gk<string>(1191835078u);
                 }
-                if (!PlaybackState2.IsGridLines)
+                if (!PlaybackState2.DetailsFileSize)
                 {
                     // If string.Format throws on the format text, this falls back to a result
                     // without the byte count.
@@ -169,9 +169,9 @@ public partial class ThumbnailGenerator
                 }
                 return result;
             }
-            if (PlaybackState2.IsGridLines)
+            if (PlaybackState2.DetailsFileSize)
             {
-                if (!PlaybackState2.IsFrameBorder)
+                if (!PlaybackState2.DetailsFileSizeBytes)
                 {
                     return megabytes + Module1.gl<string>(1664373327u);
                 }
@@ -238,13 +238,13 @@ public partial class ThumbnailGenerator
             int result = 0;
             // This returns the value only when the info area is shown and the spacing is 0 or 1.
             // In every other case it returns 0.
-            if (PlaybackState2.IsProgressVisible)
+            if (PlaybackState2.FileDetails)
             {
-                if (PlaybackState2.LabelSpacing == 1)
+                if (PlaybackState2.DetailsPosition == 1)
                 {
                     result = value;
                 }
-                if (PlaybackState2.LabelSpacing == 0)
+                if (PlaybackState2.DetailsPosition == 0)
                 {
                     result = value;
                 }
@@ -260,8 +260,8 @@ public partial class ThumbnailGenerator
             // keeps the outline inside it.
             rectangle.Height--;
             rectangle.Width--;
-            Pen pen = new Pen(PlaybackState2.BorderColor);
-            if (PlaybackState2.IsSkipShort)
+            Pen pen = new Pen(PlaybackState2.StrokeInsideColor);
+            if (PlaybackState2.CutEdges)
             {
                 array = BuildOutlinePoints(rectangle, true);
                 // When no outline points are built, nothing is drawn.
@@ -281,7 +281,7 @@ public partial class ThumbnailGenerator
         //③绘制信息栏矩形框
         private static void DrawInsetRectangle(Rectangle rectangle, int offset)
         {
-            Pen pen = CreatePen(PlaybackState2.GridColor);
+            Pen pen = CreatePen(PlaybackState2.StrokeOutsideColor);
             // An offset of 0 takes the info-area height off the bottom. Any other offset moves the
             // top down by that amount while the bottom edge stays where it is.
             if (offset == 0)

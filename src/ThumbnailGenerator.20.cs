@@ -26,10 +26,10 @@ public partial class ThumbnailGenerator
 		int sheetHeight = 0;
 		double position = 0.0;
 		double savedPosition = 0.0;
-		// Brightness, Contrast and ThreadCount are widened for smoothing further down and must be
+		// GapWidth, GapHeight and ThreadCount are widened for smoothing further down and must be
 		// put back after the layout is built, so they are captured before anything changes them.
-		int savedBrightness = PlaybackState2.Brightness;
-		int savedContrast = PlaybackState2.Contrast;
+		int savedBrightness = PlaybackState2.GapWidth;
+		int savedContrast = PlaybackState2.GapHeight;
 		int savedThreadCount = PlaybackState2.ThreadCount;
 
 		switch (GetActiveMode())
@@ -64,14 +64,14 @@ public partial class ThumbnailGenerator
 		}
 		double originalDuration = duration;
 
-		// When looping, the usable length is cut to Padding only if Padding lies past the start
-		// offset (Sharpness); otherwise one second is dropped so the last seek does not land on
+		// When looping, the usable length is cut to SpecificEnd only if SpecificEnd lies past the start
+		// offset (SpecificBeg); otherwise one second is dropped so the last seek does not land on
 		// the very end.
-		if (PlaybackState2.IsLooping)
+		if (PlaybackState2.SpecificTime)
 		{
-			if (PlaybackState2.IsGridVisible && PlaybackState2.Padding != -1 && PlaybackState2.Padding > PlaybackState2.Sharpness)
+			if (PlaybackState2.SpecificEndIsSet && PlaybackState2.SpecificEnd != -1 && PlaybackState2.SpecificEnd > PlaybackState2.SpecificBeg)
 			{
-				duration = (PlaybackState2.Padding < duration) ? PlaybackState2.Padding : (duration - 1.0);
+				duration = (PlaybackState2.SpecificEnd < duration) ? PlaybackState2.SpecificEnd : (duration - 1.0);
 			}
 			else
 			{
@@ -79,43 +79,43 @@ public partial class ThumbnailGenerator
 			}
 		}
 
-		int columns = PlaybackState2.Hue;
-		int frameCount = PlaybackState2.IsRepeat ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.ThumbnailGrid) : ResolveSpacing(columns);
+		int columns = PlaybackState2.TemplateNumber;
+		int frameCount = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.PresenceArray) : ResolveSpacing(columns);
 		// Spreads the frames so that neither the first nor the last falls on the clip edges. For
 		// example, 600 s with 11 frames gives a 50 s interval, so grabs run from 50 s to 550 s.
 		double interval = duration / (double)(frameCount + 1);
 		double startOffset = 0.0;
 		position = interval;
-		// A user-set Saturation replaces the even spacing: grabs start at Sharpness and step by
-		// Saturation seconds.
-		if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0)
+		// A user-set SpecificStep replaces the even spacing: grabs start at SpecificBeg and step by
+		// SpecificStep seconds.
+		if (PlaybackState2.SpecificTime && PlaybackState2.SpecificStep != 0)
 		{
-			startOffset = PlaybackState2.Sharpness;
-			interval = PlaybackState2.Saturation;
+			startOffset = PlaybackState2.SpecificBeg;
+			interval = PlaybackState2.SpecificStep;
 			position = startOffset;
 		}
 
-		// Smoothing enlarges the gaps and shrinks the outer margin by twice Delay, so the white
+		// Smoothing enlarges the gaps and shrinks the outer margin by twice WhiteBordersSize, so the white
 		// border drawn around each cell has room. The values are restored after
 		// BuildThumbnailList.
-		if (PlaybackState2.IsSmoothing)
+		if (PlaybackState2.WhiteBorders)
 		{
-			PlaybackState2.Brightness += PlaybackState2.Delay * 2;
-			PlaybackState2.Contrast += PlaybackState2.Delay * 2;
-			PlaybackState2.ThreadCount -= PlaybackState2.Delay * 2;
+			PlaybackState2.GapWidth += PlaybackState2.WhiteBordersSize * 2;
+			PlaybackState2.GapHeight += PlaybackState2.WhiteBordersSize * 2;
+			PlaybackState2.ThreadCount -= PlaybackState2.WhiteBordersSize * 2;
 		}
 
-		int columnsPerRow = PlaybackState2.IsRepeat ? ThumbnailLayout.FindLastRunEnd(PlaybackState2.ThumbnailGrid) : ResolveMargin(columns);
-		int rowCount = PlaybackState2.IsRepeat ? ThumbnailLayout.FindLongestRun(PlaybackState2.ThumbnailGrid) : ClassifyKind(columns);
+		int columnsPerRow = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.FindLastRunEnd(PlaybackState2.PresenceArray) : ResolveMargin(columns);
+		int rowCount = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.FindLongestRun(PlaybackState2.PresenceArray) : ClassifyKind(columns);
 
 		int thumbWidth;
 		int thumbHeight;
-		if (PlaybackState2.IsDragging)
+		if (PlaybackState2.AsOriginal)
 		{
 			thumbWidth = videoWidth;
 			thumbHeight = videoHeight;
 		}
-		else if (PlaybackState2.IsTopmost)
+		else if (PlaybackState2.FitScreen)
 		{
 			Rectangle bounds = GetScreenBounds(GetCurrentScreen());
 			sheetWidth = bounds.Width;
@@ -123,35 +123,35 @@ public partial class ThumbnailGenerator
 			sheetHeight = bounds.Height;
 			// Fits the columns to the active screen's width. For example, 1920 px, a 10 px gap, 4
 			// columns and no margin give (1920 - 50) / 4 = 467 px per thumbnail.
-			thumbWidth = (sheetWidth - PlaybackState2.Brightness * (columnsPerRow + 1) - PlaybackState2.ThreadCount) / columnsPerRow;
+			thumbWidth = (sheetWidth - PlaybackState2.GapWidth * (columnsPerRow + 1) - PlaybackState2.ThreadCount) / columnsPerRow;
 			thumbHeight = (int)(thumbWidth / aspectRatio);
-			double fittedHeight = thumbHeight * rowCount + PlaybackState2.Contrast * (rowCount + 1) + PlaybackState2.ThreadCount;
+			double fittedHeight = thumbHeight * rowCount + PlaybackState2.GapHeight * (rowCount + 1) + PlaybackState2.ThreadCount;
 			if (fittedHeight > sheetHeight - headerHeight)
 			{
 				// When the rows would overflow the screen height, the factor is chosen so the rows
 				// plus their gaps and the header fit exactly; width and height are then both
 				// scaled by it to keep the aspect ratio.
-				double scale = (double)(sheetHeight - headerHeight - PlaybackState2.Contrast * (rowCount + 1) - PlaybackState2.ThreadCount) / (double)rowCount / thumbHeight;
+				double scale = (double)(sheetHeight - headerHeight - PlaybackState2.GapHeight * (rowCount + 1) - PlaybackState2.ThreadCount) / (double)rowCount / thumbHeight;
 				thumbWidth = (int)Math.Floor(thumbWidth * scale);
 				thumbHeight = (int)Math.Floor(thumbHeight * scale);
-				sheetWidth = thumbWidth * columnsPerRow + PlaybackState2.Brightness * (columnsPerRow + 1) + PlaybackState2.ThreadCount;
-				sheetHeight = thumbHeight * rowCount + PlaybackState2.Contrast * (rowCount + 1) + PlaybackState2.ThreadCount + headerHeight;
+				sheetWidth = thumbWidth * columnsPerRow + PlaybackState2.GapWidth * (columnsPerRow + 1) + PlaybackState2.ThreadCount;
+				sheetHeight = thumbHeight * rowCount + PlaybackState2.GapHeight * (rowCount + 1) + PlaybackState2.ThreadCount + headerHeight;
 			}
 			else
 			{
 				sheetHeight = (int)fittedHeight + headerHeight;
-				sheetWidth = thumbWidth * columnsPerRow + PlaybackState2.Brightness * (columnsPerRow + 1) + PlaybackState2.ThreadCount;
+				sheetWidth = thumbWidth * columnsPerRow + PlaybackState2.GapWidth * (columnsPerRow + 1) + PlaybackState2.ThreadCount;
 			}
 		}
-		else if (PlaybackState2.IsFullscreen)
+		else if (PlaybackState2.AutoHeight)
 		{
-			thumbWidth = PlaybackState2.BitRate;
+			thumbWidth = PlaybackState2.TileWidth;
 			thumbHeight = (int)(thumbWidth / aspectRatio);
 		}
 		else
 		{
-			thumbWidth = PlaybackState2.BitRate;
-			thumbHeight = PlaybackState2.Volume;
+			thumbWidth = PlaybackState2.TileWidth;
+			thumbHeight = PlaybackState2.TileHeight;
 		}
 
 		int headerOffset = headerHeight;
@@ -163,30 +163,30 @@ public partial class ThumbnailGenerator
 		{
 			layout.Items.Add(new PictureSizeVTM());
 		}
-		if (PlaybackState2.IsRepeat)
+		if (PlaybackState2.FullyCustomMatrix)
 		{
-			ThumbnailLayout.BuildThumbnailList(ref layout, ref sheetWidth, ref sheetHeight, headerOffset, thumbWidth, thumbHeight, PlaybackState2.ThumbnailGrid);
+			ThumbnailLayout.BuildThumbnailList(ref layout, ref sheetWidth, ref sheetHeight, headerOffset, thumbWidth, thumbHeight, PlaybackState2.PresenceArray);
 		}
 		else
 		{
 			ThumbnailLayout.BuildThumbnailList(ref layout, ref sheetWidth, ref sheetHeight, headerOffset, thumbWidth, thumbHeight, ThumbnailLayout.ComputeOffset(columns));
 		}
-		PlaybackState2.Brightness = savedBrightness;
-		PlaybackState2.Contrast = savedContrast;
+		PlaybackState2.GapWidth = savedBrightness;
+		PlaybackState2.GapHeight = savedContrast;
 		PlaybackState2.ThreadCount = savedThreadCount;
 
 		int pageHeight = 0;
 		int pageCount = 0;
-		bool usePages = PlaybackState2.IsLooping && FeatureFlags.Flag51;
+		bool usePages = PlaybackState2.SpecificTime && FeatureFlags.Flag51;
 		if (usePages)
 		{
 			try
 			{
-				int framesPerPage = PlaybackState2.IsRepeat ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.ThumbnailGrid) : ResolveSpacing(columns);
+				int framesPerPage = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.PresenceArray) : ResolveSpacing(columns);
 				// One page holds framesPerPage grabs. For example, (599 - 5) / 10 / 20 = 2.97
 				// rounds up to 3 pages. A failed calculation leaves pageCount at 0, which disables
 				// the page output below.
-				pageCount = (PlaybackState2.Saturation != 0) ? (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation / framesPerPage) : 0;
+				pageCount = (PlaybackState2.SpecificStep != 0) ? (int)Math.Ceiling((duration - PlaybackState2.SpecificBeg) / PlaybackState2.SpecificStep / framesPerPage) : 0;
 			}
 			catch
 			{
@@ -219,7 +219,7 @@ public partial class ThumbnailGenerator
 		WriteProgressBar(progress);
 		DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
 		// Keeps the side inset used for page labels at 8 px or more.
-		PlaybackState2.PendingCount = (PlaybackState2.Brightness > 8) ? (PlaybackState2.Brightness + 1) : 8;
+		PlaybackState2.PendingCount = (PlaybackState2.GapWidth > 8) ? (PlaybackState2.GapWidth + 1) : 8;
 
 		PlaybackState2.Preferences = null;
 		if (FeatureFlags.Flag37 && FeatureFlags.Flag47)
@@ -245,7 +245,7 @@ public partial class ThumbnailGenerator
 		int thumbIndex = 0;
 		bool retryDark = false;
 		double displayTime = position;
-		int totalFrames = PlaybackState2.IsRepeat ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.ThumbnailGrid) : ResolveSpacing(columns);
+		int totalFrames = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.PresenceArray) : ResolveSpacing(columns);
 		ArrayList markedIndices = new ArrayList();
 		if (usePages)
 		{
@@ -254,7 +254,7 @@ public partial class ThumbnailGenerator
 			{
 				// In page mode the frame count comes from the user interval instead of the grid,
 				// so the progress step is recomputed from it as well.
-				intervalFrames = (PlaybackState2.Saturation != 0) ? (int)Math.Ceiling((duration - PlaybackState2.Sharpness) / PlaybackState2.Saturation) : 0;
+				intervalFrames = (PlaybackState2.SpecificStep != 0) ? (int)Math.Ceiling((duration - PlaybackState2.SpecificBeg) / PlaybackState2.SpecificStep) : 0;
 			}
 			catch
 			{
@@ -494,7 +494,7 @@ public partial class ThumbnailGenerator
 
 				// Each slot gets at most one dark-frame retry, taken half an interval later.
 				// frameIndex is stepped back so the retry reuses the same file number.
-				if (frame != null && PlaybackState2.IsSkipBlack && retries < 1 && IsDarkFrame(frame))
+				if (frame != null && PlaybackState2.StrokeInside && retries < 1 && IsDarkFrame(frame))
 				{
 					retries++;
 					retryDark = true;
@@ -509,23 +509,23 @@ public partial class ThumbnailGenerator
 
 			if (frame != null)
 			{
-				int perPage = PlaybackState2.IsRepeat ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.ThumbnailGrid) : ResolveSpacing(columns);
+				int perPage = PlaybackState2.FullyCustomMatrix ? ThumbnailLayout.CountRowsWithoutFour(PlaybackState2.PresenceArray) : ResolveSpacing(columns);
 				// The layout holds one page of cells. The page number selects which copy of it to
 				// use, and the cell is shifted down by one page height without the shared header.
 				int page = (int)Math.Floor((double)thumbIndex / (double)perPage);
 				Rectangle cell = ((PictureSizeVTM)layout.Items[thumbIndex - page * perPage]).rect;
 				cell.Offset(0, (pageHeight - headerOffset) * page);
-				if (PlaybackState2.LabelSpacing == 2 || PlaybackState2.LabelSpacing == 3)
+				if (PlaybackState2.DetailsPosition == 2 || PlaybackState2.DetailsPosition == 3)
 				{
 					cell.Offset(0, -headerOffset);
 				}
-				if (PlaybackState2.IsSmoothing)
+				if (PlaybackState2.WhiteBorders)
 				{
 					SolidBrush borderBrush = new SolidBrush(Color.White);
-					PlaybackState2.ThumbnailGraphics.FillRectangle(borderBrush, new Rectangle(cell.X - PlaybackState2.Delay, cell.Y - PlaybackState2.Delay, cell.Width + PlaybackState2.Delay * 2, cell.Height + PlaybackState2.Delay * 2));
+					PlaybackState2.ThumbnailGraphics.FillRectangle(borderBrush, new Rectangle(cell.X - PlaybackState2.WhiteBordersSize, cell.Y - PlaybackState2.WhiteBordersSize, cell.Width + PlaybackState2.WhiteBordersSize * 2, cell.Height + PlaybackState2.WhiteBordersSize * 2));
 					borderBrush.Dispose();
 				}
-				if (PlaybackState2.IsOutlined)
+				if (PlaybackState2.GrayScale)
 				{
 					Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
@@ -535,15 +535,15 @@ public partial class ThumbnailGenerator
 				{
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, cell, true);
 				}
-				if (PlaybackState2.IsMarginFixed)
+				if (PlaybackState2.DropShadow)
 				{
 					DrawBevelBox(cell);
 				}
-				if (PlaybackState2.IsSkipBlack)
+				if (PlaybackState2.StrokeInside)
 				{
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
 				}
-				if (PlaybackState2.IsBold)
+				if (PlaybackState2.TimeStamp)
 				{
 					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, displayTime);
 				}
@@ -573,7 +573,7 @@ public partial class ThumbnailGenerator
 				{
 					Rectangle full = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 					DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
-					if (PlaybackState2.IsOutlined)
+					if (PlaybackState2.GrayScale)
 					{
 						Bitmap copy = CloneBitmap(frame, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref copy, full, false);
@@ -583,11 +583,11 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frame, full, false);
 					}
-					if (PlaybackState2.IsSkipBlack)
+					if (PlaybackState2.StrokeInside)
 					{
 						DrawBorder(ref PlaybackState2.BufferGraphics, full);
 					}
-					if (PlaybackState2.IsBold)
+					if (PlaybackState2.TimeStamp)
 					{
 						DrawTextOverlay(ref PlaybackState2.BufferGraphics, full, displayTime);
 					}
@@ -647,10 +647,10 @@ public partial class ThumbnailGenerator
 			PlaybackState2.Preferences = null;
 		}
 
-		bool alignLeft = PlaybackState2.LabelSpacing == 0 || PlaybackState2.LabelSpacing == 2;
+		bool alignLeft = PlaybackState2.DetailsPosition == 0 || PlaybackState2.DetailsPosition == 2;
 		if (usePages && pageCount > 0)
 		{
-			if (PlaybackState2.IsCaptionVisible)
+			if (PlaybackState2.WaterMark)
 			{
 				// With captions, the header area at the bottom of the tall sheet is copied into
 				// each page, and slices are taken from the top of the sheet.
@@ -662,7 +662,7 @@ public partial class ThumbnailGenerator
 					Graphics pageGraphics = Graphics.FromImage(pageBitmap);
 					VTXBean pageRecord = new VTXBean();
 					pageRecord.collection.AddRange(record.collection);
-					SolidBrush background = new SolidBrush(PlaybackState2.BackColor);
+					SolidBrush background = new SolidBrush(PlaybackState2.BgColor);
 					pageGraphics.FillRectangle(background, 0, 0, pageBitmap.Width, pageBitmap.Height);
 					if (page != pageCount - 1)
 					{
@@ -691,11 +691,11 @@ public partial class ThumbnailGenerator
 						}
 					}
 					DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
-					if (PlaybackState2.IsProgressVisible)
+					if (PlaybackState2.FileDetails)
 					{
 						int textHeight = GetTextHeight();
 						RectangleF textArea = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(pageBitmap.Width - PlaybackState2.PendingCount * 2), (float)textHeight);
-						SolidBrush textBrush = new SolidBrush(PlaybackState2.LabelColor);
+						SolidBrush textBrush = new SolidBrush(PlaybackState2.DetailsColor);
 						string[] parts = new string[5];
 						parts[0] = Module1.gm<string>(962120854u);
 						parts[1] = PadWithZeros(page + 1, 3);
@@ -703,16 +703,16 @@ public partial class ThumbnailGenerator
 						parts[3] = PadWithZeros(pageCount, 3);
 						parts[4] = Module1.gm<string>(1379457136u);
 						string label = string.Concat(parts);
-						Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
+						Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
 						int labelWidth = labelSize.Width;
 						int labelY = pageBitmap.Height - textHeight - (int)textArea.Y;
 						if (alignLeft)
 						{
-							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)textArea.X, labelY, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)textArea.X, labelY, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 						}
 						else
 						{
-							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, labelY, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, labelY, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 						}
 						label = null;
 					}
@@ -735,7 +735,7 @@ public partial class ThumbnailGenerator
 					pageRecord.collection.AddRange(record.collection);
 					Bitmap pageBitmap = new Bitmap(sheetWidth, footerHeight + sliceHeight + PlaybackState2.ThreadCount / 2);
 					Graphics pageGraphics = Graphics.FromImage(pageBitmap);
-					SolidBrush background = new SolidBrush(PlaybackState2.BackColor);
+					SolidBrush background = new SolidBrush(PlaybackState2.BgColor);
 					pageGraphics.FillRectangle(background, 0, 0, pageBitmap.Width, pageBitmap.Height);
 					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, 0, sheetWidth, headerTop), new Rectangle(0, 0, sheetWidth, headerTop), GraphicsUnit.Pixel);
 					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, headerTop, sheetWidth, sliceHeight), new Rectangle(0, headerTop + page * sliceHeight, sheetWidth, sliceHeight), GraphicsUnit.Pixel);
@@ -750,11 +750,11 @@ public partial class ThumbnailGenerator
 						}
 					}
 					DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
-					if (PlaybackState2.IsProgressVisible)
+					if (PlaybackState2.FileDetails)
 					{
 						int textHeight = GetTextHeight();
 						RectangleF textArea = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(pageBitmap.Width - PlaybackState2.PendingCount * 2), (float)textHeight);
-						SolidBrush textBrush = new SolidBrush(PlaybackState2.LabelColor);
+						SolidBrush textBrush = new SolidBrush(PlaybackState2.DetailsColor);
 						string[] parts = new string[5];
 						parts[0] = Module1.gn<string>(19480084u);
 						parts[1] = PadWithZeros(page + 1, 3);
@@ -762,15 +762,15 @@ public partial class ThumbnailGenerator
 						parts[3] = PadWithZeros(pageCount, 3);
 						parts[4] = Module1.gj<string>(637217841u);
 						string label = string.Concat(parts);
-						Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
+						Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
 						int labelWidth = labelSize.Width;
 						if (alignLeft)
 						{
-							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)textArea.X, (int)textArea.Y, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)textArea.X, (int)textArea.Y, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 						}
 						else
 						{
-							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, (int)textArea.Y, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+							TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, (int)textArea.Y, (int)textArea.Width, (int)textArea.Height), textBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 						}
 						label = null;
 					}

@@ -67,44 +67,44 @@ public partial class ThumbnailGenerator
 		TimeSpan length = entry.Duration;
 		double duration = length.TotalSeconds;
 		double fullDuration = duration;
-		// Without a set end (IsGridVisible), or with Padding -1, the final second is trimmed. A set
+		// Without a set end (SpecificEndIsSet), or with SpecificEnd -1, the final second is trimmed. A set
 		// end caps the usable duration when it is shorter than the video.
-		if (!PlaybackState2.IsGridVisible || PlaybackState2.Padding == -1)
+		if (!PlaybackState2.SpecificEndIsSet || PlaybackState2.SpecificEnd == -1)
 		{
 			duration = duration - 1d;
 		}
-		else if (PlaybackState2.Padding < duration)
+		else if (PlaybackState2.SpecificEnd < duration)
 		{
-			duration = PlaybackState2.Padding;
+			duration = PlaybackState2.SpecificEnd;
 		}
-		double startOffset = PlaybackState2.Sharpness;
+		double startOffset = PlaybackState2.SpecificBeg;
 		double ratio = ComputeScaleRatio(entry);
 		int headerHeight = MeasureTextHeight();
 
 		int rows;
 		double step;
-		if (PlaybackState2.IsLooping && PlaybackState2.Saturation != 0)
+		if (PlaybackState2.SpecificTime && PlaybackState2.SpecificStep != 0)
 		{
 			// Interval mode derives the row count from the time a full row spans. Example: 600 s,
 			// no offset, interval 10, 4 columns gives ceil(600/40) = 15 rows. The check below
 			// drops the last row when even its first cell would fall past the end plus one
 			// interval.
-			rows = (int)Math.Ceiling((duration - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
-			step = PlaybackState2.Saturation;
+			rows = (int)Math.Ceiling((duration - startOffset) / (PlaybackState2.SpecificStep * PlaybackState2.XTiles));
+			step = PlaybackState2.SpecificStep;
 			// Compares the time of the first cell of the last row against duration plus one
 			// interval.
-			if (PlaybackState2.FrameWidth * (rows - 1) * PlaybackState2.Saturation + step - startOffset > duration + PlaybackState2.Saturation)
+			if (PlaybackState2.XTiles * (rows - 1) * PlaybackState2.SpecificStep + step - startOffset > duration + PlaybackState2.SpecificStep)
 			{
 				rows--;
 			}
 		}
 		else
 		{
-			rows = PlaybackState2.FrameHeight;
+			rows = PlaybackState2.YTiles;
 			// Dividing by cells + 1 keeps every capture strictly inside the video. Example: a 4x5
 			// grid over 630 s gives step 30, so captures fall at 30 through 600 and never at 0 or
 			// the end.
-			step = duration / (PlaybackState2.FrameWidth * PlaybackState2.FrameHeight + 1);
+			step = duration / (PlaybackState2.XTiles * PlaybackState2.YTiles + 1);
 		}
 		// With no start offset, the first capture is one step in, matching the cells + 1 division
 		// above.
@@ -113,41 +113,41 @@ public partial class ThumbnailGenerator
 		int thumbWidth;
 		int thumbHeight;
 		Rectangle screen;
-		if (PlaybackState2.IsDragging)
+		if (PlaybackState2.AsOriginal)
 		{
 			thumbWidth = videoWidth;
 			thumbHeight = videoHeight;
 		}
-		else if (PlaybackState2.IsTopmost)
+		else if (PlaybackState2.FitScreen)
 		{
 			screen = Screen.PrimaryScreen.Bounds;
-			// Fits FrameWidth thumbnails plus FrameWidth+1 gaps and the outer margin across the
+			// Fits XTiles thumbnails plus XTiles+1 gaps and the outer margin across the
 			// primary screen width. The height then follows the video aspect ratio.
-			thumbWidth = (screen.Width - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
+			thumbWidth = (screen.Width - PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) - PlaybackState2.ThreadCount) / PlaybackState2.XTiles;
 			thumbHeight = (int)(thumbWidth / ratio);
 		}
 		else
 		{
-			thumbWidth = PlaybackState2.BitRate;
-			thumbHeight = PlaybackState2.IsFullscreen ? (int)(thumbWidth / ratio) : PlaybackState2.Volume;
+			thumbWidth = PlaybackState2.TileWidth;
+			thumbHeight = PlaybackState2.AutoHeight ? (int)(thumbWidth / ratio) : PlaybackState2.TileHeight;
 		}
 
-		int sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-		int sheetHeight = thumbHeight * rows + PlaybackState2.Contrast * (rows + 1) + PlaybackState2.ThreadCount + headerHeight;
+		int sheetWidth = thumbWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+		int sheetHeight = thumbHeight * rows + PlaybackState2.GapHeight * (rows + 1) + PlaybackState2.ThreadCount + headerHeight;
 
-		if (PlaybackState2.IsTopmost)
+		if (PlaybackState2.FitScreen)
 		{
 			screen = Screen.PrimaryScreen.Bounds;
-			double fullHeight = thumbHeight * rows + PlaybackState2.Contrast * (rows + 1) + PlaybackState2.ThreadCount;
+			double fullHeight = thumbHeight * rows + PlaybackState2.GapHeight * (rows + 1) + PlaybackState2.ThreadCount;
 			if (fullHeight > screen.Height - headerHeight)
 			{
 				sheetHeight = screen.Height;
 				// Shrinks the cells uniformly so that every row plus the header fits the screen
 				// height. The width is recomputed from the new cell size.
-				double scale = (double)(sheetHeight - headerHeight - PlaybackState2.Contrast * (rows + 1) - PlaybackState2.ThreadCount) / (double)rows / thumbHeight;
+				double scale = (double)(sheetHeight - headerHeight - PlaybackState2.GapHeight * (rows + 1) - PlaybackState2.ThreadCount) / (double)rows / thumbHeight;
 				thumbHeight = (int)Math.Floor(thumbHeight * scale);
 				thumbWidth = (int)Math.Floor(thumbWidth * scale);
-				sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+				sheetWidth = thumbWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
 			}
 			else
 			{
@@ -156,7 +156,7 @@ public partial class ThumbnailGenerator
 		}
 
 		// These values are reused later as the left margin and top offset of the page labels.
-		PlaybackState2.PendingCount = PlaybackState2.Brightness > 8 ? PlaybackState2.Brightness + 1 : 8;
+		PlaybackState2.PendingCount = PlaybackState2.GapWidth > 8 ? PlaybackState2.GapWidth + 1 : 8;
 		PlaybackState2.RetryCount = 8;
 		int headerOffset = ResolveValue(headerHeight);
 
@@ -174,7 +174,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.ThumbnailBitmap = new Bitmap(sheetWidth, sheetHeight);
 		PlaybackState2.ThumbnailGraphics = Graphics.FromImage(PlaybackState2.ThumbnailBitmap);
 		PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-		float totalCount = PlaybackState2.FrameWidth * rows;
+		float totalCount = PlaybackState2.XTiles * rows;
 		double progressStep = 100d / totalCount;
 		double progress = 0d;
 		DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
@@ -184,13 +184,13 @@ public partial class ThumbnailGenerator
 		if (FeatureFlags.Flag51)
 		{
 			Random random = new Random();
-			int pages = (int)Math.Ceiling((double)rows / (double)PlaybackState2.FrameHeight);
+			int pages = (int)Math.Ceiling((double)rows / (double)PlaybackState2.YTiles);
 			for (int page = 0; page < pages; page++)
 			{
-				// Exactly one logo cell is picked per page of FrameHeight rows. Points are stored
+				// Exactly one logo cell is picked per page of YTiles rows. Points are stored
 				// as (row, column), which is the order the lookup below uses.
-				int markedRow = random.Next(page * PlaybackState2.FrameHeight, (page + 1) * PlaybackState2.FrameHeight);
-				int markedColumn = random.Next(PlaybackState2.FrameWidth);
+				int markedRow = random.Next(page * PlaybackState2.YTiles, (page + 1) * PlaybackState2.YTiles);
+				int markedColumn = random.Next(PlaybackState2.XTiles);
 				markedCells.Add(new Point(markedRow, markedColumn));
 			}
 		}
@@ -207,13 +207,13 @@ public partial class ThumbnailGenerator
 		{
 			row++;
 			column = -1;
-			for (int columnIndex = 0; columnIndex < PlaybackState2.FrameWidth; columnIndex++)
+			for (int columnIndex = 0; columnIndex < PlaybackState2.XTiles; columnIndex++)
 			{
 				if (AppState.Clips[clipIndex].Frames != null && AppState.Clips[clipIndex].Frames.Count > 0)
 				{
 					// Marks are indexed by cell number, row * columns + column, so the list must
 					// hold at least one entry per grid cell. A mark of -1 keeps the running time.
-					double markTime = AppState.Clips[clipIndex].Frames[PlaybackState2.FrameWidth * rowIndex + columnIndex].Position;
+					double markTime = AppState.Clips[clipIndex].Frames[PlaybackState2.XTiles * rowIndex + columnIndex].Position;
 					if (markTime != -1d)
 					{
 						currentTime = markTime;
@@ -313,7 +313,7 @@ public partial class ThumbnailGenerator
 					frameGraphics.Dispose();
 				}
 
-				if (PlaybackState2.IsSkipBlack && !retried)
+				if (PlaybackState2.StrokeInside && !retried)
 				{
 					// Dark-frame test. A pixel counts toward brightness only if its strongest
 					// channel is at least 50, but every pixel counts toward the divisor. The
@@ -368,10 +368,10 @@ public partial class ThumbnailGenerator
 				retried = false;
 
 				ResetTileState();
-				// Gaps come before each cell (Brightness horizontally, Contrast vertically), and
+				// Gaps come before each cell (GapWidth horizontally, GapHeight vertically), and
 				// half the outer margin comes before the first cell.
-				Rectangle cell = new Rectangle(column * thumbWidth + PlaybackState2.Brightness * (column + 1) + PlaybackState2.ThreadCount / 2, headerOffset + row * thumbHeight + PlaybackState2.Contrast * (row + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
-				if (PlaybackState2.IsOutlined)
+				Rectangle cell = new Rectangle(column * thumbWidth + PlaybackState2.GapWidth * (column + 1) + PlaybackState2.ThreadCount / 2, headerOffset + row * thumbHeight + PlaybackState2.GapHeight * (row + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
+				if (PlaybackState2.GrayScale)
 				{
 					Bitmap copy = CloneBitmap(frameBitmap, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref copy, cell, true);
@@ -381,15 +381,15 @@ public partial class ThumbnailGenerator
 				{
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frameBitmap, cell, true);
 				}
-				if (PlaybackState2.IsSkipBlack)
+				if (PlaybackState2.StrokeInside)
 				{
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
 				}
-				if (PlaybackState2.IsMarginFixed)
+				if (PlaybackState2.DropShadow)
 				{
 					DrawBevelBox(cell);
 				}
-				if (PlaybackState2.IsBold)
+				if (PlaybackState2.TimeStamp)
 				{
 					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, captureTime);
 				}
@@ -405,7 +405,7 @@ public partial class ThumbnailGenerator
 					DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
 					DrawAdjustedImage(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 					Rectangle previewRect = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
-					if (PlaybackState2.IsOutlined)
+					if (PlaybackState2.GrayScale)
 					{
 						Bitmap previewCopy = CloneBitmap(frameBitmap, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref previewCopy, previewRect, false);
@@ -415,7 +415,7 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frameBitmap, previewRect, false);
 					}
-					if (PlaybackState2.IsSkipBlack)
+					if (PlaybackState2.StrokeInside)
 					{
 						DrawBorder(ref PlaybackState2.BufferGraphics, previewRect);
 					}
@@ -431,7 +431,7 @@ public partial class ThumbnailGenerator
 					bean.picturesSizes.Add(new PictureSizeVTM(previewRect, marked, filePath, captureTime));
 					// currentTime has already been advanced, so subtracting step gives this
 					// frame's time.
-					SaveThumbnail(ref PlaybackState2.BufferBitmap, filePath, clipIndex, false, column + row * PlaybackState2.FrameWidth, currentTime - step, false, false, bean);
+					SaveThumbnail(ref PlaybackState2.BufferBitmap, filePath, clipIndex, false, column + row * PlaybackState2.XTiles, currentTime - step, false, false, bean);
 					bean.picturesSizes.Clear();
 					bean.picturesSizes = savedSizes;
 				}
@@ -457,7 +457,7 @@ public partial class ThumbnailGenerator
 			return false;
 		}
 
-		if (PlaybackState2.IsProgressVisible)
+		if (PlaybackState2.FileDetails)
 		{
 			double scaledWidth = ComputeScaledValue(filePath);
 			string resolution;
@@ -480,7 +480,7 @@ public partial class ThumbnailGenerator
 			DrawTextLine(filePath, headerHeight, sheetWidth, sheetHeight, resolution, fullDuration);
 		}
 
-		if (PlaybackState2.IsBorderEnabled)
+		if (PlaybackState2.StrokeOutside)
 		{
 			DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), headerOffset);
 		}
@@ -490,15 +490,15 @@ public partial class ThumbnailGenerator
 		PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
 		PlaybackState2.ThumbnailRecords[AppState.Clips[clipIndex].Ordinal] = bean;
 
-		if (PlaybackState2.IsLooping && FeatureFlags.Flag51)
+		if (PlaybackState2.SpecificTime && FeatureFlags.Flag51)
 		{
-			if (PlaybackState2.LabelSpacing == 0 || PlaybackState2.LabelSpacing == 1)
+			if (PlaybackState2.DetailsPosition == 0 || PlaybackState2.DetailsPosition == 1)
 			{
 				// Row height is taken from the rendered sheet, so it includes the gap between
 				// rows. The page count uses rows actually drawn (row + 1).
 				int rowHeight = (sheetHeight - headerOffset) / (row + 1);
-				int pageHeight = rowHeight * PlaybackState2.FrameHeight;
-				int pageCount = (int)Math.Ceiling((row + 1d) / PlaybackState2.FrameHeight);
+				int pageHeight = rowHeight * PlaybackState2.YTiles;
+				int pageCount = (int)Math.Ceiling((row + 1d) / PlaybackState2.YTiles);
 				int pageTop = headerOffset + PlaybackState2.ThreadCount / 2;
 				for (int page = 0; page < pageCount; page++)
 				{
@@ -507,7 +507,7 @@ public partial class ThumbnailGenerator
 					// Each page repeats the sheet header above its own slice of rows.
 					Bitmap pageBitmap = new Bitmap(sheetWidth, headerOffset + pageHeight + PlaybackState2.ThreadCount / 2);
 					Graphics pageGraphics = Graphics.FromImage(pageBitmap);
-					SolidBrush backBrush = new SolidBrush(PlaybackState2.BackColor);
+					SolidBrush backBrush = new SolidBrush(PlaybackState2.BgColor);
 					pageGraphics.FillRectangle(backBrush, 0, 0, pageBitmap.Width, pageBitmap.Height);
 					DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
 					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, 0, sheetWidth, pageTop), new Rectangle(0, 0, sheetWidth, pageTop), GraphicsUnit.Pixel);
@@ -527,7 +527,7 @@ public partial class ThumbnailGenerator
 					}
 					int textHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(pageBitmap.Width - PlaybackState2.PendingCount * 2), (float)textHeight);
-					SolidBrush labelBrush = new SolidBrush(PlaybackState2.LabelColor);
+					SolidBrush labelBrush = new SolidBrush(PlaybackState2.DetailsColor);
 					string[] labelParts = new string[5];
 					labelParts[0] = Module1.gj<string>(1693774495u);
 					labelParts[1] = PadWithZeros(page + 1, 3);
@@ -535,15 +535,15 @@ public partial class ThumbnailGenerator
 					labelParts[3] = PadWithZeros(pageCount, 3);
 					labelParts[4] = Module1.gl<string>(3578147546u);
 					string label = string.Concat(labelParts);
-					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
+					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
 					int labelWidth = labelSize.Width;
-					if (PlaybackState2.LabelSpacing == 0)
+					if (PlaybackState2.DetailsPosition == 0)
 					{
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)labelRect.X, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)labelRect.X, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					}
 					else
 					{
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					}
 					SaveThumbnail(ref pageBitmap, filePath, clipIndex, false, page + 1, -1d, true, false, pageBean);
 					pageBitmap.Dispose();
@@ -558,8 +558,8 @@ public partial class ThumbnailGenerator
 				// In this layout the header strip sits at the bottom of each page.
 				int footerHeight = headerHeight + PlaybackState2.ThreadCount / 2;
 				int rowHeight = (sheetHeight - footerHeight) / (row + 1);
-				int pageHeight = rowHeight * PlaybackState2.FrameHeight;
-				int pageCount = (int)Math.Ceiling((row + 1d) / PlaybackState2.FrameHeight);
+				int pageHeight = rowHeight * PlaybackState2.YTiles;
+				int pageCount = (int)Math.Ceiling((row + 1d) / PlaybackState2.YTiles);
 				for (int page = 0; page < pageCount; page++)
 				{
 					VTXBean pageBean = new VTXBean();
@@ -567,10 +567,10 @@ public partial class ThumbnailGenerator
 					Bitmap pageBitmap = new Bitmap(sheetWidth, headerHeight + pageHeight + PlaybackState2.ThreadCount / 2);
 					Graphics pageGraphics = Graphics.FromImage(pageBitmap);
 					DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
-					SolidBrush backBrush = new SolidBrush(PlaybackState2.BackColor);
+					SolidBrush backBrush = new SolidBrush(PlaybackState2.BgColor);
 					pageGraphics.FillRectangle(backBrush, 0, 0, pageBitmap.Width, pageBitmap.Height);
 					// Copies the sheet's bottom strip to just below the page's rows.
-					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, rowHeight * PlaybackState2.FrameHeight + PlaybackState2.ThreadCount, sheetWidth, footerHeight), new Rectangle(0, sheetHeight - footerHeight, sheetWidth, footerHeight), GraphicsUnit.Pixel);
+					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, rowHeight * PlaybackState2.YTiles + PlaybackState2.ThreadCount, sheetWidth, footerHeight), new Rectangle(0, sheetHeight - footerHeight, sheetWidth, footerHeight), GraphicsUnit.Pixel);
 					if (page != pageCount - 1)
 					{
 						pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, 0, sheetWidth, pageHeight), new Rectangle(0, page * pageHeight + 1, sheetWidth, pageHeight), GraphicsUnit.Pixel);
@@ -595,7 +595,7 @@ public partial class ThumbnailGenerator
 					}
 					int textHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(pageBitmap.Width - PlaybackState2.PendingCount * 2), (float)textHeight);
-					SolidBrush labelBrush = new SolidBrush(PlaybackState2.LabelColor);
+					SolidBrush labelBrush = new SolidBrush(PlaybackState2.DetailsColor);
 					string[] labelParts = new string[5];
 					labelParts[0] = Module1.gj<string>(1693774495u);
 					labelParts[1] = PadWithZeros(page + 1, 3);
@@ -603,15 +603,15 @@ public partial class ThumbnailGenerator
 					labelParts[3] = PadWithZeros(pageCount, 3);
 					labelParts[4] = Module1.gk<string>(2586073207u);
 					string label = string.Concat(labelParts);
-					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
+					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
 					int labelWidth = labelSize.Width;
-					if (PlaybackState2.LabelSpacing == 0)
+					if (PlaybackState2.DetailsPosition == 0)
 					{
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)labelRect.X, pageBitmap.Height - textHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)labelRect.X, pageBitmap.Height - textHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					}
 					else
 					{
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, pageBitmap.Height - textHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelWidth - PlaybackState2.PendingCount + 2, pageBitmap.Height - textHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					}
 					SaveThumbnail(ref pageBitmap, filePath, clipIndex, false, page + 1, -1d, true, false, pageBean);
 					pageBitmap.Dispose();

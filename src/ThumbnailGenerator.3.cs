@@ -5,8 +5,8 @@ public partial class ThumbnailGenerator
 {
     /// <summary>
     /// Draws the duration label for one thumbnail cell. Corner or centre placement comes from
-    /// OutlineWidth, the halo style from ShadowOffsetX, and the opacity percentage from
-    /// ShadowOffsetY.
+    /// TimePosition, the halo style from TimeContourType, and the opacity percentage from
+    /// TimeOpacity.
     /// </summary>
     private static void DrawTextOverlay(ref Graphics e, Rectangle bounds, double seconds)
     {
@@ -19,7 +19,7 @@ public partial class ThumbnailGenerator
 
         // Fonts larger than the HorizontalSpeed threshold get ClearType smoothing; smaller ones
         // are drawn aliased.
-        if (GetFontSize(PlaybackState2.TitleFont) > PlaybackState2.HorizontalSpeed)
+        if (GetFontSize(PlaybackState2.TimeFont) > PlaybackState2.HorizontalSpeed)
         {
             SetTextRenderingHint(e, TextRenderingHint.ClearTypeGridFit);
         }
@@ -30,21 +30,21 @@ public partial class ThumbnailGenerator
 
         // Maps a 0–100 percentage to a 0–255 alpha, e.g. 40 gives 40 * 255 / 100 = 102 with
         // integer division.
-        int alpha = PlaybackState2.ShadowOffsetY * 255 / 100;
-        SolidBrush textBrush = CreateSolidBrush(Color.FromArgb(alpha, PlaybackState2.TitleColor));
-        SolidBrush outlineBrush = CreateSolidBrush(Color.FromArgb(alpha, PlaybackState2.ShadowColor));
+        int alpha = PlaybackState2.TimeOpacity * 255 / 100;
+        SolidBrush textBrush = CreateSolidBrush(Color.FromArgb(alpha, PlaybackState2.TimeColor));
+        SolidBrush outlineBrush = CreateSolidBrush(Color.FromArgb(alpha, PlaybackState2.TimeContourColor));
         float x = 0f;
         float y = 0f;
 
         // A value outside 0–4 leaves the label at the cell's own origin, (0, 0) relative to
         // nothing.
-        if (PlaybackState2.OutlineWidth == 0)
+        if (PlaybackState2.TimePosition == 0)
         {
             x = bounds.X + 3;
             y = bounds.Y + 3;
         }
 
-        if (PlaybackState2.OutlineWidth == 1)
+        if (PlaybackState2.TimePosition == 1)
         {
             float right = bounds.X + bounds.Width;
             SizeF size = MeasureTextSize(seconds);
@@ -52,7 +52,7 @@ public partial class ThumbnailGenerator
             y = bounds.Y + 3;
         }
 
-        if (PlaybackState2.OutlineWidth == 2)
+        if (PlaybackState2.TimePosition == 2)
         {
             float right = bounds.X + bounds.Width;
             SizeF size = MeasureTextSize(seconds);
@@ -63,7 +63,7 @@ public partial class ThumbnailGenerator
             y = bottom - size2.Height - 2f;
         }
 
-        if (PlaybackState2.OutlineWidth == 3)
+        if (PlaybackState2.TimePosition == 3)
         {
             x = bounds.X + 3;
             float bottom = bounds.Y + bounds.Height;
@@ -71,7 +71,7 @@ public partial class ThumbnailGenerator
             y = bottom - size.Height - 2f;
         }
 
-        if (PlaybackState2.OutlineWidth == 4)
+        if (PlaybackState2.TimePosition == 4)
         {
             float centerX = bounds.X + bounds.Width / 2;
             SizeF size = MeasureTextSize(seconds);
@@ -82,42 +82,42 @@ public partial class ThumbnailGenerator
             y = centerY - size2.Height / 2f + 1f;
         }
 
-        if (PlaybackState2.IsTitleVisible)
+        if (PlaybackState2.TimeContour)
         {
-            if (PlaybackState2.ShadowOffsetX == 0)
+            if (PlaybackState2.TimeContourType == 0)
             {
-                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x + 1f, y + 1f);
+                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x + 1f, y + 1f);
             }
 
-            if (PlaybackState2.ShadowOffsetX == 1)
+            if (PlaybackState2.TimeContourType == 1)
             {
-                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x, y + 1f);
-                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x + 1f, y);
-                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x, y - 1f);
-                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x - 1f, y);
+                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x, y + 1f);
+                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x + 1f, y);
+                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x, y - 1f);
+                e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x - 1f, y);
             }
 
-            if (PlaybackState2.ShadowOffsetX == 2)
+            if (PlaybackState2.TimeContourType == 2)
             {
                 // Two passes draw offsets of 1 and 2 pixels; the diagonal offsets lag one step, so
                 // the first pass repeats the plain position four times.
                 for (int step = 1; step <= 2; step++)
                 {
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x, y + step);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x + step, y);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x, y - step);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x - step, y);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x, y + step);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x + step, y);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x, y - step);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x - step, y);
                     int diagonal = step - 1;
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x + diagonal, y + diagonal);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x + diagonal, y - diagonal);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x - diagonal, y + diagonal);
-                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, outlineBrush, x - diagonal, y - diagonal);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x + diagonal, y + diagonal);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x + diagonal, y - diagonal);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x - diagonal, y + diagonal);
+                    e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, outlineBrush, x - diagonal, y - diagonal);
                 }
             }
         }
 
         // Drawn last so the main text sits over the shadow or outline.
-        e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont, textBrush, x, y);
+        e.DrawString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont, textBrush, x, y);
         textBrush.Dispose();
         outlineBrush.Dispose();
     }

@@ -273,7 +273,7 @@ public partial class ThumbnailGenerator
     }
 
     /// <summary>
-    /// Draws the caption in one of four layouts chosen by LabelSpacing. Layouts 0 and 1 are
+    /// Draws the caption in one of four layouts chosen by DetailsPosition. Layouts 0 and 1 are
     /// top-aligned and return blockHeight. Layouts 2 and 3 sit at the bottom and return 0. Any
     /// other value, or a hidden caption, draws nothing and returns 0.
     /// </summary>
@@ -281,7 +281,7 @@ public partial class ThumbnailGenerator
     {
         // Fonts larger than the VerticalSpeed threshold get ClearType. Smaller ones get single-bit
         // grid fitting.
-        if (GetFontSize(PlaybackState2.LabelFont) > PlaybackState2.VerticalSpeed)
+        if (GetFontSize(PlaybackState2.DetailsFont) > PlaybackState2.VerticalSpeed)
         {
             SetTextRenderingHint(PlaybackState2.ThumbnailGraphics, TextRenderingHint.ClearTypeGridFit);
         }
@@ -293,16 +293,16 @@ public partial class ThumbnailGenerator
         int result = 0;
         int textHeight = GetTextHeight();
         StringFormat stringFormat = CreateStringFormat();
-        if (PlaybackState2.IsProgressVisible)
+        if (PlaybackState2.FileDetails)
         {
-            if (PlaybackState2.LabelSpacing == 0)
+            if (PlaybackState2.DetailsPosition == 0)
             {
                 SetAlignment(stringFormat, StringAlignment.Near);
                 RectangleF rect = new RectangleF(PlaybackState2.PendingCount, PlaybackState2.RetryCount, width - PlaybackState2.PendingCount, textHeight);
                 DrawFileDetails(text, detail, value, rect, stringFormat);
                 result = blockHeight;
             }
-            else if (PlaybackState2.LabelSpacing == 1)
+            else if (PlaybackState2.DetailsPosition == 1)
             {
                 SetAlignment(stringFormat, StringAlignment.Far);
                 // The width is reduced by the margin on both sides, so right-aligned text keeps
@@ -311,14 +311,14 @@ public partial class ThumbnailGenerator
                 DrawFileDetails(text, detail, value, rect, stringFormat);
                 result = blockHeight;
             }
-            else if (PlaybackState2.LabelSpacing == 2)
+            else if (PlaybackState2.DetailsPosition == 2)
             {
                 SetAlignment(stringFormat, StringAlignment.Far);
                 // Anchors the text inside the bottom block, lifted by half of RetryCount.
                 RectangleF rect = new RectangleF(PlaybackState2.PendingCount, height - blockHeight + GetVerticalPadding() - PlaybackState2.RetryCount / 2, width - PlaybackState2.PendingCount * 2, textHeight);
                 DrawFileDetails(text, detail, value, rect, stringFormat);
             }
-            else if (PlaybackState2.LabelSpacing == 3)
+            else if (PlaybackState2.DetailsPosition == 3)
             {
                 SetAlignment(stringFormat, StringAlignment.Near);
                 RectangleF rect = new RectangleF(PlaybackState2.PendingCount, height - blockHeight + GetVerticalPadding() - PlaybackState2.RetryCount / 2, width - PlaybackState2.PendingCount - 1, textHeight);
@@ -333,11 +333,11 @@ public partial class ThumbnailGenerator
 
     /// <summary>
     /// Fills the whole target bitmap with the back colour before anything else is drawn. If borders
-    /// are enabled, it then stretches the image loaded from FontName over width by height.
+    /// are enabled, it then stretches the image loaded from CustomBGPath over width by height.
     /// </summary>
     private static void DrawBackground(ref Graphics e, int width, int height, bool useThumbnail)
     {
-        SolidBrush brush = CreateSolidBrush(PlaybackState2.BackColor);
+        SolidBrush brush = CreateSolidBrush(PlaybackState2.BgColor);
         GraphicsUnit pixel = GraphicsUnit.Pixel;
 
         if (useThumbnail)
@@ -352,14 +352,14 @@ public partial class ThumbnailGenerator
         }
 
         DisposeBrush(brush);
-        if (!PlaybackState2.IsBorderVisible)
+        if (!PlaybackState2.CustomBG)
         {
             return;
         }
 
         try
         {
-            Bitmap bitmap = LoadBitmap(PlaybackState2.FontName);
+            Bitmap bitmap = LoadBitmap(PlaybackState2.CustomBGPath);
             if (bitmap != null)
             {
                 e.DrawImage(bitmap, new Rectangle(0, 0, width, height));
@@ -368,10 +368,10 @@ public partial class ThumbnailGenerator
         }
         catch (Exception)
         {
-            if (PlaybackState2.FontName != null)
+            if (PlaybackState2.CustomBGPath != null)
             {
-                Logger.Log(Module1.gk<string>(2254985436u) + PlaybackState2.FontName + Module1.gm<string>(1379457136u), 2);
-                Console.WriteLine(Module1.gm<string>(1891081681u) + PlaybackState2.FontName + Module1.gm<string>(1379457136u));
+                Logger.Log(Module1.gk<string>(2254985436u) + PlaybackState2.CustomBGPath + Module1.gm<string>(1379457136u), 2);
+                Console.WriteLine(Module1.gm<string>(1891081681u) + PlaybackState2.CustomBGPath + Module1.gm<string>(1379457136u));
             }
             else
             {
@@ -387,9 +387,9 @@ public partial class ThumbnailGenerator
         Rectangle bounds,
         bool clip)
     {
-        // The frame is drawn unclipped unless IsSkipShort is set and either clip or Flag38 is
+        // The frame is drawn unclipped unless CutEdges is set and either clip or Flag38 is
         // true.
-        if (!PlaybackState2.IsSkipShort || !(clip || FeatureFlags.Flag38))
+        if (!PlaybackState2.CutEdges || !(clip || FeatureFlags.Flag38))
         {
             DrawImage(e, frame, bounds);
             return;
@@ -397,7 +397,7 @@ public partial class ThumbnailGenerator
 
         // Shapes 0 to 3 use a five-point outline and shapes 4 and 5 use six points. Any other
         // value draws nothing at all.
-        int shape = PlaybackState2.MinimumDuration;
+        int shape = PlaybackState2.CutStyle;
         if (shape == 0 || shape == 1 || shape == 2 || shape == 3)
         {
             Point[] points = BuildOutlinePoints(bounds, false);

@@ -6,7 +6,7 @@ public partial class ThumbnailGenerator
 {
     /// <summary>
     /// Returns the outline of rect with one or two corners cut at 45 degrees;
-    /// PlaybackState2.MinimumDuration picks which: 0 top-left, 1 top-right, 2 bottom-right, 3
+    /// PlaybackState2.CutStyle picks which: 0 top-left, 1 top-right, 2 bottom-right, 3
     /// bottom-left, 4 top-left and bottom-right, 5 bottom-left and top-right. Any other value gives
     /// null, which callers must check.
     /// </summary>
@@ -22,7 +22,7 @@ public partial class ThumbnailGenerator
             // by one as well to keep the stroked edge inside the filled polygon.
             num--;
         }
-        if (PlaybackState2.MinimumDuration == 0)
+        if (PlaybackState2.CutStyle == 0)
         {
             result = new Point[5];
             result[0] = new Point(rect.X, rect.Y + rect.Height);
@@ -32,7 +32,7 @@ public partial class ThumbnailGenerator
             result[4] = new Point(rect.X + rect.Width, rect.Y + rect.Height);
             return result;
         }
-        if (PlaybackState2.MinimumDuration == 1)
+        if (PlaybackState2.CutStyle == 1)
         {
             result = new Point[5];
             result[0] = new Point(rect.X, rect.Y + rect.Height);
@@ -42,7 +42,7 @@ public partial class ThumbnailGenerator
             result[4] = new Point(rect.X + rect.Width, rect.Y + rect.Height);
             return result;
         }
-        if (PlaybackState2.MinimumDuration == 2)
+        if (PlaybackState2.CutStyle == 2)
         {
             result = new Point[5];
             result[0] = new Point(rect.X, rect.Y + rect.Height);
@@ -52,7 +52,7 @@ public partial class ThumbnailGenerator
             result[4] = new Point(rect.X + rect.Width - num, rect.Y + rect.Height);
             return result;
         }
-        if (PlaybackState2.MinimumDuration == 3)
+        if (PlaybackState2.CutStyle == 3)
         {
             result = new Point[5];
             result[0] = new Point(rect.X + num, rect.Y + rect.Height);
@@ -62,7 +62,7 @@ public partial class ThumbnailGenerator
             result[4] = new Point(rect.X + rect.Width, rect.Y + rect.Height);
             return result;
         }
-        if (PlaybackState2.MinimumDuration == 4)
+        if (PlaybackState2.CutStyle == 4)
         {
             result = new Point[6];
             result[0] = new Point(rect.X, rect.Y + rect.Height);
@@ -73,7 +73,7 @@ public partial class ThumbnailGenerator
             result[5] = new Point(rect.X + rect.Width - num, rect.Y + rect.Height);
             return result;
         }
-        if (PlaybackState2.MinimumDuration == 5)
+        if (PlaybackState2.CutStyle == 5)
         {
             result = new Point[6];
             result[0] = new Point(rect.X + num, rect.Y + rect.Height);
@@ -88,25 +88,25 @@ public partial class ThumbnailGenerator
     }
 
     /// <summary>
-    /// Fills a box with TextColor and edges it with HighlightColor, both at the same alpha; with
-    /// IsSkipShort the box takes the cut-corner shape from BuildOutlinePoints.
+    /// Fills a box with ShadowColor and edges it with ShadowContourColor, both at the same alpha; with
+    /// CutEdges the box takes the cut-corner shape from BuildOutlinePoints.
     /// </summary>
     private static void DrawBevelBox(Rectangle rect)
     {
-        // Both X and Y are shifted by MarginBottom, so the box moves diagonally and keeps its
+        // Both X and Y are shifted by ShadowOffset, so the box moves diagonally and keeps its
         // size.
-        rect.X += PlaybackState2.MarginBottom;
-        rect.Y += PlaybackState2.MarginBottom;
+        rect.X += PlaybackState2.ShadowOffset;
+        rect.Y += PlaybackState2.ShadowOffset;
         // Shrinking by one pixel keeps the right and bottom edges of DrawRectangle inside the
         // area, because GDI+ strokes reach one pixel past Width and Height.
         rect.Height--;
         rect.Width--;
-        // MarginRight is a percentage turned into an alpha value: 50 gives 127 because of integer
+        // ShadowOpacity is a percentage turned into an alpha value: 50 gives 127 because of integer
         // division. A value above 100 makes Color.FromArgb throw.
-        int alpha = PlaybackState2.MarginRight * 255 / 100;
-        SolidBrush solidBrush = new SolidBrush(Color.FromArgb(alpha, PlaybackState2.TextColor));
-        Pen pen = new Pen(Color.FromArgb(alpha, PlaybackState2.HighlightColor));
-        if (PlaybackState2.IsSkipShort)
+        int alpha = PlaybackState2.ShadowOpacity * 255 / 100;
+        SolidBrush solidBrush = new SolidBrush(Color.FromArgb(alpha, PlaybackState2.ShadowColor));
+        Pen pen = new Pen(Color.FromArgb(alpha, PlaybackState2.ShadowContourColor));
+        if (PlaybackState2.CutEdges)
         {
             Point[] array = BuildOutlinePoints(rect, false);
             // A style with no outline points skips both the fill and the edge, so the box is not
@@ -114,7 +114,7 @@ public partial class ThumbnailGenerator
             if (array != null)
             {
                 PlaybackState2.ThumbnailGraphics.FillPolygon(solidBrush, array);
-                if (PlaybackState2.IsTextBold)
+                if (PlaybackState2.ShadowContour)
                 {
                     // rect is a copy passed by value, so shrinking it again only affects the edge
                     // drawn here.
@@ -135,18 +135,18 @@ public partial class ThumbnailGenerator
     }
 
     /// <summary>
-    /// Draws the watermark image onto graphics in the corner picked by PlaybackState2.ProgressWidth
+    /// Draws the watermark image onto graphics in the corner picked by PlaybackState2.WaterMarkPosition
     /// (0 top-left, 1 top-right, 2 bottom-right, 3 bottom-left); any other value draws nothing. Any
     /// exception while loading or drawing is logged and swallowed, so a bad watermark never stops
     /// the sheet.
     /// </summary>
     private static void DrawAdjustedImage(ref Graphics graphics, int width, int height)
     {
-        if (PlaybackState2.IsCaptionVisible)
+        if (PlaybackState2.WaterMark)
         {
             try
             {
-                Bitmap bitmap = LoadBitmap(ResolveFullPath(PlaybackState2.CaptionFormat));
+                Bitmap bitmap = LoadBitmap(ResolveFullPath(PlaybackState2.WaterMarkPath));
                 if (bitmap == null)
                 {
                     return;
@@ -155,7 +155,7 @@ public partial class ThumbnailGenerator
                 if (GetPixelFormat(bitmap) == PixelFormat.Format32bppArgb)
                 {
                     // A 32bpp ARGB image whose sample pixel matches either key colour skips the
-                    // colour key, so its own alpha is used rather than having ProgressColor
+                    // colour key, so its own alpha is used rather than having WaterMarkColor
                     // punched out.
                     if (ToArgbValue(GetSamplePixel(bitmap)) == ToArgbValue(GetFirstKeyColor()) || ToArgbValue(GetSamplePixel(bitmap)) == ToArgbValue(GetSecondKeyColor()))
                     {
@@ -170,15 +170,15 @@ public partial class ThumbnailGenerator
                 {
                     // The key colour is forced to full alpha so it matches opaque source pixels,
                     // and those pixels are mapped to fully transparent black.
-                    SetOldColor(colorMap, Color.FromArgb(255, PlaybackState2.ProgressColor));
+                    SetOldColor(colorMap, Color.FromArgb(255, PlaybackState2.WaterMarkColor));
                     SetNewColor(colorMap, Color.FromArgb(0, 0, 0, 0));
                 }
                 ColorMap[] map = new ColorMap[1];
                 map[0] = colorMap;
                 SetRemapTable(imageAttributes, map, ColorAdjustType.Bitmap);
-                // ProgressHeight is a percentage: 60 gives 0.6, which scales only the alpha
+                // WaterMarkOpacity is a percentage: 60 gives 0.6, which scales only the alpha
                 // channel through the [3][3] cell, leaving RGB as an identity.
-                float num = PlaybackState2.ProgressHeight / 100f;
+                float num = PlaybackState2.WaterMarkOpacity / 100f;
                 float[][] array = new float[5][];
                 array[0] = new float[5];
                 array[0][0] = 1f;
@@ -192,21 +192,21 @@ public partial class ThumbnailGenerator
                 array[4][4] = 1f;
                 ColorMatrix newColorMatrix = CreateColorMatrix(array);
                 SetColorMatrix(imageAttributes, newColorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-                if (PlaybackState2.ProgressWidth == 0)
+                if (PlaybackState2.WaterMarkPosition == 0)
                 {
                     graphics.DrawImage(bitmap, new Rectangle(0, 0, GetImageWidth(bitmap), GetImageHeight(bitmap)), 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
-                if (PlaybackState2.ProgressWidth == 1)
+                if (PlaybackState2.WaterMarkPosition == 1)
                 {
                     // The right and bottom edges use width - 1 and height - 1, so a 100-wide image
                     // on an 800-wide sheet starts at x = 699 and ends one pixel inside the edge.
                     graphics.DrawImage(bitmap, new Rectangle(width - 1 - bitmap.Width, 0, bitmap.Width, bitmap.Height), 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
-                if (PlaybackState2.ProgressWidth == 2)
+                if (PlaybackState2.WaterMarkPosition == 2)
                 {
                     graphics.DrawImage(bitmap, new Rectangle(width - 1 - bitmap.Width, height - 1 - bitmap.Height, bitmap.Width, bitmap.Height), 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
-                if (PlaybackState2.ProgressWidth == 3)
+                if (PlaybackState2.WaterMarkPosition == 3)
                 {
                     graphics.DrawImage(bitmap, new Rectangle(0, height - 1 - bitmap.Height, bitmap.Width, bitmap.Height), 0, 0, bitmap.Width, bitmap.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
@@ -217,10 +217,10 @@ public partial class ThumbnailGenerator
             }
             catch (Exception)
             {
-                if (PlaybackState2.CaptionFormat != null)
+                if (PlaybackState2.WaterMarkPath != null)
                 {
-                    Logger.Log("Test" + PlaybackState2.CaptionFormat + "qwqw" + ResolveFullPath(PlaybackState2.CaptionFormat) + "eqeq", 2);
-                    Console.WriteLine("Cannot load watermark image " + PlaybackState2.CaptionFormat + " (" + ResolveFullPath(PlaybackState2.CaptionFormat) + ")");
+                    Logger.Log("Test" + PlaybackState2.WaterMarkPath + "qwqw" + ResolveFullPath(PlaybackState2.WaterMarkPath) + "eqeq", 2);
+                    Console.WriteLine("Cannot load watermark image " + PlaybackState2.WaterMarkPath + " (" + ResolveFullPath(PlaybackState2.WaterMarkPath) + ")");
                     return;
                 }
                 Logger.Log("Cannot load watermark image.", 2);

@@ -129,8 +129,8 @@ public partial class ThumbnailGenerator
 			RefreshPreview();
 			int cellWidth = clip.CellWidth;
 			int cellHeight = clip.CellHeight;
-			int collageWidth = cellWidth * 2 + PlaybackState2.Brightness * 4 + PlaybackState2.ThreadCount + clip.Columns;
-			int collageHeight = cellHeight * 2 + PlaybackState2.Contrast * 3 + PlaybackState2.ThreadCount;
+			int collageWidth = cellWidth * 2 + PlaybackState2.GapWidth * 4 + PlaybackState2.ThreadCount + clip.Columns;
+			int collageHeight = cellHeight * 2 + PlaybackState2.GapHeight * 3 + PlaybackState2.ThreadCount;
 			collageHeight += collageText;
 			ReleaseSheet();
 
@@ -147,20 +147,20 @@ public partial class ThumbnailGenerator
 			DrawBackground(ref PlaybackState2.ThumbnailGraphics, collageWidth, collageHeight, true);
 			DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, collageWidth, collageHeight);
 			int collageHeader = ResolveValue(collageText);
-			if (PlaybackState2.IsBorderEnabled)
+			if (PlaybackState2.StrokeOutside)
 				DrawInsetRectangle(new Rectangle(0, 0, collageWidth - 1, collageHeight - 1), collageHeader);
 
 			var collageBean = new VTXBean();
 			collageBean.collection.Add(videoFileName);
 
 			double previewTime = clip.Timestamps[0];
-			Rectangle bigRect = new Rectangle(PlaybackState2.Brightness + PlaybackState2.ThreadCount / 2, collageHeader + PlaybackState2.Contrast + PlaybackState2.ThreadCount / 2, clip.Columns, clip.Rows);
+			Rectangle bigRect = new Rectangle(PlaybackState2.GapWidth + PlaybackState2.ThreadCount / 2, collageHeader + PlaybackState2.GapHeight + PlaybackState2.ThreadCount / 2, clip.Columns, clip.Rows);
 			if (clip.Snapshots[0] != null)
 			{
 				// Previews are cloned so that drawing and disposing here never touch the cached
 				// frames.
 				Bitmap big = (Bitmap)clip.Snapshots[0].Clone();
-				if (PlaybackState2.IsOutlined)
+				if (PlaybackState2.GrayScale)
 				{
 					Bitmap adjusted = CloneBitmap(big, 0f, 1f);
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, bigRect, true);
@@ -171,15 +171,15 @@ public partial class ThumbnailGenerator
 					DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref big, bigRect, true);
 				}
 				big.Dispose();
-				if (PlaybackState2.IsSkipBlack)
+				if (PlaybackState2.StrokeInside)
 					DrawBorder(ref PlaybackState2.ThumbnailGraphics, bigRect);
-				if (PlaybackState2.IsBold)
+				if (PlaybackState2.TimeStamp)
 					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, bigRect, previewTime);
-				if (PlaybackState2.IsMarginFixed)
+				if (PlaybackState2.DropShadow)
 					DrawBevelBox(bigRect);
 				InvalidateRegion(bigRect);
 				collageBean.picturesSizes.Add(new PictureSizeVTM(bigRect, 0, videoFileName, previewTime));
-				if (PlaybackState2.IsMarginFixed)
+				if (PlaybackState2.DropShadow)
 					PlaybackState2.PlaylistEntries.Add(new CaptureRegion(bigRect, previewTime));
 			}
 			collageProgress += collageStep;
@@ -196,9 +196,9 @@ public partial class ThumbnailGenerator
 					previewTime = clip.Timestamps[previewIndex];
 					if (clip.Snapshots[previewIndex] != null)
 					{
-						Rectangle cell = new Rectangle(clip.Columns + PlaybackState2.Brightness + cellCol * cellWidth + PlaybackState2.Brightness * (cellCol + 1) + PlaybackState2.ThreadCount / 2, collageHeader + cellRow * cellHeight + PlaybackState2.Contrast * (cellRow + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
+						Rectangle cell = new Rectangle(clip.Columns + PlaybackState2.GapWidth + cellCol * cellWidth + PlaybackState2.GapWidth * (cellCol + 1) + PlaybackState2.ThreadCount / 2, collageHeader + cellRow * cellHeight + PlaybackState2.GapHeight * (cellRow + 1) + PlaybackState2.ThreadCount / 2, cellWidth, cellHeight);
 						Bitmap small = (Bitmap)clip.Snapshots[previewIndex].Clone();
-						if (PlaybackState2.IsOutlined)
+						if (PlaybackState2.GrayScale)
 						{
 							Bitmap adjusted = CloneBitmap(small, 0f, 1f);
 							DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, cell, true);
@@ -209,15 +209,15 @@ public partial class ThumbnailGenerator
 							DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref small, cell, true);
 						}
 						small.Dispose();
-						if (PlaybackState2.IsSkipBlack)
+						if (PlaybackState2.StrokeInside)
 							DrawBorder(ref PlaybackState2.ThumbnailGraphics, cell);
-						if (PlaybackState2.IsBold)
+						if (PlaybackState2.TimeStamp)
 							DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, previewTime);
-						if (PlaybackState2.IsMarginFixed)
+						if (PlaybackState2.DropShadow)
 							DrawBevelBox(cell);
 						InvalidateRegion(cell);
 						collageBean.picturesSizes.Add(new PictureSizeVTM(cell, 0, videoFileName, previewTime));
-						if (PlaybackState2.IsMarginFixed)
+						if (PlaybackState2.DropShadow)
 							PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, previewTime));
 					}
 					collageProgress += collageStep;
@@ -248,54 +248,54 @@ public partial class ThumbnailGenerator
 		}
 
 		// Time range and number of rows
-		if (PlaybackState2.IsGridVisible && PlaybackState2.Padding != -1 && PlaybackState2.Padding < duration)
-			duration = PlaybackState2.Padding;
+		if (PlaybackState2.SpecificEndIsSet && PlaybackState2.SpecificEnd != -1 && PlaybackState2.SpecificEnd < duration)
+			duration = PlaybackState2.SpecificEnd;
 		else
 			duration -= 1d;
 
-		double startOffset = PlaybackState2.Sharpness;
+		double startOffset = PlaybackState2.SpecificBeg;
 		int rowCount;
 		double step;
 		double position;
-		if (!PlaybackState2.IsLooping || PlaybackState2.Saturation == 0)
+		if (!PlaybackState2.SpecificTime || PlaybackState2.SpecificStep == 0)
 		{
-			rowCount = PlaybackState2.FrameHeight;
+			rowCount = PlaybackState2.YTiles;
 			// With a fixed grid, the duration is split into cells + 1 parts so neither the very
 			// start nor the end is sampled. For example, 600 s with a 4x5 grid gives step 600/21 ≈
 			// 28.57 s, so shots fall from 28.57 s to 571.4 s.
-			step = duration / (PlaybackState2.FrameWidth * PlaybackState2.FrameHeight + 1);
+			step = duration / (PlaybackState2.XTiles * PlaybackState2.YTiles + 1);
 			position = step;
 		}
 		else
 		{
 			// In interval mode, the row count comes from the time span. For example, 600 s from
 			// offset 0 at 30 s intervals over 4 columns gives ceil(600/120) = 5 rows.
-			rowCount = (int)RoundUp((duration - startOffset) / (PlaybackState2.Saturation * PlaybackState2.FrameWidth));
-			step = PlaybackState2.Saturation;
+			rowCount = (int)RoundUp((duration - startOffset) / (PlaybackState2.SpecificStep * PlaybackState2.XTiles));
+			step = PlaybackState2.SpecificStep;
 			position = startOffset;
 			// This drops a final row whose first shot would start more than one interval past the
 			// end.
-			if (PlaybackState2.FrameWidth * (rowCount - 1) * PlaybackState2.Saturation + step - startOffset > duration + PlaybackState2.Saturation)
+			if (PlaybackState2.XTiles * (rowCount - 1) * PlaybackState2.SpecificStep + step - startOffset > duration + PlaybackState2.SpecificStep)
 				rowCount--;
 		}
 
 		// Cells picked at random for the marker
 		var markedCells = new ArrayList();
-		if (PlaybackState2.IsLooping)
+		if (PlaybackState2.SpecificTime)
 		{
 			Random random = new Random();
-			// One random cell is marked per group of FrameHeight rows. The last group is bounded
+			// One random cell is marked per group of YTiles rows. The last group is bounded
 			// by rowCount because it may be short, and Random.Next excludes its upper bound. The
 			// Point stores the row in X and the column in Y, and the lookup uses the same order.
-			int groups = (int)Math.Ceiling((double)rowCount / PlaybackState2.FrameHeight);
+			int groups = (int)Math.Ceiling((double)rowCount / PlaybackState2.YTiles);
 			for (int group = 0; group < groups; group++)
 			{
 				int pickRow;
 				if (group == groups - 1)
-					pickRow = random.Next(group * PlaybackState2.FrameHeight, rowCount);
+					pickRow = random.Next(group * PlaybackState2.YTiles, rowCount);
 				else
-					pickRow = random.Next(group * PlaybackState2.FrameHeight, (group + 1) * PlaybackState2.FrameHeight);
-				int pickCol = random.Next(PlaybackState2.FrameWidth);
+					pickRow = random.Next(group * PlaybackState2.YTiles, (group + 1) * PlaybackState2.YTiles);
+				int pickCol = random.Next(PlaybackState2.XTiles);
 				markedCells.Add(new Point(pickRow, pickCol));
 			}
 		}
@@ -305,48 +305,48 @@ public partial class ThumbnailGenerator
 		int headerHeight = ResolveValue(textHeight);
 		int thumbWidth;
 		int thumbHeight;
-		if (PlaybackState2.IsDragging)
+		if (PlaybackState2.AsOriginal)
 		{
 			thumbWidth = width;
 			thumbHeight = height;
 		}
 		else
 		{
-			thumbWidth = PlaybackState2.BitRate;
-			// With automatic height (IsFullscreen) the height follows the width through the aspect
+			thumbWidth = PlaybackState2.TileWidth;
+			// With automatic height (AutoHeight) the height follows the width through the aspect
 			// ratio and is truncated: 200 / 1.777 gives 112. Otherwise it is the set height.
-			thumbHeight = PlaybackState2.IsFullscreen ? (int)(thumbWidth / aspect) : PlaybackState2.Volume;
+			thumbHeight = PlaybackState2.AutoHeight ? (int)(thumbWidth / aspect) : PlaybackState2.TileHeight;
 		}
-		// For example, 200 px thumbs in 4 columns with Brightness 5 and ThreadCount 2 give 800 +
-		// 5*5 + 2 = 827 px. Brightness acts as the horizontal gap and Contrast as the vertical
+		// For example, 200 px thumbs in 4 columns with GapWidth 5 and ThreadCount 2 give 800 +
+		// 5*5 + 2 = 827 px. GapWidth acts as the horizontal gap and GapHeight as the vertical
 		// gap.
-		int sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
-		int sheetHeight = thumbHeight * rowCount + PlaybackState2.Contrast * (rowCount + 1) + PlaybackState2.ThreadCount + textHeight;
+		int sheetWidth = thumbWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
+		int sheetHeight = thumbHeight * rowCount + PlaybackState2.GapHeight * (rowCount + 1) + PlaybackState2.ThreadCount + textHeight;
 
-		if (PlaybackState2.IsTopmost)
+		if (PlaybackState2.FitScreen)
 		{
-			Rectangle screen = PlaybackState2.IsTopmost ? GetScreenBounds(GetCurrentScreen()) : Screen.PrimaryScreen.Bounds;
+			Rectangle screen = PlaybackState2.FitScreen ? GetScreenBounds(GetCurrentScreen()) : Screen.PrimaryScreen.Bounds;
 			sheetWidth = screen.Width;
 			sheetHeight = screen.Height;
 			// Fitted to the screen, the thumb size is derived from the screen width. If the rows then
 			// overflow the height, both sides are scaled by the same factor so the aspect ratio is
 			// kept.
-			thumbWidth = (sheetWidth - PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) - PlaybackState2.ThreadCount) / PlaybackState2.FrameWidth;
+			thumbWidth = (sheetWidth - PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) - PlaybackState2.ThreadCount) / PlaybackState2.XTiles;
 			thumbHeight = (int)(thumbWidth / aspect);
-			double total = thumbHeight * rowCount + PlaybackState2.Contrast * (rowCount + 1) + PlaybackState2.ThreadCount;
+			double total = thumbHeight * rowCount + PlaybackState2.GapHeight * (rowCount + 1) + PlaybackState2.ThreadCount;
 			if (total > sheetHeight - textHeight)
 			{
 				// The scale is the available height per row divided by the current thumb height.
 				// The sheet height stays at the screen height, and the width shrinks to fit.
-				double scale = (double)(sheetHeight - textHeight - PlaybackState2.Contrast * (rowCount + 1) - PlaybackState2.ThreadCount) / rowCount / thumbHeight;
+				double scale = (double)(sheetHeight - textHeight - PlaybackState2.GapHeight * (rowCount + 1) - PlaybackState2.ThreadCount) / rowCount / thumbHeight;
 				thumbWidth = (int)Math.Floor(thumbWidth * scale);
 				thumbHeight = (int)Math.Floor(thumbHeight * scale);
-				sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+				sheetWidth = thumbWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
 			}
 			else
 			{
 				sheetHeight = (int)total + textHeight;
-				sheetWidth = thumbWidth * PlaybackState2.FrameWidth + PlaybackState2.Brightness * (PlaybackState2.FrameWidth + 1) + PlaybackState2.ThreadCount;
+				sheetWidth = thumbWidth * PlaybackState2.XTiles + PlaybackState2.GapWidth * (PlaybackState2.XTiles + 1) + PlaybackState2.ThreadCount;
 			}
 		}
 
@@ -356,7 +356,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 		DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
 		// The label inset is at least 8 px, or one more than the horizontal gap.
-		PlaybackState2.PendingCount = PlaybackState2.Brightness > 8 ? PlaybackState2.Brightness + 1 : 8;
+		PlaybackState2.PendingCount = PlaybackState2.GapWidth > 8 ? PlaybackState2.GapWidth + 1 : 8;
 		DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
 
 		var vtx = new VTXBean();
@@ -364,7 +364,7 @@ public partial class ThumbnailGenerator
 
 		// The progress share is per planned cell. Ceiling rounds up, so partial steps show as the
 		// next whole percent.
-		double progressStep = 100d / (PlaybackState2.FrameWidth * rowCount);
+		double progressStep = 100d / (PlaybackState2.XTiles * rowCount);
 		double progressValue = 0d;
 		progress = 5;
 		if (isLastOfMany)
@@ -391,7 +391,7 @@ public partial class ThumbnailGenerator
 		{
 			placeRow++;
 			int placeCol = -1;
-			for (int col = 0; col < PlaybackState2.FrameWidth; col++)
+			for (int col = 0; col < PlaybackState2.XTiles; col++)
 			{
 				// Cells past the end are skipped without advancing placeCol or reporting progress.
 				// So tiles stay packed to the left and the progress total may not reach 100 inside
@@ -399,7 +399,7 @@ public partial class ThumbnailGenerator
 				if (position > duration)
 					continue;
 				placeCol++;
-				int index = PlaybackState2.FrameWidth * row + col;
+				int index = PlaybackState2.XTiles * row + col;
 				double savedPosition = position;
 				if (clip.Frames != null && index < clip.Frames.Count && clip.Frames[index].Position != -1d)
 					position = clip.Frames[index].Position;
@@ -578,7 +578,7 @@ public partial class ThumbnailGenerator
 
 				if (frame != null)
 				{
-					if (PlaybackState2.IsSkipBlack && !retried && IsMostlyBlank(ref frame))
+					if (PlaybackState2.StrokeInside && !retried && IsMostlyBlank(ref frame))
 					{
 						retried = true;
 						// Only one retry is allowed per cell, because the retried flag blocks a
@@ -617,8 +617,8 @@ public partial class ThumbnailGenerator
 						source.Dispose();
 					}
 
-					tile = new Rectangle(placeCol * thumbWidth + PlaybackState2.Brightness * (placeCol + 1) + PlaybackState2.ThreadCount / 2, headerHeight + placeRow * thumbHeight + PlaybackState2.Contrast * (placeRow + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
-					if (PlaybackState2.IsOutlined)
+					tile = new Rectangle(placeCol * thumbWidth + PlaybackState2.GapWidth * (placeCol + 1) + PlaybackState2.ThreadCount / 2, headerHeight + placeRow * thumbHeight + PlaybackState2.GapHeight * (placeRow + 1) + PlaybackState2.ThreadCount / 2, thumbWidth, thumbHeight);
+					if (PlaybackState2.GrayScale)
 					{
 						Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 						DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref adjusted, tile, true);
@@ -628,18 +628,18 @@ public partial class ThumbnailGenerator
 					{
 						DrawClippedFrame(ref PlaybackState2.ThumbnailGraphics, ref frame, tile, true);
 					}
-					if (PlaybackState2.IsSkipBlack)
+					if (PlaybackState2.StrokeInside)
 						DrawBorder(ref PlaybackState2.ThumbnailGraphics, tile);
-					if (PlaybackState2.IsBold)
+					if (PlaybackState2.TimeStamp)
 						DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, tile, frameTime);
-					if (PlaybackState2.IsMarginFixed)
+					if (PlaybackState2.DropShadow)
 						DrawBevelBox(tile);
 					InvalidateRegion(tile);
 					vtx.picturesSizes.Add(new PictureSizeVTM(tile, marker, videoFileName, frameTime));
-					if (PlaybackState2.IsMarginFixed)
+					if (PlaybackState2.DropShadow)
 						PlaybackState2.PlaylistEntries.Add(new CaptureRegion(tile, frameTime));
 
-					if (PlaybackState2.IsShadowed && PlaybackState2.LayoutManager != null)
+					if (PlaybackState2.AnimatedPNG && PlaybackState2.LayoutManager != null)
 					{
 						PlaybackState2.LayoutManager.Current = vtx;
 						PlaybackState2.LayoutManager.Bounds = tile;
@@ -657,7 +657,7 @@ public partial class ThumbnailGenerator
 						Rectangle single = new Rectangle(0, 0, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
 						DrawBackground(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height, false);
 						DrawAdjustedImage(ref PlaybackState2.BufferGraphics, PlaybackState2.BufferBitmap.Width, PlaybackState2.BufferBitmap.Height);
-						if (PlaybackState2.IsOutlined)
+						if (PlaybackState2.GrayScale)
 						{
 							Bitmap adjusted = CloneBitmap(frame, 0f, 1f);
 							DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref adjusted, single, false);
@@ -667,9 +667,9 @@ public partial class ThumbnailGenerator
 						{
 							DrawClippedFrame(ref PlaybackState2.BufferGraphics, ref frame, single, false);
 						}
-						if (PlaybackState2.IsSkipBlack)
+						if (PlaybackState2.StrokeInside)
 							DrawBorder(ref PlaybackState2.BufferGraphics, single);
-						if (PlaybackState2.IsBold)
+						if (PlaybackState2.TimeStamp)
 							DrawTextOverlay(ref PlaybackState2.BufferGraphics, single, frameTime);
 
 						// The list is swapped so the single-frame save records only this cell. It
@@ -679,7 +679,7 @@ public partial class ThumbnailGenerator
 						vtx.picturesSizes.Add(new PictureSizeVTM(single, marker, videoFileName, frameTime));
 						// The index numbers cells by placed position, row by row, so skipped cells
 						// leave no gaps.
-						SaveThumbnail(ref PlaybackState2.BufferBitmap, videoFileName, x, false, placeCol + placeRow * PlaybackState2.FrameWidth, frameTime, false, false, vtx);
+						SaveThumbnail(ref PlaybackState2.BufferBitmap, videoFileName, x, false, placeCol + placeRow * PlaybackState2.XTiles, frameTime, false, false, vtx);
 						vtx.picturesSizes = savedPictures;
 						if (FeatureFlags.Flag48 && PlaybackState2.Preferences != null)
 							PlaybackState2.Preferences.Add(PlaybackState2.BufferBitmap);
@@ -717,7 +717,7 @@ public partial class ThumbnailGenerator
 			DrawTextLine(videoFileName, textHeight, sheetWidth, sheetHeight, frameRate.ToString() + Module1.gl<string>(3532064614u) + height + Module1.gn<string>(571819852u) + width + Module1.gj<string>(3816897525u) + height, duration);
 		else
 			DrawTextLine(videoFileName, textHeight, sheetWidth, sheetHeight, width + Module1.gl<string>(3532064614u) + height, duration);
-		if (PlaybackState2.IsBorderEnabled)
+		if (PlaybackState2.StrokeOutside)
 			DrawInsetRectangle(new Rectangle(0, 0, sheetWidth - 1, sheetHeight - 1), headerHeight);
 
 		PlaybackState2.ThumbnailSizes[clip.Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
@@ -730,27 +730,27 @@ public partial class ThumbnailGenerator
 		else
 			clip.Preview = null;
 
-		if (!(PlaybackState2.IsLooping && FeatureFlags.Flag51))
+		if (!(PlaybackState2.SpecificTime && FeatureFlags.Flag51))
 		{
 			result = SaveThumbnail(ref PlaybackState2.ThumbnailBitmap, videoFileName, x, true, -1, -1d, false, false, vtx);
 		}
-		else if (PlaybackState2.LabelSpacing == 0 || PlaybackState2.LabelSpacing == 1)
+		else if (PlaybackState2.DetailsPosition == 0 || PlaybackState2.DetailsPosition == 1)
 		{
 			// Pages with the header on top
 			result = ThumbnailResult.True;
 			// Pages are counted from the rows actually placed. The row height uses integer
 			// division, so any leftover pixels are dropped.
-			int pageCount = (int)Math.Ceiling((placeRow + 1d) / PlaybackState2.FrameHeight);
+			int pageCount = (int)Math.Ceiling((placeRow + 1d) / PlaybackState2.YTiles);
 			int top = headerHeight + PlaybackState2.ThreadCount / 2;
 			int rowHeight = (sheetHeight - headerHeight) / (placeRow + 1);
-			int pageHeight = rowHeight * PlaybackState2.FrameHeight;
+			int pageHeight = rowHeight * PlaybackState2.YTiles;
 			for (int page = 0; page < pageCount; page++)
 			{
 				var pageBean = new VTXBean();
 				pageBean.collection.AddRange(vtx.collection);
 				Bitmap pageBitmap = new Bitmap(sheetWidth, headerHeight + pageHeight + PlaybackState2.ThreadCount / 2);
 				Graphics pageGraphics = Graphics.FromImage(pageBitmap);
-				SolidBrush background = new SolidBrush(PlaybackState2.BackColor);
+				SolidBrush background = new SolidBrush(PlaybackState2.BgColor);
 				pageGraphics.FillRectangle(background, 0, 0, pageBitmap.Width, pageBitmap.Height);
 				DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
 				pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, 0, sheetWidth, top), new Rectangle(0, 0, sheetWidth, top), GraphicsUnit.Pixel);
@@ -768,23 +768,23 @@ public partial class ThumbnailGenerator
 					}
 				}
 
-				if (PlaybackState2.IsProgressVisible)
+				if (PlaybackState2.FileDetails)
 				{
 					int labelHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF(PlaybackState2.PendingCount, PlaybackState2.RetryCount, pageBitmap.Width - PlaybackState2.PendingCount * 2, labelHeight);
-					SolidBrush labelBrush = new SolidBrush(PlaybackState2.LabelColor);
+					SolidBrush labelBrush = new SolidBrush(PlaybackState2.DetailsColor);
 					string[] parts = new string[5];
 					parts[0] = Module1.gj<string>(1693774495u);
 					parts[1] = PadWithZeros(page + 1, 3);
-					parts[2] = PlaybackState2.IsBold ? Module1.gj<string>(664714113u) : Module1.gn<string>(1186090194u);
+					parts[2] = PlaybackState2.TimeStamp ? Module1.gj<string>(664714113u) : Module1.gn<string>(1186090194u);
 					parts[3] = PadWithZeros(pageCount, 3);
 					parts[4] = Module1.gk<string>(2586073207u);
 					string label = string.Concat(parts);
-					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
-					if (PlaybackState2.LabelSpacing == 0)
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)labelRect.X, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
+					if (PlaybackState2.DetailsPosition == 0)
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)labelRect.X, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					else
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelSize.Width - PlaybackState2.PendingCount + 2, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelSize.Width - PlaybackState2.PendingCount + 2, (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					labelBrush.Dispose();
 				}
 
@@ -805,17 +805,17 @@ public partial class ThumbnailGenerator
 		{
 			// Pages with the information line at the bottom
 			result = ThumbnailResult.True;
-			int pageCount = (int)Math.Ceiling((placeRow + 1d) / PlaybackState2.FrameHeight);
+			int pageCount = (int)Math.Ceiling((placeRow + 1d) / PlaybackState2.YTiles);
 			int footer = textHeight + PlaybackState2.ThreadCount / 2;
 			int rowHeight = (sheetHeight - footer) / (placeRow + 1);
-			int pageHeight = rowHeight * PlaybackState2.FrameHeight;
+			int pageHeight = rowHeight * PlaybackState2.YTiles;
 			for (int page = 0; page < pageCount; page++)
 			{
 				var pageBean = new VTXBean();
 				pageBean.collection.AddRange(vtx.collection);
 				Bitmap pageBitmap = new Bitmap(sheetWidth, textHeight + pageHeight + PlaybackState2.ThreadCount / 2);
 				Graphics pageGraphics = Graphics.FromImage(pageBitmap);
-				SolidBrush background = new SolidBrush(PlaybackState2.BackColor);
+				SolidBrush background = new SolidBrush(PlaybackState2.BgColor);
 				pageGraphics.FillRectangle(background, 0, 0, pageBitmap.Width, pageBitmap.Height);
 				DrawAdjustedImage(ref pageGraphics, pageBitmap.Width, pageBitmap.Height);
 				// The last page may hold fewer rows, so only the remaining height is copied.
@@ -825,7 +825,7 @@ public partial class ThumbnailGenerator
 					pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, 0, sheetWidth, sheetHeight - footer - page * pageHeight), new Rectangle(0, page * pageHeight + 1, sheetWidth, sheetHeight - footer - page * pageHeight), GraphicsUnit.Pixel);
 				// The information line from the bottom of the full sheet is copied under the rows
 				// on each page.
-				pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, rowHeight * PlaybackState2.FrameHeight + PlaybackState2.ThreadCount, sheetWidth, footer), new Rectangle(0, sheetHeight - footer, sheetWidth, footer), GraphicsUnit.Pixel);
+				pageGraphics.DrawImage(PlaybackState2.ThumbnailBitmap, new Rectangle(0, rowHeight * PlaybackState2.YTiles + PlaybackState2.ThreadCount, sheetWidth, footer), new Rectangle(0, sheetHeight - footer, sheetWidth, footer), GraphicsUnit.Pixel);
 				foreach (PictureSizeVTM picture in vtx.picturesSizes)
 				{
 					if (picture.rect.Y >= page * pageHeight && picture.rect.Y < (page + 1) * pageHeight)
@@ -835,23 +835,23 @@ public partial class ThumbnailGenerator
 					}
 				}
 
-				if (PlaybackState2.IsProgressVisible)
+				if (PlaybackState2.FileDetails)
 				{
 					int labelHeight = GetTextHeight();
 					RectangleF labelRect = new RectangleF(PlaybackState2.PendingCount, PlaybackState2.RetryCount, pageBitmap.Width - PlaybackState2.PendingCount * 2, labelHeight);
-					SolidBrush labelBrush = new SolidBrush(PlaybackState2.LabelColor);
+					SolidBrush labelBrush = new SolidBrush(PlaybackState2.DetailsColor);
 					string[] parts = new string[5];
 					parts[0] = Module1.gl<string>(2547860864u);
 					parts[1] = PadWithZeros(page + 1, 3);
-					parts[2] = PlaybackState2.IsBold ? Module1.gj<string>(664714113u) : Module1.gn<string>(1186090194u);
+					parts[2] = PlaybackState2.TimeStamp ? Module1.gj<string>(664714113u) : Module1.gn<string>(1186090194u);
 					parts[3] = PadWithZeros(pageCount, 3);
 					parts[4] = Module1.gm<string>(1379457136u);
 					string label = string.Concat(parts);
-					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.LabelFont);
-					if (PlaybackState2.LabelSpacing == 0)
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle((int)labelRect.X, pageBitmap.Height - labelHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+					Size labelSize = TextRenderer.MeasureText(label, PlaybackState2.DetailsFont);
+					if (PlaybackState2.DetailsPosition == 0)
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle((int)labelRect.X, pageBitmap.Height - labelHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					else
-						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.LabelFont, new Rectangle(pageBitmap.Width - labelSize.Width - PlaybackState2.PendingCount + 2, pageBitmap.Height - labelHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+						TextRenderer.DrawText(pageGraphics, label, PlaybackState2.DetailsFont, new Rectangle(pageBitmap.Width - labelSize.Width - PlaybackState2.PendingCount + 2, pageBitmap.Height - labelHeight - (int)labelRect.Y, (int)labelRect.Width, (int)labelRect.Height), labelBrush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 					labelBrush.Dispose();
 				}
 

@@ -91,18 +91,18 @@ public partial class ThumbnailGenerator
 			}
 			bitmap = CopyBitmap(SplashForm.Thumbnail);
 			graphics = CreateGraphics(bitmap);
-			brush = CreateSolidBrush(PlaybackState2.LabelColor);
+			brush = CreateSolidBrush(PlaybackState2.DetailsColor);
 			SetInterpolationMode(graphics, InterpolationMode.HighQualityBicubic);
 			num2 = GetTextHeight();
 			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)PlaybackState2.RetryCount, (float)(GetImageWidth(bitmap) - PlaybackState2.PendingCount * 2), (float)num2);
 			// The clip title is drawn only when the board index refers to an existing clip.
 			if (currentBoard < AppState.Clips.Count)
 			{
-				TextRenderer.DrawText(graphics, AppState.Clips[currentBoard].FileName, PlaybackState2.LabelFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(graphics, AppState.Clips[currentBoard].FileName, PlaybackState2.DetailsFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 			}
 			// A second label is placed under the title line and is twice as tall.
 			layoutRectangle = new RectangleF((float)PlaybackState2.PendingCount, (float)(PlaybackState2.RetryCount + num2), (float)(bitmap.Width - PlaybackState2.PendingCount * 2), (float)(num2 * 2));
-			TextRenderer.DrawText(graphics, Module1.gl<string>(1906621438u), PlaybackState2.LabelFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+			TextRenderer.DrawText(graphics, Module1.gl<string>(1906621438u), PlaybackState2.DetailsFont, new Rectangle((int)layoutRectangle.X, (int)layoutRectangle.Y, (int)layoutRectangle.Width, (int)layoutRectangle.Height), brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 			graphics.Dispose();
 			return bitmap;
 		}
@@ -245,12 +245,12 @@ public partial class ThumbnailGenerator
 
 	public static int GetRowHeight()
 	{
-		// Defaults to 40 frames. Modes 2 and 3 use MarginTop × 20 instead, so MarginTop = 3 gives
+		// Defaults to 40 frames. Modes 2 and 3 use AnimatedDuration × 20 instead, so AnimatedDuration = 3 gives
 		// 60.
 		int result = 40;
 		if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
 		{
-			result = PlaybackState2.MarginTop * 20;
+			result = PlaybackState2.AnimatedDuration * 20;
 		}
 		return result;
 	}
@@ -314,7 +314,7 @@ public partial class ThumbnailGenerator
 			Graphics graphics = Graphics.FromImage(bitmap2);
 			graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 			Rectangle rectangle = new Rectangle(0, 0, bitmap2.Width, bitmap2.Height);
-			if (PlaybackState2.IsOutlined)
+			if (PlaybackState2.GrayScale)
 			{
 				// The outlined style draws from a copy, which is disposed right after drawing. The
 				// source frame is disposed later.
@@ -335,11 +335,11 @@ public partial class ThumbnailGenerator
 			catch
 			{
 			}
-			if (PlaybackState2.IsSkipBlack)
+			if (PlaybackState2.StrokeInside)
 			{
 				DrawBorder(ref graphics, rectangle);
 			}
-			if (PlaybackState2.IsBold)
+			if (PlaybackState2.TimeStamp)
 			{
 				// With a valid lastBitmapIndex, the overlay depends on that item's bhv flag.
 				// Otherwise, the overlay is always drawn.

@@ -142,13 +142,13 @@ public partial class ThumbnailGenerator {
 
     /// <summary>
     /// The layout (template) counterpart of TileImage: the sample image in every picture of the
-    /// preset (Hue) or custom matrix, times spread evenly over duration.
+    /// preset (TemplateNumber) or custom matrix, times spread evenly over duration.
     /// </summary>
     public static Bitmap CreateThumbnailSheet(Bitmap sample, double duration) {
         if (sample == null) {
             return null;
         }
-        int[][] grid = PlaybackState2.IsRepeat ? PlaybackState2.ThumbnailGrid : ThumbnailLayout.ComputeOffset(PlaybackState2.Hue);
+        int[][] grid = PlaybackState2.FullyCustomMatrix ? PlaybackState2.PresenceArray : ThumbnailLayout.ComputeOffset(PlaybackState2.TemplateNumber);
         int count = ThumbnailLayout.CountRowsWithoutFour(grid);
         Bitmap[] frames = new Bitmap[count];
         List<ContactSheetForm.Marker> markers = new List<ContactSheetForm.Marker>();
@@ -163,14 +163,14 @@ public partial class ThumbnailGenerator {
 
     /// <summary>
     /// The layout (template) counterpart of ComposeTiles: frames[k] and markers[k] fill the k-th
-    /// picture of the preset (Hue) or custom matrix, row by row. A marker at -1 takes the
+    /// picture of the preset (TemplateNumber) or custom matrix, row by row. A marker at -1 takes the
     /// placeholder when one is given.
     /// </summary>
     public static Bitmap CreateThumbnailSheet(string title, Bitmap placeholder, Bitmap[] frames, List<ContactSheetForm.Marker> markers, double limit) {
         if (frames == null || frames.Length == 0 || frames[0] == null) {
             return null;
         }
-        int[][] grid = PlaybackState2.IsRepeat ? PlaybackState2.ThumbnailGrid : ThumbnailLayout.ComputeOffset(PlaybackState2.Hue);
+        int[][] grid = PlaybackState2.FullyCustomMatrix ? PlaybackState2.PresenceArray : ThumbnailLayout.ComputeOffset(PlaybackState2.TemplateNumber);
         int count = ThumbnailLayout.CountRowsWithoutFour(grid);
         int frameWidth = GetImageWidth(frames[0]);
         int frameHeight = GetImageHeight(frames[0]);
@@ -178,12 +178,12 @@ public partial class ThumbnailGenerator {
         int headerHeight = MeasureTextHeight();
         int top = ResolveValue(headerHeight);
 
-        int tileWidth = PlaybackState2.BitRate;
-        int tileHeight = PlaybackState2.Volume;
-        if (PlaybackState2.IsDragging) {
+        int tileWidth = PlaybackState2.TileWidth;
+        int tileHeight = PlaybackState2.TileHeight;
+        if (PlaybackState2.AsOriginal) {
             tileWidth = frameWidth;
             tileHeight = frameHeight;
-        } else if (PlaybackState2.IsFullscreen) {
+        } else if (PlaybackState2.AutoHeight) {
             tileHeight = (int)(tileWidth / aspect);
         }
 
@@ -203,7 +203,7 @@ public partial class ThumbnailGenerator {
         PlaybackState2.ThumbnailGraphics = Graphics.FromImage(PlaybackState2.ThumbnailBitmap);
         PlaybackState2.ThumbnailGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
         DrawBackground(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight, true);
-        PlaybackState2.PendingCount = PlaybackState2.Brightness > 8 ? PlaybackState2.Brightness + 1 : 8;
+        PlaybackState2.PendingCount = PlaybackState2.GapWidth > 8 ? PlaybackState2.GapWidth + 1 : 8;
         PlaybackState2.RetryCount = 8;
 
         for (int k = 0; k < count && k < frames.Length; k++) {

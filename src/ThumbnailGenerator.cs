@@ -364,19 +364,19 @@ public partial class ThumbnailGenerator
 	}
 
 	/// <summary>
-	/// When IsBold is false the caption takes no space, so this returns a zero size without
+	/// When TimeStamp is false the caption takes no space, so this returns a zero size without
 	/// measuring anything.
 	/// </summary>
 	private static SizeF MeasureTextSize(double seconds)
 	{
-		if (!PlaybackState2.IsBold)
+		if (!PlaybackState2.TimeStamp)
 		{
 			return new SizeF(0f, 0f);
 		}
 		// A 1x1 bitmap exists only to obtain a Graphics object for measuring text.
 		Bitmap image = new Bitmap(1, 1);
 		Graphics graphics = Graphics.FromImage(image);
-		SizeF result = graphics.MeasureString(FormatSecondsAsDuration(seconds), PlaybackState2.TitleFont);
+		SizeF result = graphics.MeasureString(FormatSecondsAsDuration(seconds), PlaybackState2.TimeFont);
 		graphics.Dispose();
 		image.Dispose();
 		GC.Collect();
@@ -385,17 +385,17 @@ public partial class ThumbnailGenerator
 
 	/// <summary>
 	/// Returns 0 when the progress label is hidden. Otherwise it returns the height of a sample
-	/// string in LabelFont plus BorderWidth, truncated to an int; for example 14.6 + 2 gives 16.
+	/// string in DetailsFont plus BorderWidth, truncated to an int; for example 14.6 + 2 gives 16.
 	/// </summary>
 	public static int GetTextHeight()
 	{
-		if (!PlaybackState2.IsProgressVisible)
+		if (!PlaybackState2.FileDetails)
 		{
 			return 0;
 		}
 		Bitmap image = new Bitmap(1, 1);
 		Graphics graphics = Graphics.FromImage(image);
-		SizeF textSize = graphics.MeasureString(Module1.gj<string>(3535663497u), PlaybackState2.LabelFont);
+		SizeF textSize = graphics.MeasureString(Module1.gj<string>(3535663497u), PlaybackState2.DetailsFont);
 		graphics.Dispose();
 		image.Dispose();
 		GC.Collect();

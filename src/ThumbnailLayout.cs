@@ -8,14 +8,14 @@ public static partial class ThumbnailLayout
 {
     /// <summary>
     /// Cell (row, column) sits after that many cells plus one gap per index including the leading
-    /// gap, shifted by half the margin; e.g. width 100, Brightness 5, ThreadCount 10, column 2
+    /// gap, shifted by half the margin; e.g. width 100, GapWidth 5, ThreadCount 10, column 2
     /// gives X = 200 + 15 + 5 = 220.
     /// </summary>
     public static Rectangle CreateCellRectangle(int widthPicture, int heightPicture, int row, int column, int offsetY)
     {
-        Rectangle rectangle = new Rectangle(widthPicture * column + PlaybackState2.Brightness * (column + 1)
+        Rectangle rectangle = new Rectangle(widthPicture * column + PlaybackState2.GapWidth * (column + 1)
             + PlaybackState2.ThreadCount / 2,
-            offsetY + row * heightPicture + PlaybackState2.Contrast * (row + 1)
+            offsetY + row * heightPicture + PlaybackState2.GapHeight * (row + 1)
             + PlaybackState2.ThreadCount / 2,
             widthPicture,
             heightPicture
@@ -28,14 +28,14 @@ public static partial class ThumbnailLayout
     {
         // Sheet width covers every column, a gap before each column and one after the last, plus
         // the whole margin.
-        currentPointX = widthPicture * columns + PlaybackState2.Brightness * (columns + 1)
+        currentPointX = widthPicture * columns + PlaybackState2.GapWidth * (columns + 1)
             + PlaybackState2.ThreadCount;
         ComputeRowOffset(ref listHolder, rows, ref currentPointY, heightPicture, offsetY);
     }
 
     public static void ComputeRowOffset(ref ListHolder listHolder, int rows, ref int currentPointY, int heightPicture, int offsetY)
     {
-        currentPointY = heightPicture * rows + PlaybackState2.Contrast * (rows + 1)
+        currentPointY = heightPicture * rows + PlaybackState2.GapHeight * (rows + 1)
             + PlaybackState2.ThreadCount + offsetY;
     }
 
@@ -233,8 +233,8 @@ public static partial class ThumbnailLayout
         // columns add no space.
         ComputeCellPosition(ref listHolder, lastRow, lastColumn, ref currentPointX, ref currentPointY, widthPicture, heightPicture, offsetY);
 
-        // GridColumns 0 or 2 fill by rows, left to right; 1 fills by columns, top to bottom.
-        if (PlaybackState2.GridColumns == 0 || PlaybackState2.GridColumns == 2)
+        // TimelineDirection 0 or 2 fill by rows, left to right; 1 fills by columns, top to bottom.
+        if (PlaybackState2.TimelineDirection == 0 || PlaybackState2.TimelineDirection == 2)
         {
             for (int i = 0; i < ints.Length; i++)
             {
@@ -247,19 +247,19 @@ public static partial class ThumbnailLayout
                     else if (ints[i][j] == 4)
                     {
                         // A 4 cell spans two cells each way plus the gap between them; e.g. width
-                        // 100 and Brightness 5 give 205.
+                        // 100 and GapWidth 5 give 205.
                         Rectangle bounds = CreateCellRectangle(widthPicture, heightPicture, i, j, offsetY);
                         ((PictureSizeVTM)listHolder.Items[pictureIndex++]).rect = new Rectangle(
                             bounds.X,
                             bounds.Y,
-                            bounds.Width * 2 + PlaybackState2.Brightness,
-                            bounds.Height * 2 + PlaybackState2.Contrast
+                            bounds.Width * 2 + PlaybackState2.GapWidth,
+                            bounds.Height * 2 + PlaybackState2.GapHeight
                             );
                     }
                 }
             }
         }
-        else if (PlaybackState2.GridColumns == 1)
+        else if (PlaybackState2.TimelineDirection == 1)
         {
             // The column pass takes ints.Length for both bounds, so it expects a square grid.
             for (int j = 0; j < ints.Length; j++)
@@ -276,8 +276,8 @@ public static partial class ThumbnailLayout
                         ((PictureSizeVTM)listHolder.Items[pictureIndex++]).rect = new Rectangle(
                             bounds.X,
                             bounds.Y,
-                            bounds.Width * 2 + PlaybackState2.Brightness,
-                            bounds.Height * 2 + PlaybackState2.Contrast
+                            bounds.Width * 2 + PlaybackState2.GapWidth,
+                            bounds.Height * 2 + PlaybackState2.GapHeight
                             );
                     }
                 }

@@ -16,7 +16,7 @@ public partial class ThumbnailGenerator
         var fileInfo = new FileInfo(fileName);
 		var lineHeight = GetTextHeight();
 
-		var brush = new SolidBrush(PlaybackState2.LabelColor);
+		var brush = new SolidBrush(PlaybackState2.DetailsColor);
 
 		// frameCount stays 0 when the MediaInfo lookup throws. Every section that tests frameCount
 		// > 0 (the extra dimension text, the video row and the audio row) is then skipped, while
@@ -26,9 +26,9 @@ public partial class ThumbnailGenerator
 		catch (Exception) { Logger.Log("MediaInfo NativeX64 dll is missing.", 2); ShowMessage("MediaInfo NativeX64 dll is missing."); }
 
 		var extraInfo = "";
-		if (PlaybackState2.IsShowName)
+		if (PlaybackState2.DetailsResolution)
 		{
-		if (PlaybackState2.IsOverwrite)
+		if (PlaybackState2.DetailsSeparateFPS)
 		{
 					// Any exception in this block is caught below. extraInfo then keeps whatever
 					// value it had at that point, and that text is what gets appended to the
@@ -94,28 +94,28 @@ public partial class ThumbnailGenerator
 
 		// The value column starts at the width of "Filename" measured in the label font. The same
 		// offset is used for every row, so labels wider than that word can run into their values.
-		var labelSize = PlaybackState2.ThumbnailGraphics.MeasureString("Filename", PlaybackState2.LabelFont);
+		var labelSize = PlaybackState2.ThumbnailGraphics.MeasureString("Filename", PlaybackState2.DetailsFont);
 
 		var labelRect = new Rectangle((int)bounds.X, (int)bounds.Y, (int)bounds.Width, (int)bounds.Height);
 		// The float bounds are truncated to int. For example, bounds.X = 10.7 with a label width
 		// of 52.6 gives a value column starting at (int)63.3 = 63.
 		var valueRect = new Rectangle((int)(bounds.X + labelSize.Width), (int)bounds.Y, (int)bounds.Width, (int)bounds.Height);
 
-		if (PlaybackState2.IsLabelVisible)
+		if (PlaybackState2.DetailsFileName)
 		{
-			// LabelSpacing 1 or 2 draws the label and value as one string with DrawString inside
+			// DetailsPosition 1 or 2 draws the label and value as one string with DrawString inside
 			// bounds and format. Any other value draws two columns with TextRenderer: the label in
 			// labelRect and the value in valueRect.
-			if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+			if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
 			{
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gj<string>(1562745054u), PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gj<string>(1562745054u), PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 				// NoPrefix keeps '&' in a file name visible. With Default flags TextRenderer would
 				// treat it as a mnemonic marker and hide it.
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gl<string>(1600740683u) + fileInfo.Name, PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.NoPrefix);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gl<string>(1600740683u) + fileInfo.Name, PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.NoPrefix);
 			}
 			else
 			{
-				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gn<string>(3402616313u) + fileInfo.Name, PlaybackState2.LabelFont, brush, bounds, format);
+				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gn<string>(3402616313u) + fileInfo.Name, PlaybackState2.DetailsFont, brush, bounds, format);
 			}
 			bounds.Y += lineHeight;
 			bounds.Height += lineHeight;
@@ -124,16 +124,16 @@ public partial class ThumbnailGenerator
 			labelRect.Height += lineHeight;
 			valueRect.Height += lineHeight;
 		}
-		if (PlaybackState2.IsTimestampVisible)
+		if (PlaybackState2.DetailsFileSizeGB)
 		{
-			if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+			if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
 			{
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "File Size: ", PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(3560989066u) + FormatSizeAuto(fileInfo.Length), PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "File Size: ", PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(3560989066u) + FormatSizeAuto(fileInfo.Length), PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 			}
 			else
 			{
-				PlaybackState2.ThumbnailGraphics.DrawString("File Size: " + FormatSizeAuto(fileInfo.Length), PlaybackState2.LabelFont, brush, bounds, format);
+				PlaybackState2.ThumbnailGraphics.DrawString("File Size: " + FormatSizeAuto(fileInfo.Length), PlaybackState2.DetailsFont, brush, bounds, format);
 			}
 			bounds.Y += lineHeight;
 			bounds.Height += lineHeight;
@@ -142,16 +142,16 @@ public partial class ThumbnailGenerator
 			labelRect.Height += lineHeight;
 			valueRect.Height += lineHeight;
 		}
-		if (PlaybackState2.IsShowName)
+		if (PlaybackState2.DetailsResolution)
 		{
-			if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+			if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
 			{
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "Dimension: ", PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + dimension + extraInfo, PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "Dimension: ", PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + dimension + extraInfo, PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 			}
 			else
 			{
-				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(478692128u) + dimension + extraInfo, PlaybackState2.LabelFont, brush, bounds, format);
+				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(478692128u) + dimension + extraInfo, PlaybackState2.DetailsFont, brush, bounds, format);
 			}
 			bounds.Y += lineHeight;
 			bounds.Height += lineHeight;
@@ -160,16 +160,16 @@ public partial class ThumbnailGenerator
 			labelRect.Height += lineHeight;
 			valueRect.Height += lineHeight;
 		}
-		if (PlaybackState2.IsShowSize)
+		if (PlaybackState2.DetailsDuration)
 		{
-			if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+			if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
 			{
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "Duration: ", PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
-				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + FormatSecondsAsDuration(duration), PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, "Duration: ", PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
+				TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + FormatSecondsAsDuration(duration), PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
 			}
 			else
 			{
-				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(3168202239u) + FormatSecondsAsDuration(duration), PlaybackState2.LabelFont, brush, bounds, format);
+				PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(3168202239u) + FormatSecondsAsDuration(duration), PlaybackState2.DetailsFont, brush, bounds, format);
 			}
 			bounds.Y += lineHeight;
 			bounds.Height += lineHeight;
@@ -178,7 +178,7 @@ public partial class ThumbnailGenerator
 			labelRect.Height += lineHeight;
 			valueRect.Height += lineHeight;
 		}
-		if (PlaybackState2.IsShowDuration)
+		if (PlaybackState2.DetailsVideo)
 		{
 		try
         {
@@ -269,16 +269,16 @@ public partial class ThumbnailGenerator
                     {
                         videoDetails = Module1.gm<string>(2169703407u);
                     }
-                    if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+                    if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
                     {
-                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(119510993u), PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(119510993u), PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
                         // NoPrefix is used because codec and format strings read from the file can
                         // contain '&'.
-                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gj<string>(2270171298u) + videoDetails, PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.NoPrefix);
+                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gj<string>(2270171298u) + videoDetails, PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.NoPrefix);
                     }
                     else
                     {
-                        PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(120396294u) + videoDetails, PlaybackState2.LabelFont, brush, bounds, format);
+                        PlaybackState2.ThumbnailGraphics.DrawString(Module1.gj<string>(120396294u) + videoDetails, PlaybackState2.DetailsFont, brush, bounds, format);
                     }
                     bounds.Y += lineHeight;
                     bounds.Height += lineHeight;
@@ -294,7 +294,7 @@ public partial class ThumbnailGenerator
             Console.WriteLine("Video CodecID is not set.", 2);
         }
 		}
-		if (PlaybackState2.IsShowCodec)
+		if (PlaybackState2.DetailsAudio)
 		{
 		try
         {
@@ -405,14 +405,14 @@ public partial class ThumbnailGenerator
                     {
                         audioDetails = Module1.gk<string>(4180798744u);
                     }
-                    if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+                    if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
                     {
-                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(16431811u), PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
-                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(3560989066u) + audioDetails, PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.NoPrefix);
+                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(16431811u), PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
+                        TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gk<string>(3560989066u) + audioDetails, PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.NoPrefix);
                     }
                     else
                     {
-                        PlaybackState2.ThumbnailGraphics.DrawString(Module1.gm<string>(1041822093u) + audioDetails, PlaybackState2.LabelFont, brush, bounds, format);
+                        PlaybackState2.ThumbnailGraphics.DrawString(Module1.gm<string>(1041822093u) + audioDetails, PlaybackState2.DetailsFont, brush, bounds, format);
                     }
                     bounds.Y += lineHeight;
                     bounds.Height += lineHeight;
@@ -428,11 +428,11 @@ public partial class ThumbnailGenerator
             Console.WriteLine("Audio Codec is not set.");
         }
 		}
-		if (PlaybackState2.IsShowBitrate)
+		if (PlaybackState2.DetailsComment)
 		{
-				// The information line is the OutputFormat template with placeholders replaced in
+				// The information line is the DetailsCommentString template with placeholders replaced in
 				// this order. Placeholders that are not listed are drawn as they are.
-				var infoText = PlaybackState2.OutputFormat;
+				var infoText = PlaybackState2.DetailsCommentString;
 				// %FILENAME% receives fileName exactly as passed, so a full path is shown in full.
 				infoText = infoText.Replace("%FILENAME%", fileName);
 				// Both dates use the short date pattern of the current culture.
@@ -450,15 +450,15 @@ public partial class ThumbnailGenerator
             {
                 infoText = infoText.Replace("%FILE_HASH_SHA256%", "SHA-256: " + Logger.gtu(fileName));
             }
-            if (PlaybackState2.LabelSpacing != 1 && PlaybackState2.LabelSpacing != 2)
+            if (PlaybackState2.DetailsPosition != 1 && PlaybackState2.DetailsPosition != 2)
             {
-                TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(3973520028u), PlaybackState2.LabelFont, labelRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.Default);
+                TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(3973520028u), PlaybackState2.DetailsFont, labelRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.Default);
                 // NoPrefix keeps '&' from the template or the file name visible.
-                TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + infoText, PlaybackState2.LabelFont, valueRect, brush.Color, PlaybackState2.BackColor, TextFormatFlags.NoPrefix);
+                TextRenderer.DrawText(PlaybackState2.ThumbnailGraphics, Module1.gm<string>(1919063115u) + infoText, PlaybackState2.DetailsFont, valueRect, brush.Color, PlaybackState2.BgColor, TextFormatFlags.NoPrefix);
             }
             else
             {
-                PlaybackState2.ThumbnailGraphics.DrawString("Information: " + infoText, PlaybackState2.LabelFont, brush, bounds, format);
+                PlaybackState2.ThumbnailGraphics.DrawString("Information: " + infoText, PlaybackState2.DetailsFont, brush, bounds, format);
             }
             bounds.Y += lineHeight;
             bounds.Height += lineHeight;

@@ -17,25 +17,25 @@ public class CoreTests
 			SettingsStore.Reset();
 			Assert.True(SettingsStore.Load());
 		}
-		int tiles = PlaybackState2.FrameWidth;
+		int tiles = PlaybackState2.XTiles;
 		int quality = FeatureFlags.Number07;
 		try
 		{
-			PlaybackState2.FrameWidth = 7;
-			PlaybackState2.TitleColor = Color.Red;
+			PlaybackState2.XTiles = 7;
+			PlaybackState2.TimeColor = Color.Red;
 			FeatureFlags.Number07 = 55;
 			Assert.True(SettingsStore.Save());
-			PlaybackState2.FrameWidth = 2;
-			PlaybackState2.TitleColor = Color.Blue;
+			PlaybackState2.XTiles = 2;
+			PlaybackState2.TimeColor = Color.Blue;
 			FeatureFlags.Number07 = 90;
 			Assert.True(SettingsStore.Load());
-			Assert.Equal(7, PlaybackState2.FrameWidth);
-			Assert.Equal(Color.Red.ToArgb(), PlaybackState2.TitleColor.ToArgb());
+			Assert.Equal(7, PlaybackState2.XTiles);
+			Assert.Equal(Color.Red.ToArgb(), PlaybackState2.TimeColor.ToArgb());
 			Assert.Equal(55, FeatureFlags.Number07);
 		}
 		finally
 		{
-			PlaybackState2.FrameWidth = tiles;
+			PlaybackState2.XTiles = tiles;
 			FeatureFlags.Number07 = quality;
 			SettingsStore.Save();
 		}

@@ -17,8 +17,8 @@ public class EngineTests
 		SettingsStore.Load();
 		AppState.Clips.Clear();
 		AppState.Clips[0] = new ThumbnailEntry(video, 0);
-		PlaybackState2.FrameWidth = 4;
-		PlaybackState2.FrameHeight = 3;
+		PlaybackState2.XTiles = 4;
+		PlaybackState2.YTiles = 3;
 		PlaybackState2.ThumbnailSizes = new Size[1];
 		PlaybackState2.ThumbnailRecords = new VideoThumbnailsMaker.Beans.VTXBean[1];
 		PlaybackState2.PlaylistEntries.Clear();
@@ -40,7 +40,7 @@ public class EngineTests
 	{
 		string video = Prepare("ffmpeg.mp4");
 		// The default design draws the watermark shipped beside the program.
-		Assert.True(PlaybackState2.IsCaptionVisible);
+		Assert.True(PlaybackState2.WaterMark);
 		StringWriter console = new StringWriter();
 		TextWriter standard = Console.Out;
 		Console.SetOut(console);

@@ -182,9 +182,9 @@ public class MainWindowTests
 					output.SetValue(null, switches.Split(',').Contains(output.Name));
 				}
 				// Twenty tiles, five by four, whatever design an earlier test left.
-				PlaybackState2.FrameWidth = 5;
-				PlaybackState2.FrameHeight = 4;
-				PlaybackState2.IsLooping = false;
+				PlaybackState2.XTiles = 5;
+				PlaybackState2.YTiles = 4;
+				PlaybackState2.SpecificTime = false;
 				Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, RunBatch(form, video)[0].Status);
 			}
 			finally
@@ -326,7 +326,7 @@ public class MainWindowTests
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			ThumbnailEntry own = ListAndSelect(form, Videos.Make("own.mp4", 10));
-			int globalColumns = PlaybackState2.FrameWidth;
+			int globalColumns = PlaybackState2.XTiles;
 			// The grid menu's per-video settings open the design panel for the selection.
 			Call(form, "StartProcessing", null, EventArgs.Empty);
 			SetNumber(MainForm.ActiveDialog, "StepUpDown", 2);
@@ -339,7 +339,7 @@ public class MainWindowTests
 			// Two columns of three rows: six places on the sheet.
 			Assert.Equal(6, PlaybackState2.PlaylistEntries.Select(region => region.Bounds).Distinct().Count());
 			// The global design is back after the run.
-			Assert.Equal(globalColumns, PlaybackState2.FrameWidth);
+			Assert.Equal(globalColumns, PlaybackState2.XTiles);
 
 			form.Grid.Rows[0].Selected = true;
 			Call(form, "ResetSelectedThumbnails", null, EventArgs.Empty);

@@ -12,17 +12,17 @@ public class SheetDesignTests
 		{
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
-			int columns = PlaybackState2.FrameWidth, rows = PlaybackState2.FrameHeight;
+			int columns = PlaybackState2.XTiles, rows = PlaybackState2.YTiles;
 			MainWindowTests.Call(form, "HandleStartLinkClicked", null, null);
 			MainWindowTests.AssertLinksCanBeClicked(MainForm.ActiveDialog.ResetPanel);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "StepUpDown", 7);
 			MainWindowTests.SetNumber(MainForm.ActiveDialog, "ColumnsInput", 2);
 			MainWindowTests.Call(form, "HandleSaveLinkClicked", null, null);
-			Assert.Equal(7, PlaybackState2.FrameWidth);
-			Assert.Equal(2, PlaybackState2.FrameHeight);
+			Assert.Equal(7, PlaybackState2.XTiles);
+			Assert.Equal(2, PlaybackState2.YTiles);
 			// The other tests make sheets with the design they found.
-			PlaybackState2.FrameWidth = columns;
-			PlaybackState2.FrameHeight = rows;
+			PlaybackState2.XTiles = columns;
+			PlaybackState2.YTiles = rows;
 			SettingsStore.Save();
 		}
 	}

@@ -258,119 +258,119 @@ namespace VideoThumbnailsMaker.Beans
             // Version is only read from the globals here. SetGlobalsFromBean never writes it back.
             version = global::PlaybackState2.DefaultFolder;
 
-            xTiles = global::PlaybackState2.FrameWidth;
-            yTiles = global::PlaybackState2.FrameHeight;
-            tileWidth = global::PlaybackState2.BitRate;
-            tileHeight = global::PlaybackState2.Volume;
-            autoHeight = global::PlaybackState2.IsFullscreen;
-            fitScreen = global::PlaybackState2.IsTopmost;
-            asOriginal = global::PlaybackState2.IsDragging;
-            gapWidth = global::PlaybackState2.Brightness;
-            gapHeight = global::PlaybackState2.Contrast;
-            specificTime = global::PlaybackState2.IsLooping;
-            specificStep = global::PlaybackState2.Saturation;
-            specificBeg = global::PlaybackState2.Sharpness;
-            simpleMatrixOrTemplate = global::PlaybackState2.IsAutoPlay;
-            templateNumber = global::PlaybackState2.Hue;
-            autoTemplateForSmallCountOfPictures = global::PlaybackState2.IsMirrored;
-            autoTemplateRule = global::PlaybackState2.Rotation;
-            drawEmptyFrames = global::PlaybackState2.IsCropped;
-            whiteBorders = global::PlaybackState2.IsSmoothing;
-            whiteBordersSize = global::PlaybackState2.Delay;
+            xTiles = global::PlaybackState2.XTiles;
+            yTiles = global::PlaybackState2.YTiles;
+            tileWidth = global::PlaybackState2.TileWidth;
+            tileHeight = global::PlaybackState2.TileHeight;
+            autoHeight = global::PlaybackState2.AutoHeight;
+            fitScreen = global::PlaybackState2.FitScreen;
+            asOriginal = global::PlaybackState2.AsOriginal;
+            gapWidth = global::PlaybackState2.GapWidth;
+            gapHeight = global::PlaybackState2.GapHeight;
+            specificTime = global::PlaybackState2.SpecificTime;
+            specificStep = global::PlaybackState2.SpecificStep;
+            specificBeg = global::PlaybackState2.SpecificBeg;
+            simpleMatrixOrTemplate = global::PlaybackState2.SimpleMatrixOrTemplate;
+            templateNumber = global::PlaybackState2.TemplateNumber;
+            autoTemplateForSmallCountOfPictures = global::PlaybackState2.AutoTemplateForSmallCountOfPictures;
+            autoTemplateRule = global::PlaybackState2.AutoTemplateRule;
+            drawEmptyFrames = global::PlaybackState2.DrawEmptyFrames;
+            whiteBorders = global::PlaybackState2.WhiteBorders;
+            whiteBordersSize = global::PlaybackState2.WhiteBordersSize;
 
-            fullyCustomMatrix = global::PlaybackState2.IsRepeat;
+            fullyCustomMatrix = global::PlaybackState2.FullyCustomMatrix;
             // Both loops take their bounds from the global grid. Any size up to 12 by 12 works,
             // and cells outside it keep their old values.
-            for (int i=0; i<global::PlaybackState2.ThumbnailGrid.Length;i++)
+            for (int i=0; i<global::PlaybackState2.PresenceArray.Length;i++)
             {
-                for (int j = 0; j < global::PlaybackState2.ThumbnailGrid[i].Length; j++)
+                for (int j = 0; j < global::PlaybackState2.PresenceArray[i].Length; j++)
                 {
-                    presenceArray[i][j] = global::PlaybackState2.ThumbnailGrid[i][j];
+                    presenceArray[i][j] = global::PlaybackState2.PresenceArray[i][j];
                 }
             }
 
-            timelineDirection = global::PlaybackState2.GridColumns;
+            timelineDirection = global::PlaybackState2.TimelineDirection;
 
-            specificEndIsSet = global::PlaybackState2.IsGridVisible;
-            specificEnd = global::PlaybackState2.Padding;
+            specificEndIsSet = global::PlaybackState2.SpecificEndIsSet;
+            specificEnd = global::PlaybackState2.SpecificEnd;
 
-            bgColor = global::PlaybackState2.BackColor;
-            customBG = global::PlaybackState2.IsBorderVisible;
-            customBGPath = global::PlaybackState2.FontName;
-            timeStamp = global::PlaybackState2.IsBold;
+            bgColor = global::PlaybackState2.BgColor;
+            customBG = global::PlaybackState2.CustomBG;
+            customBGPath = global::PlaybackState2.CustomBGPath;
+            timeStamp = global::PlaybackState2.TimeStamp;
             // Fonts are reference types, so the bean and the globals share the same Font object
             // rather than holding a copy.
-            timeFont = global::PlaybackState2.TitleFont;
-            timeColor = global::PlaybackState2.TitleColor;
-            timeContour = global::PlaybackState2.IsTitleVisible;
-            timeContourColor = global::PlaybackState2.ShadowColor;
-            timeContourType = global::PlaybackState2.ShadowOffsetX;
-            timeOpacity = global::PlaybackState2.ShadowOffsetY;
-            timePosition = global::PlaybackState2.OutlineWidth;
-            grayScale = global::PlaybackState2.IsOutlined;
+            timeFont = global::PlaybackState2.TimeFont;
+            timeColor = global::PlaybackState2.TimeColor;
+            timeContour = global::PlaybackState2.TimeContour;
+            timeContourColor = global::PlaybackState2.TimeContourColor;
+            timeContourType = global::PlaybackState2.TimeContourType;
+            timeOpacity = global::PlaybackState2.TimeOpacity;
+            timePosition = global::PlaybackState2.TimePosition;
+            grayScale = global::PlaybackState2.GrayScale;
 
-            animatedPNG = global::PlaybackState2.IsShadowed;
-            animatedTileNum = global::PlaybackState2.MarginLeft;
-            animatedDuration = global::PlaybackState2.MarginTop;
+            animatedPNG = global::PlaybackState2.AnimatedPNG;
+            animatedTileNum = global::PlaybackState2.AnimatedTileNum;
+            animatedDuration = global::PlaybackState2.AnimatedDuration;
 
-            dropShadow = global::PlaybackState2.IsMarginFixed;
-            shadowColor = global::PlaybackState2.TextColor;
-            shadowContour = global::PlaybackState2.IsTextBold;
-            shadowContourColor = global::PlaybackState2.HighlightColor;
-            shadowOpacity = global::PlaybackState2.MarginRight;
-            shadowOffset = global::PlaybackState2.MarginBottom;
-            waterMark = global::PlaybackState2.IsCaptionVisible;
-            waterMarkPath = global::PlaybackState2.CaptionFormat;
-            waterMarkColor = global::PlaybackState2.ProgressColor;
-            waterMarkOpacity = global::PlaybackState2.ProgressHeight;
-            waterMarkPosition = global::PlaybackState2.ProgressWidth;
-            fileDetails = global::PlaybackState2.IsProgressVisible;
-            detailsFont = global::PlaybackState2.LabelFont;
-            detailsColor = global::PlaybackState2.LabelColor;
-            detailsPosition = global::PlaybackState2.LabelSpacing;
-            detailsFileName = global::PlaybackState2.IsLabelVisible;
-            detailsFileSizeGB = global::PlaybackState2.IsTimestampVisible;
-            detailsFileSize = global::PlaybackState2.IsGridLines;
-            detailsFileSizeBytes = global::PlaybackState2.IsFrameBorder;
-            detailsResolution = global::PlaybackState2.IsShowName;
-            detailsDuration = global::PlaybackState2.IsShowSize;
-            detailsVideo = global::PlaybackState2.IsShowDuration;
-            detailsAudio = global::PlaybackState2.IsShowCodec;
-            detailsComment = global::PlaybackState2.IsShowBitrate;
-            detailsCommentString = global::PlaybackState2.OutputFormat;
-            detailsSeparateFPS = global::PlaybackState2.IsOverwrite;
-            cutEdges = global::PlaybackState2.IsSkipShort;
-            cutStyle = global::PlaybackState2.MinimumDuration;
-            strokeInside = global::PlaybackState2.IsSkipBlack;
-            strokeInsideColor = global::PlaybackState2.BorderColor;
-            strokeOutside = global::PlaybackState2.IsBorderEnabled;
-            strokeOutsideColor = global::PlaybackState2.GridColor;
+            dropShadow = global::PlaybackState2.DropShadow;
+            shadowColor = global::PlaybackState2.ShadowColor;
+            shadowContour = global::PlaybackState2.ShadowContour;
+            shadowContourColor = global::PlaybackState2.ShadowContourColor;
+            shadowOpacity = global::PlaybackState2.ShadowOpacity;
+            shadowOffset = global::PlaybackState2.ShadowOffset;
+            waterMark = global::PlaybackState2.WaterMark;
+            waterMarkPath = global::PlaybackState2.WaterMarkPath;
+            waterMarkColor = global::PlaybackState2.WaterMarkColor;
+            waterMarkOpacity = global::PlaybackState2.WaterMarkOpacity;
+            waterMarkPosition = global::PlaybackState2.WaterMarkPosition;
+            fileDetails = global::PlaybackState2.FileDetails;
+            detailsFont = global::PlaybackState2.DetailsFont;
+            detailsColor = global::PlaybackState2.DetailsColor;
+            detailsPosition = global::PlaybackState2.DetailsPosition;
+            detailsFileName = global::PlaybackState2.DetailsFileName;
+            detailsFileSizeGB = global::PlaybackState2.DetailsFileSizeGB;
+            detailsFileSize = global::PlaybackState2.DetailsFileSize;
+            detailsFileSizeBytes = global::PlaybackState2.DetailsFileSizeBytes;
+            detailsResolution = global::PlaybackState2.DetailsResolution;
+            detailsDuration = global::PlaybackState2.DetailsDuration;
+            detailsVideo = global::PlaybackState2.DetailsVideo;
+            detailsAudio = global::PlaybackState2.DetailsAudio;
+            detailsComment = global::PlaybackState2.DetailsComment;
+            detailsCommentString = global::PlaybackState2.DetailsCommentString;
+            detailsSeparateFPS = global::PlaybackState2.DetailsSeparateFPS;
+            cutEdges = global::PlaybackState2.CutEdges;
+            cutStyle = global::PlaybackState2.CutStyle;
+            strokeInside = global::PlaybackState2.StrokeInside;
+            strokeInsideColor = global::PlaybackState2.StrokeInsideColor;
+            strokeOutside = global::PlaybackState2.StrokeOutside;
+            strokeOutsideColor = global::PlaybackState2.StrokeOutsideColor;
         }
 
         //sets global settings class from this class
         public void SetGlobalsFromBean()
         {
-            global::PlaybackState2.FrameWidth = xTiles;
-            global::PlaybackState2.FrameHeight = yTiles;
-            global::PlaybackState2.BitRate = tileWidth;
-            global::PlaybackState2.Volume = tileHeight;
-            global::PlaybackState2.IsFullscreen = autoHeight;
-            global::PlaybackState2.IsTopmost = fitScreen;
-            global::PlaybackState2.IsDragging = asOriginal;
-            global::PlaybackState2.Brightness = gapWidth;
-            global::PlaybackState2.Contrast = gapHeight;
-            global::PlaybackState2.IsLooping = specificTime;
-            global::PlaybackState2.Saturation = specificStep;
-            global::PlaybackState2.Sharpness = specificBeg;
-            global::PlaybackState2.IsAutoPlay = simpleMatrixOrTemplate;
-            global::PlaybackState2.Hue = templateNumber;
-            global::PlaybackState2.IsMirrored = autoTemplateForSmallCountOfPictures;
-            global::PlaybackState2.Rotation = autoTemplateRule;
-            global::PlaybackState2.IsCropped = drawEmptyFrames;
-            global::PlaybackState2.IsSmoothing = whiteBorders;
-            global::PlaybackState2.Delay = whiteBordersSize;
+            global::PlaybackState2.XTiles = xTiles;
+            global::PlaybackState2.YTiles = yTiles;
+            global::PlaybackState2.TileWidth = tileWidth;
+            global::PlaybackState2.TileHeight = tileHeight;
+            global::PlaybackState2.AutoHeight = autoHeight;
+            global::PlaybackState2.FitScreen = fitScreen;
+            global::PlaybackState2.AsOriginal = asOriginal;
+            global::PlaybackState2.GapWidth = gapWidth;
+            global::PlaybackState2.GapHeight = gapHeight;
+            global::PlaybackState2.SpecificTime = specificTime;
+            global::PlaybackState2.SpecificStep = specificStep;
+            global::PlaybackState2.SpecificBeg = specificBeg;
+            global::PlaybackState2.SimpleMatrixOrTemplate = simpleMatrixOrTemplate;
+            global::PlaybackState2.TemplateNumber = templateNumber;
+            global::PlaybackState2.AutoTemplateForSmallCountOfPictures = autoTemplateForSmallCountOfPictures;
+            global::PlaybackState2.AutoTemplateRule = autoTemplateRule;
+            global::PlaybackState2.DrawEmptyFrames = drawEmptyFrames;
+            global::PlaybackState2.WhiteBorders = whiteBorders;
+            global::PlaybackState2.WhiteBordersSize = whiteBordersSize;
 
-            global::PlaybackState2.IsRepeat = fullyCustomMatrix;
+            global::PlaybackState2.FullyCustomMatrix = fullyCustomMatrix;
             // The globals get a new grid rather than this bean's arrays, so later edits to either
             // side do not show in the other.
             int[][] temp_presenceArray = new int[12][];
@@ -395,62 +395,62 @@ namespace VideoThumbnailsMaker.Beans
                     temp_presenceArray[i][j] = presenceArray[i][j];
                 }
             }
-            global::PlaybackState2.ThumbnailGrid = temp_presenceArray;
+            global::PlaybackState2.PresenceArray = temp_presenceArray;
 
-            global::PlaybackState2.GridColumns = timelineDirection;
+            global::PlaybackState2.TimelineDirection = timelineDirection;
 
-            global::PlaybackState2.IsGridVisible = specificEndIsSet;
-            global::PlaybackState2.Padding = specificEnd;
+            global::PlaybackState2.SpecificEndIsSet = specificEndIsSet;
+            global::PlaybackState2.SpecificEnd = specificEnd;
 
-            global::PlaybackState2.BackColor = bgColor;
-            global::PlaybackState2.IsBorderVisible = customBG;
-            global::PlaybackState2.FontName = customBGPath;
-            global::PlaybackState2.IsBold = timeStamp;
-            global::PlaybackState2.TitleFont = timeFont;
-            global::PlaybackState2.TitleColor = timeColor;
-            global::PlaybackState2.IsTitleVisible = timeContour;
-            global::PlaybackState2.ShadowColor = timeContourColor;
-            global::PlaybackState2.ShadowOffsetX = timeContourType;
-            global::PlaybackState2.ShadowOffsetY = timeOpacity;
-            global::PlaybackState2.OutlineWidth = timePosition;
-            global::PlaybackState2.IsOutlined = grayScale;
+            global::PlaybackState2.BgColor = bgColor;
+            global::PlaybackState2.CustomBG = customBG;
+            global::PlaybackState2.CustomBGPath = customBGPath;
+            global::PlaybackState2.TimeStamp = timeStamp;
+            global::PlaybackState2.TimeFont = timeFont;
+            global::PlaybackState2.TimeColor = timeColor;
+            global::PlaybackState2.TimeContour = timeContour;
+            global::PlaybackState2.TimeContourColor = timeContourColor;
+            global::PlaybackState2.TimeContourType = timeContourType;
+            global::PlaybackState2.TimeOpacity = timeOpacity;
+            global::PlaybackState2.TimePosition = timePosition;
+            global::PlaybackState2.GrayScale = grayScale;
 
-            global::PlaybackState2.IsShadowed = animatedPNG;
-            global::PlaybackState2.MarginLeft = animatedTileNum;
-            global::PlaybackState2.MarginTop = animatedDuration;
+            global::PlaybackState2.AnimatedPNG = animatedPNG;
+            global::PlaybackState2.AnimatedTileNum = animatedTileNum;
+            global::PlaybackState2.AnimatedDuration = animatedDuration;
 
-            global::PlaybackState2.IsMarginFixed = dropShadow;
-            global::PlaybackState2.TextColor = shadowColor;
-            global::PlaybackState2.IsTextBold = shadowContour;
-            global::PlaybackState2.HighlightColor = shadowContourColor;
-            global::PlaybackState2.MarginRight = shadowOpacity;
-            global::PlaybackState2.MarginBottom = shadowOffset;
-            global::PlaybackState2.IsCaptionVisible = waterMark;
-            global::PlaybackState2.CaptionFormat = waterMarkPath;
-            global::PlaybackState2.ProgressColor = waterMarkColor;
-            global::PlaybackState2.ProgressHeight = waterMarkOpacity;
-            global::PlaybackState2.ProgressWidth = waterMarkPosition;
-            global::PlaybackState2.IsProgressVisible = fileDetails;
-            global::PlaybackState2.LabelFont = detailsFont;
-            global::PlaybackState2.LabelColor = detailsColor;
-            global::PlaybackState2.LabelSpacing = detailsPosition;
-            global::PlaybackState2.IsLabelVisible = detailsFileName;
-            global::PlaybackState2.IsTimestampVisible = detailsFileSizeGB;
-            global::PlaybackState2.IsGridLines = detailsFileSize;
-            global::PlaybackState2.IsFrameBorder = detailsFileSizeBytes;
-            global::PlaybackState2.IsShowName = detailsResolution;
-            global::PlaybackState2.IsShowSize = detailsDuration;
-            global::PlaybackState2.IsShowDuration = detailsVideo;
-            global::PlaybackState2.IsShowCodec = detailsAudio;
-            global::PlaybackState2.IsShowBitrate = detailsComment;
-            global::PlaybackState2.OutputFormat = detailsCommentString;
-            global::PlaybackState2.IsOverwrite = detailsSeparateFPS;
-            global::PlaybackState2.IsSkipShort = cutEdges;
-            global::PlaybackState2.MinimumDuration = cutStyle;
-            global::PlaybackState2.IsSkipBlack = strokeInside;
-            global::PlaybackState2.BorderColor = strokeInsideColor;
-            global::PlaybackState2.IsBorderEnabled = strokeOutside;
-            global::PlaybackState2.GridColor = strokeOutsideColor;
+            global::PlaybackState2.DropShadow = dropShadow;
+            global::PlaybackState2.ShadowColor = shadowColor;
+            global::PlaybackState2.ShadowContour = shadowContour;
+            global::PlaybackState2.ShadowContourColor = shadowContourColor;
+            global::PlaybackState2.ShadowOpacity = shadowOpacity;
+            global::PlaybackState2.ShadowOffset = shadowOffset;
+            global::PlaybackState2.WaterMark = waterMark;
+            global::PlaybackState2.WaterMarkPath = waterMarkPath;
+            global::PlaybackState2.WaterMarkColor = waterMarkColor;
+            global::PlaybackState2.WaterMarkOpacity = waterMarkOpacity;
+            global::PlaybackState2.WaterMarkPosition = waterMarkPosition;
+            global::PlaybackState2.FileDetails = fileDetails;
+            global::PlaybackState2.DetailsFont = detailsFont;
+            global::PlaybackState2.DetailsColor = detailsColor;
+            global::PlaybackState2.DetailsPosition = detailsPosition;
+            global::PlaybackState2.DetailsFileName = detailsFileName;
+            global::PlaybackState2.DetailsFileSizeGB = detailsFileSizeGB;
+            global::PlaybackState2.DetailsFileSize = detailsFileSize;
+            global::PlaybackState2.DetailsFileSizeBytes = detailsFileSizeBytes;
+            global::PlaybackState2.DetailsResolution = detailsResolution;
+            global::PlaybackState2.DetailsDuration = detailsDuration;
+            global::PlaybackState2.DetailsVideo = detailsVideo;
+            global::PlaybackState2.DetailsAudio = detailsAudio;
+            global::PlaybackState2.DetailsComment = detailsComment;
+            global::PlaybackState2.DetailsCommentString = detailsCommentString;
+            global::PlaybackState2.DetailsSeparateFPS = detailsSeparateFPS;
+            global::PlaybackState2.CutEdges = cutEdges;
+            global::PlaybackState2.CutStyle = cutStyle;
+            global::PlaybackState2.StrokeInside = strokeInside;
+            global::PlaybackState2.StrokeInsideColor = strokeInsideColor;
+            global::PlaybackState2.StrokeOutside = strokeOutside;
+            global::PlaybackState2.StrokeOutsideColor = strokeOutsideColor;
         }
 
         //copies bean
