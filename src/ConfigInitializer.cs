@@ -8,7 +8,7 @@ public static partial class ConfigInitializer {
 
     /// <summary>
     /// The language whose texts the strings below hold, as Initialize last set it from
-    /// FeatureFlags.Number08 (1 at a console run).
+    /// FeatureFlags.LangID (1 at a console run).
     /// </summary>
     public static int Language = 1;
 
@@ -244,7 +244,7 @@ public static partial class ConfigInitializer {
     public static int idf = 13;
 
     /// <summary>
-    /// Selects the language (FeatureFlags.Number08) whose texts the members above hold. The
+    /// Selects the language (FeatureFlags.LangID) whose texts the members above hold. The
     /// texts themselves are not in the files: only the language is kept, the placeholders stay.
     /// </summary>
     public static void Initialize(int language)

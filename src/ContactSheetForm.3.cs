@@ -82,8 +82,8 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         // empty) is shown whole.
         SetText(FooterButton, ExtractSubstring(ConfigInitializer.icr, 0, System.Math.Min(4, ConfigInitializer.icr.Length)));
         SetText(FooterRightButton, ConfigInitializer.hxu);
-        // When Number08 equals 6, this text replaces the one set just above.
-        if (FeatureFlags.Number08 == 6) {
+        // When LangID equals 6, this text replaces the one set just above.
+        if (FeatureFlags.LangID == 6) {
             SetText(FooterButton, Module1.gj<string>(2590961138u));
         }
         SetText(OkLink, ConfigInitializer.hwo);
@@ -118,10 +118,10 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         if (sender == (object)MenuItemClose) {
             SetFilter(SaveDialog, Module1.gk<string>(2087357553u));
         }
-        // Flag44 picks the folder of Text01 as the start folder instead of the folder of the
+        // OutputToYourFolder picks the folder of OutputPath as the start folder instead of the folder of the
         // current instance's text.
-        if (FeatureFlags.Flag44) {
-            directory = GetDirectoryPath(FeatureFlags.Text01);
+        if (FeatureFlags.OutputToYourFolder) {
+            directory = GetDirectoryPath(FeatureFlags.OutputPath);
         } else {
             directory = GetDirectoryPath(GetText(CurrentInstance));
         }
@@ -150,8 +150,8 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
             System.Drawing.Imaging.ImageCodecInfo codec = ThumbnailGenerator.FindImageCodec(JpegImageFormat());
             System.Drawing.Imaging.Encoder encoder = System.Drawing.Imaging.Encoder.Quality;
             System.Drawing.Imaging.EncoderParameters parameters = CreateEncoderParameters(1);
-            // The JPEG quality comes from Number07 and is passed as the one encoder parameter.
-            long quality = FeatureFlags.Number07;
+            // The JPEG quality comes from JpegQuality and is passed as the one encoder parameter.
+            long quality = FeatureFlags.JpegQuality;
             System.Drawing.Imaging.EncoderParameter parameter = CreateEncoderParameter(encoder, quality);
             GetEncoderParameterArray(parameters)[0] = parameter;
             SaveImageWithEncoder(GetImage(ThumbnailBoxes[currentPage]), GetFileName(SaveDialog), codec, parameters);

@@ -452,7 +452,7 @@ public class FolderPickerForm : Form
     EventArgs e
   )
   {
-    optionCheckBox.Checked = FeatureFlags.Flag61;
+    optionCheckBox.Checked = FeatureFlags.AddRecursively;
     this.ApplyResources();
   }
 
@@ -479,11 +479,11 @@ public class FolderPickerForm : Form
   {
     if (optionCheckBox.CheckState == CheckState.Checked)
     {
-      FeatureFlags.Flag61 = true;
+      FeatureFlags.AddRecursively = true;
     }
     else
     {
-      FeatureFlags.Flag61 = false;
+      FeatureFlags.AddRecursively = false;
     }
     // The new flag value is written to the settings store at once, rather than on OK.
     SettingsStore.SaveEnvironment();

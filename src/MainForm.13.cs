@@ -310,14 +310,14 @@ private void OnLoadSettings(object sender, EventArgs e)
 	{
 		try
 		{
-			SetClipboardData(FeatureFlags.Text01, true);
+			SetClipboardData(FeatureFlags.OutputPath, true);
 		}
 		catch
 		{
 		}
-		if (FeatureFlags.Flag44)
+		if (FeatureFlags.OutputToYourFolder)
 		{
-			StartProcessWithArgs(Module1.gl<string>(603215019u), FeatureFlags.Text01);
+			StartProcessWithArgs(Module1.gl<string>(603215019u), FeatureFlags.OutputPath);
 		}
 	}
 	catch
@@ -332,7 +332,7 @@ private void OnLoadSettings(object sender, EventArgs e)
 public void OnBrowseClick(object sender, EventArgs e)
 {
 	SelectedPaths.Clear();
-	string text = FeatureFlags.Text01;
+	string text = FeatureFlags.OutputPath;
 	try
 	{
 		// If the remembered folder no longer exists, the dialog starts empty.
@@ -416,7 +416,7 @@ public void OnBrowseClick(object sender, EventArgs e)
 		}
 		if (SelectedPaths.Count > 0)
 		{
-			FeatureFlags.Text01 = SelectedPaths[0];
+			FeatureFlags.OutputPath = SelectedPaths[0];
 			SettingsStore.SaveEnvironment();
 			RefreshLayout();
 		}

@@ -205,11 +205,11 @@ public partial class MainForm : Form
     {
         if (AutoInstallBox.CheckState == CheckState.Checked)
         {
-            FeatureFlags.Flag59 = true;
+            FeatureFlags.ItsOwnFolder = true;
         }
         else
         {
-            FeatureFlags.Flag59 = false;
+            FeatureFlags.ItsOwnFolder = false;
         }
 
         // Each checkbox change is saved at once, so the setting survives even if the app exits
@@ -222,11 +222,11 @@ public partial class MainForm : Form
     {
         if (ArchiveCheck.CheckState == CheckState.Checked)
         {
-            FeatureFlags.Flag62 = true;
+            FeatureFlags.IncrementalFilenames = true;
         }
         else
         {
-            FeatureFlags.Flag62 = false;
+            FeatureFlags.IncrementalFilenames = false;
         }
 
         SettingsStore.Save();

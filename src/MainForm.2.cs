@@ -340,7 +340,7 @@ public partial class MainForm : Form
 	private void ClearAllFlags()
 	{
 		// ApplyOutputFormat runs right after so the format box reflects the reset height.
-		PlaybackState2.ThumbnailHeight = FeatureFlags.Number01;
+		PlaybackState2.ThumbnailHeight = FeatureFlags.EngineID;
 		ApplyOutputFormat();
 		SetControlVisible(ThumbnailBox, true);
 		SetControlVisible(GlowPicture, false);

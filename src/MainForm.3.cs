@@ -238,9 +238,9 @@ public partial class MainForm : Form
 		string text = (e == 1L) ? ConfigInitializer.ItemWordOne : ConfigInitializer.ItemWordMany;
 		try
 		{
-			// Modes 2, 3 and 4 of Number08 switch to a three-form plural: the one word for counts
+			// Modes 2, 3 and 4 of LangID switch to a three-form plural: the one word for counts
 			// ending in 1, the few word for those ending in 2 to 4, and the many word otherwise.
-			if (FeatureFlags.Number08 == 2 || FeatureFlags.Number08 == 3 || FeatureFlags.Number08 == 4)
+			if (FeatureFlags.LangID == 2 || FeatureFlags.LangID == 3 || FeatureFlags.LangID == 4)
 			{
 				string digits = e.ToString();
 				int length = digits.Length;

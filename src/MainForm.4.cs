@@ -100,14 +100,14 @@ public partial class MainForm : Form
 
     /// <summary>
     /// Returns true only when the cached entry is usable and both the page bitmap and the stream
-    /// have been reloaded from it. Either feature flag, or looping combined with Flag51, forces a
+    /// have been reloaded from it. Either feature flag, or looping combined with FixedMatrix, forces a
     /// fresh open.
     /// </summary>
     private static bool CheckAccess(string path, int index)
     {
-        if (FeatureFlags.Flag37)
+        if (FeatureFlags.SeparateTiles)
             return false;
-        if (PlaybackState2.SpecificTime && FeatureFlags.Flag51)
+        if (PlaybackState2.SpecificTime && FeatureFlags.FixedMatrix)
             return false;
         if (!ThumbnailGenerator.ConfigureEntry(path, index))
             return false;
@@ -223,29 +223,29 @@ public partial class MainForm : Form
     }
 
     /// <summary>
-    /// Maps Number02 to a render mode. 1 selects 0, 2 selects 5 when logging is on and otherwise 4,
-    /// 3 selects -1, and anything else selects 4. With Number02 equal to 2, logging off and
-    /// Number01 equal to 4, the method returns true at once and nothing is generated.
+    /// Maps SecondaryEngineID to a render mode. 1 selects 0, 2 selects 5 when logging is on and otherwise 4,
+    /// 3 selects -1, and anything else selects 4. With SecondaryEngineID equal to 2, logging off and
+    /// EngineID equal to 4, the method returns true at once and nothing is generated.
     /// </summary>
     public static bool RunJob(ref DoWorkEventArgs e, string path, int index, ref ThumbnailResult result, bool flag)
     {
         bool handled = default(bool);
         bool done = false;
 
-        if (FeatureFlags.Number02 == 1)
+        if (FeatureFlags.SecondaryEngineID == 1)
         {
             ThumbnailGenerator.SetActiveMode(0);
         }
-        else if (FeatureFlags.Number02 == 2)
+        else if (FeatureFlags.SecondaryEngineID == 2)
         {
             if (Logger.IsLogEnabled())
                 ThumbnailGenerator.SetActiveMode(5);
-            else if (FeatureFlags.Number01 == 4)
+            else if (FeatureFlags.EngineID == 4)
                 return true;
             else
                 ThumbnailGenerator.SetActiveMode(4);
         }
-        else if (FeatureFlags.Number02 == 3)
+        else if (FeatureFlags.SecondaryEngineID == 3)
         {
             ThumbnailGenerator.SetActiveMode(-1);
         }

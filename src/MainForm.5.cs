@@ -156,31 +156,31 @@ public partial class MainForm : Form
 			bool recursif = false;
 			bool recursifSub = false;
 			PlaybackState2.TotalFrames = 0;
-			PlaybackState2.ThumbnailHeight = FeatureFlags.Number01;
+			PlaybackState2.ThumbnailHeight = FeatureFlags.EngineID;
 
 			// scan mode
 			if (!isReady) {
-				if (FeatureFlags.Number01 == 1)
+				if (FeatureFlags.EngineID == 1)
 					ThumbnailGenerator.SetActiveMode(0);
-				else if (FeatureFlags.Number01 == 2)
+				else if (FeatureFlags.EngineID == 2)
 					ThumbnailGenerator.SetActiveMode(4);
-				else if (FeatureFlags.Number01 == 3)
+				else if (FeatureFlags.EngineID == 3)
 					ThumbnailGenerator.SetActiveMode(5);
-				else if (FeatureFlags.Number01 != FeatureFlags.Number02)
+				else if (FeatureFlags.EngineID != FeatureFlags.SecondaryEngineID)
 					ThumbnailGenerator.SetActiveMode(4);
 				else
 					ThumbnailGenerator.SetActiveMode(-1);
 			}
 
 			bool fullRender = false;
-			if (FeatureFlags.Number02 != -1) {
+			if (FeatureFlags.SecondaryEngineID != -1) {
 				fullRender = true;
 			}
 			erreur = ThumbnailResult.True;
 			recursif = TryExecute(AppState.Clips[index].FilePath, index, PlaybackState2.RenderMode, ref recursifSub, isReady);
 
 			// The slower render paths run when the first attempt did not finish the file, or
-			// always when Number02 asks for a full render.
+			// always when SecondaryEngineID asks for a full render.
 			if ((!recursif) || fullRender) {
 				#region first mode
 				try {
@@ -262,19 +262,19 @@ public partial class MainForm : Form
 				} else {
 					if (PlaybackState2.LayoutManager != null) {
 						if (PlaybackState2.LayoutManager.Entries != null && PlaybackState2.LayoutManager.Entries.Count > 0) {
-							if (FeatureFlags.Number04 == 1) {
+							if (FeatureFlags.AnimationFormatID == 1) {
 								PlaybackState2.LayoutManager.AddEntry(index);
-							} else if (FeatureFlags.Number04 == 2) {
+							} else if (FeatureFlags.AnimationFormatID == 2) {
 								PlaybackState2.LayoutManager.InsertEntry(index);
 								PlaybackState2.OutputDirectory = Module1.gj<string>(230864458u);
-							} else if (FeatureFlags.Number04 == 3) {
+							} else if (FeatureFlags.AnimationFormatID == 3) {
 								PlaybackState2.LayoutManager.UpdateEntry(index);
 								PlaybackState2.OutputDirectory = string.Concat(Module1.gk<string>(3273100758u), ConfigInitializer.AppFolder, Module1.gn<string>(1580829279u));
 							}
 						}
 						PlaybackState2.LayoutManager.Close();
 					}
-					if (FeatureFlags.Flag47) {
+					if (FeatureFlags.AnimatedGif) {
 						bool resolved = false;
 						ThumbnailGenerator.ResolveWithFallback(AppState.Clips[index].FilePath, index, ref resolved);
 					}
@@ -370,15 +370,15 @@ public partial class MainForm : Form
 		by = null;
 
 		// generate the contact sheets
-		if (arraysReady && FeatureFlags.Flag41 && FeatureFlags.Flag48 && erreur != ThumbnailResult.Aborted) {
+		if (arraysReady && FeatureFlags.CombineInOne && FeatureFlags.VtxExt && erreur != ThumbnailResult.Aborted) {
 			if (!isReady && SplashForm.Thumbnail != null) {
 				ActiveJob = new SplashForm();
 			}
 
 			// With paging off or zero per page, one page holds every slot. For example, 10 clips
 			// with 4 per page give ceil(10/4) = 3 pages, the last holding 2.
-			int perPage = FeatureFlags.Number05;
-			if (!FeatureFlags.Flag50 || perPage == 0) {
+			int perPage = FeatureFlags.CombineParam;
+			if (!FeatureFlags.ClassicOutput || perPage == 0) {
 				perPage = PlaybackState2.ThumbnailSizes.Length;
 			}
 			int pages = 1;
@@ -448,11 +448,11 @@ public partial class MainForm : Form
 							if (PlaybackState2.ThumbnailSizes[slot].Height == 0)
 								continue;
 
-							// Flag42 lays cells out side by side: widths add up and the height is
+							// Horizontally lays cells out side by side: widths add up and the height is
 							// the tallest cell. Otherwise cells stack: heights add up and the
 							// width is the widest. For example, cells of 320x180 and 640x360 give
 							// 960x360 side by side, or 640x540 stacked.
-							if (FeatureFlags.Flag42) {
+							if (FeatureFlags.Horizontally) {
 								max_width += PlaybackState2.ThumbnailSizes[slot].Width;
 								if (PlaybackState2.ThumbnailSizes[slot].Height > max_height)
 									max_height = PlaybackState2.ThumbnailSizes[slot].Height;
@@ -493,7 +493,7 @@ public partial class MainForm : Form
 							if (cell == null)
 								continue;
 
-							if (FeatureFlags.Flag42)
+							if (FeatureFlags.Horizontally)
 								g.DrawImage(cell, new Rectangle(offset, 0, PlaybackState2.ThumbnailSizes[slot].Width, PlaybackState2.ThumbnailSizes[slot].Height));
 							else
 								g.DrawImage(cell, new Rectangle(0, offset, PlaybackState2.ThumbnailSizes[slot].Width, PlaybackState2.ThumbnailSizes[slot].Height));
@@ -505,7 +505,7 @@ public partial class MainForm : Form
 									// to its own cell. This must run before offset grows by this
 									// cell's size.
 									Rectangle r = ((PictureSizeVTM)PlaybackState2.ThumbnailRecords[slot].picturesSizes[x]).rect;
-									if (FeatureFlags.Flag42)
+									if (FeatureFlags.Horizontally)
 										r.X += offset;
 									else
 										r.Y += offset;
@@ -513,7 +513,7 @@ public partial class MainForm : Form
 								}
 							}
 
-							if (FeatureFlags.Flag42)
+							if (FeatureFlags.Horizontally)
 								offset += PlaybackState2.ThumbnailSizes[slot].Width;
 							else
 								offset += PlaybackState2.ThumbnailSizes[slot].Height;
@@ -578,7 +578,7 @@ public partial class MainForm : Form
 							// A page where no clip succeeded is not written, and the run outcome
 							// is marked Skipped.
 							if (anySuccess) {
-								if (FeatureFlags.Flag58 && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, false, page + 1, -1d, true, true))
+								if (FeatureFlags.SkipExisting && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, false, page + 1, -1d, true, true))
 									_r = ThumbnailResult.True;
 								else
 									_r = ThumbnailGenerator.SaveThumbnail(ref picture, sheetPath, -1, false, page + 1, -1d, true, true, vb);
@@ -625,7 +625,7 @@ public partial class MainForm : Form
 							}
 
 							ThumbnailResult _r = ThumbnailResult.True;
-							if (FeatureFlags.Flag58 && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, true, -1, -1d, false, false)) {
+							if (FeatureFlags.SkipExisting && ThumbnailGenerator.ResolveOutputFile(sheetPath, -1, true, -1, -1d, false, false)) {
 								_r = ThumbnailResult.True;
 							} else if (anySuccess) {
 								_r = ThumbnailGenerator.SaveThumbnail(ref picture, sheetPath, -1, true, -1, -1d, false, false, vb2);
@@ -703,7 +703,7 @@ public partial class MainForm : Form
 			System.GC.Collect();
 		}
 
-		if (FeatureFlags.Flag55) {
+		if (FeatureFlags.CombinedTxtFile) {
 			try {
 				string object1 = Module1.gl<string>(3733260866u);
 				// form the output html path
@@ -715,16 +715,16 @@ public partial class MainForm : Form
 				String __DirectoryName = CurrentFile.DirectoryName;
 				CurrentFile = null;
 
-				if (FeatureFlags.Flag44 && FeatureFlags.Text01 != "") {
-					__DirectoryName = FeatureFlags.Text01;
+				if (FeatureFlags.OutputToYourFolder && FeatureFlags.OutputPath != "") {
+					__DirectoryName = FeatureFlags.OutputPath;
 					#region __PathType_.RECONSTITUEE_PARENT__
-					if (FeatureFlags.Flag45) {
+					if (FeatureFlags.PreserveFS) {
 						try {
 							string HtmlOrgin_w = Path.GetDirectoryName(globalRootOutputPath);
 							// Drops the first two characters of the source folder, the drive part
-							// such as "C:", and appends the rest under the Text01 root, so
-							// "C:\\videos\\a" becomes Text01 + "\\videos\\a".
-							__DirectoryName = FeatureFlags.Text01 + HtmlOrgin_w.Substring(2, HtmlOrgin_w.Length - 2);
+							// such as "C:", and appends the rest under the OutputPath root, so
+							// "C:\\videos\\a" becomes OutputPath + "\\videos\\a".
+							__DirectoryName = FeatureFlags.OutputPath + HtmlOrgin_w.Substring(2, HtmlOrgin_w.Length - 2);
 							DirectoryInfo html5Directory = new DirectoryInfo(__DirectoryName);
 							if (html5Directory.Exists == false) {
 								html5Directory.Create();
@@ -798,7 +798,7 @@ public partial class MainForm : Form
 				Logger.Log(Module1.gj<string>(1618220674u), 2);
 			}
 		}
-		if (FeatureFlags.Flag53) {
+		if (FeatureFlags.CombinedXmlFile) {
 			#region .hta generation
 			try {
 				string object1 = Module1.gn<string>(3328337045u);
@@ -812,13 +812,13 @@ public partial class MainForm : Form
 				String __DirectoryName = CurrentFile.DirectoryName;
 				CurrentFile = null;
 
-				if (FeatureFlags.Flag44 && FeatureFlags.Text01 != "") {
-					__DirectoryName = FeatureFlags.Text01;
+				if (FeatureFlags.OutputToYourFolder && FeatureFlags.OutputPath != "") {
+					__DirectoryName = FeatureFlags.OutputPath;
 					#region __PathType_.RECONSTITUEE_PARENT__
-					if (FeatureFlags.Flag45) {
+					if (FeatureFlags.PreserveFS) {
 						try {
 							string HtmlOrgin_w = Path.GetDirectoryName(globalRootOutputPath);
-							__DirectoryName = FeatureFlags.Text01 + HtmlOrgin_w.Substring(2, HtmlOrgin_w.Length - 2);
+							__DirectoryName = FeatureFlags.OutputPath + HtmlOrgin_w.Substring(2, HtmlOrgin_w.Length - 2);
 							DirectoryInfo html5Directory = new DirectoryInfo(__DirectoryName);
 							if (html5Directory.Exists == false) {
 								html5Directory.Create();

@@ -28,14 +28,14 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         // The saved options are copied into the controls before the colour and visibility checks
         // below, because those checks read the freshly restored state.
-        SetFolderSelectedPath(FolderDialog, FeatureFlags.Text01);
-        SetCheckBoxChecked(AutoStartCheck, FeatureFlags.Flag44);
-        SetCheckBoxChecked(MinimizeToTrayCheck, FeatureFlags.Flag37);
-        SetCheckBoxChecked(CompactModeCheck, FeatureFlags.Flag41);
-        SetCheckBoxChecked(NotifyCheck, FeatureFlags.Flag45);
-        SetCheckBoxChecked(ExportCheck, FeatureFlags.Flag58);
-        SetCheckBoxChecked(ArchiveCheck, FeatureFlags.Flag62);
-        SetCheckBoxChecked(AutoInstallBox, FeatureFlags.Flag59);
+        SetFolderSelectedPath(FolderDialog, FeatureFlags.OutputPath);
+        SetCheckBoxChecked(AutoStartCheck, FeatureFlags.OutputToYourFolder);
+        SetCheckBoxChecked(MinimizeToTrayCheck, FeatureFlags.SeparateTiles);
+        SetCheckBoxChecked(CompactModeCheck, FeatureFlags.CombineInOne);
+        SetCheckBoxChecked(NotifyCheck, FeatureFlags.PreserveFS);
+        SetCheckBoxChecked(ExportCheck, FeatureFlags.SkipExisting);
+        SetCheckBoxChecked(ArchiveCheck, FeatureFlags.IncrementalFilenames);
+        SetCheckBoxChecked(AutoInstallBox, FeatureFlags.ItsOwnFolder);
         if (IsCheckBoxChecked(ExportCheck))
         {
             SetControlForeColor(ExportCheck, System.Drawing.Color.FromArgb(200, 20, 20));
@@ -44,15 +44,15 @@ public partial class MainForm : System.Windows.Forms.Form
         {
             SetControlForeColor(ExportCheck, Color.DimGray);
         }
-        if (FeatureFlags.Flag44)
+        if (FeatureFlags.OutputToYourFolder)
         {
-            SetControlText(StatusLabel2, FeatureFlags.Text01);
+            SetControlText(StatusLabel2, FeatureFlags.OutputPath);
             // The Graphics object is created only for measuring and is disposed in the finally
             // block even if measuring throws.
             var graphics = CreateControlGraphics(this);
             try
             {
-                var size = MeasureTextWithWidth(graphics, FeatureFlags.Text01, GetControlFont(StatusLabel2), GetControlWidth(StatusLabel2));
+                var size = MeasureTextWithWidth(graphics, FeatureFlags.OutputPath, GetControlFont(StatusLabel2), GetControlWidth(StatusLabel2));
                 // The arrow starts 8 pixels after the measured end of the folder text. The text is
                 // measured with the label's own font, so a long path pushes the arrow right
                 // instead of overlapping it.
@@ -78,7 +78,7 @@ public partial class MainForm : System.Windows.Forms.Form
             ArrowPicture.Visible = false;
             CursorPicture.Visible = false;
         }
-        if (FeatureFlags.Flag41)
+        if (FeatureFlags.CombineInOne)
         {
             FormatComboBox.Enabled = true;
             FormatComboBox.Visible = true;
@@ -97,13 +97,13 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         // The saved format index is applied even when the list is hidden. It must lie within the
         // list's item count or the assignment throws ArgumentOutOfRangeException.
-        FormatComboBox.SelectedIndex = FeatureFlags.Number05;
+        FormatComboBox.SelectedIndex = FeatureFlags.CombineParam;
     }
     private void OnSyncCheckChanged(object sender, EventArgs args)
     {
         if (GetCheckState(AutoStartCheck) == System.Windows.Forms.CheckState.Checked)
         {
-            FeatureFlags.Flag44 = true;
+            FeatureFlags.OutputToYourFolder = true;
             SettingsStore.SaveEnvironment();
             RefreshLayout();
             SetControlEnabled(NotifyCheck, true);
@@ -111,7 +111,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            FeatureFlags.Flag44 = false;
+            FeatureFlags.OutputToYourFolder = false;
             SetControlEnabled(NotifyCheck, false);
         }
     }
@@ -119,7 +119,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (ShowCommonDialog(FolderDialog) == System.Windows.Forms.DialogResult.OK)
         {
-            FeatureFlags.Text01 = GetFolderSelectedPath(FolderDialog);
+            FeatureFlags.OutputPath = GetFolderSelectedPath(FolderDialog);
             RefreshLayout();
             SettingsStore.SaveEnvironment();
         }
@@ -128,12 +128,12 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (GetCheckState(MinimizeToTrayCheck) == System.Windows.Forms.CheckState.Checked)
         {
-            FeatureFlags.Flag37 = true;
+            FeatureFlags.SeparateTiles = true;
             SettingsStore.SaveEnvironment();
         }
         else
         {
-            FeatureFlags.Flag37 = false;
+            FeatureFlags.SeparateTiles = false;
         }
         FocusControl(Grid);
     }
@@ -153,7 +153,7 @@ public partial class MainForm : System.Windows.Forms.Form
                 // cleared and saved. This keeps the stored option from claiming a feature that has
                 // no chosen target.
                 SetCheckBoxChecked(AutoStartCheck, false);
-                FeatureFlags.Flag44 = false;
+                FeatureFlags.OutputToYourFolder = false;
                 SettingsStore.SaveEnvironment();
                 RefreshLayout();
             }
@@ -163,7 +163,7 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (GetCheckState(CompactModeCheck) == System.Windows.Forms.CheckState.Checked)
         {
-            FeatureFlags.Flag41 = true;
+            FeatureFlags.CombineInOne = true;
             SetControlEnabled(FormatComboBox, true);
             SetControlVisible(OptionPicture4, true);
             SetControlVisible(FillerPicture, true);
@@ -173,7 +173,7 @@ public partial class MainForm : System.Windows.Forms.Form
         }
         else
         {
-            FeatureFlags.Flag41 = false;
+            FeatureFlags.CombineInOne = false;
             SetControlEnabled(FormatComboBox, false);
             SetControlVisible(OptionPicture4, false);
             SetControlVisible(FillerPicture, false);
@@ -183,12 +183,12 @@ public partial class MainForm : System.Windows.Forms.Form
     {
         if (GetCheckState(NotifyCheck) == System.Windows.Forms.CheckState.Checked)
         {
-            FeatureFlags.Flag45 = true;
+            FeatureFlags.PreserveFS = true;
             SettingsStore.SaveEnvironment();
         }
         else
         {
-            FeatureFlags.Flag45 = false;
+            FeatureFlags.PreserveFS = false;
         }
         FocusControl(Grid);
     }
@@ -202,23 +202,23 @@ public partial class MainForm : System.Windows.Forms.Form
         SetControlText(PathTextBox, PlaybackState2.FileExtension);
         if (PlaybackState2.AnimatedPNG)
         {
-            // Number04 chooses which single panel is shown (1, 2 or 3). Any other value hides all
+            // AnimationFormatID chooses which single panel is shown (1, 2 or 3). Any other value hides all
             // three.
-            if (FeatureFlags.Number04 == 1)
+            if (FeatureFlags.AnimationFormatID == 1)
             {
                 SetControlVisible(BadgePicture, true);
                 SetControlVisible(HeaderBox, false);
                 SetControlVisible(FooterBox, false);
                 BringControlToFront(BadgePicture);
             }
-            else if (FeatureFlags.Number04 == 2)
+            else if (FeatureFlags.AnimationFormatID == 2)
             {
                 SetControlVisible(BadgePicture, false);
                 SetControlVisible(HeaderBox, true);
                 SetControlVisible(FooterBox, false);
                 BringControlToFront(HeaderBox);
             }
-            else if (FeatureFlags.Number04 == 3)
+            else if (FeatureFlags.AnimationFormatID == 3)
             {
                 SetControlVisible(BadgePicture, false);
                 SetControlVisible(HeaderBox, false);

@@ -18,15 +18,15 @@ public partial class MainForm : Form
         // Default suffix for the current output mode; modes 2 to 4 override it, and it is also the
         // fallback when the extension check below throws.
         string suffix = Module1.gl<string>(1439202580u);
-        if (FeatureFlags.Number03 == 2)
+        if (FeatureFlags.FormatID == 2)
         {
             suffix = Module1.gn<string>(3290737010u);
         }
-        else if (FeatureFlags.Number03 == 3)
+        else if (FeatureFlags.FormatID == 3)
         {
             suffix = Module1.gl<string>(812702112u);
         }
-        else if (FeatureFlags.Number03 == 4)
+        else if (FeatureFlags.FormatID == 4)
         {
             suffix = Module1.gn<string>(1414663598u);
         }
@@ -75,7 +75,7 @@ public partial class MainForm : Form
                 try
                 {
                     string name = dialog.InputBox.Text;
-                    if (FeatureFlags.Number03 == 1)
+                    if (FeatureFlags.FormatID == 1)
                     {
                         // A name shorter than four characters makes Substring throw; the catch
                         // below then appends the default suffix instead of checking the extension.
@@ -85,21 +85,21 @@ public partial class MainForm : Form
                             dialog.InputBox.Text = dialog.InputBox.Text + Module1.gj<string>(3733564411u);
                         }
                     }
-                    else if (FeatureFlags.Number03 == 2)
+                    else if (FeatureFlags.FormatID == 2)
                     {
                         if (name.Substring(name.Length - 4, 4) != Module1.gj<string>(3375268577u))
                         {
                             dialog.InputBox.Text = dialog.InputBox.Text + Module1.gn<string>(3290737010u);
                         }
                     }
-                    else if (FeatureFlags.Number03 == 3)
+                    else if (FeatureFlags.FormatID == 3)
                     {
                         if (name.Substring(name.Length - 4, 4) != Module1.gj<string>(3021555455u))
                         {
                             dialog.InputBox.Text = dialog.InputBox.Text + Module1.gk<string>(1534264761u);
                         }
                     }
-                    else if (FeatureFlags.Number03 == 4)
+                    else if (FeatureFlags.FormatID == 4)
                     {
                         if (name.Substring(name.Length - 5, 5) != Module1.gm<string>(948726444u)
                             && name.Substring(name.Length - 4, 4) != Module1.gm<string>(931892020u))
@@ -152,7 +152,7 @@ public partial class MainForm : Form
         {
             SetTimerEnabled(FadeTimer, false);
             HideControl(ActiveJob);
-            if (FeatureFlags.Flag60)
+            if (FeatureFlags.RestorePosition)
             {
                 try
                 {
@@ -161,8 +161,8 @@ public partial class MainForm : Form
                     bool restored = SettingsStore.LoadEnvironment();
                     if (restored)
                     {
-                        SetControlLeft(this, FeatureFlags.Number09);
-                        SetControlTop(this, FeatureFlags.Number10);
+                        SetControlLeft(this, FeatureFlags.RestorePositionX);
+                        SetControlTop(this, FeatureFlags.RestorePositionY);
                     }
                 }
                 catch

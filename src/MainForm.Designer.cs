@@ -7,12 +7,12 @@ public partial class MainForm : Form
 {
     private void HandleFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (FeatureFlags.Flag60)
+        if (FeatureFlags.RestorePosition)
         {
             try
             {
-                FeatureFlags.Number09 = GetControlLeft(this);
-                FeatureFlags.Number10 = GetControlTop(this);
+                FeatureFlags.RestorePositionX = GetControlLeft(this);
+                FeatureFlags.RestorePositionY = GetControlTop(this);
                 SettingsStore.Save();
             }
             catch
@@ -228,8 +228,8 @@ public partial class MainForm : Form
         SetControlVisible(SettingsLink, false);
         SetControlVisible(CancelLink, false);
         ExportService.CollectSettings();
-        SetListSelectedIndex(FormatComboBox, FeatureFlags.Number05);
-        ConfigInitializer.Initialize(FeatureFlags.Number08);
+        SetListSelectedIndex(FormatComboBox, FeatureFlags.CombineParam);
+        ConfigInitializer.Initialize(FeatureFlags.LangID);
         ConfigureControls();
         ActiveDialog.ApplyLayout();
         ExportService.ArrangeControls();

@@ -571,7 +571,7 @@ public partial class MainForm : Form
 			SettingsStore.Load();
 		}
 		OptionsPanel.InitializeStringTable();
-		ConfigInitializer.Initialize(FeatureFlags.Number08);
+		ConfigInitializer.Initialize(FeatureFlags.LangID);
 		try
 		{
 			// Recording the executable's path is best effort. A failure is silently ignored.

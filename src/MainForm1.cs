@@ -21,9 +21,9 @@ public partial class MainForm : Form
         }
 
         // A file at ExtraInfo is preferred over the in-memory Preview image, but only while Preview
-        // is still null and Flag57 is on. If loading it throws, the catch reports the failure
+        // is still null and EconomyMode is on. If loading it throws, the catch reports the failure
         // and execution falls through to the Tag and Preview paths below.
-        if (clip.ExtraInfo != null && clip.Preview == null && FeatureFlags.Flag57)
+        if (clip.ExtraInfo != null && clip.Preview == null && FeatureFlags.EconomyMode)
         {
             try
             {
@@ -359,7 +359,7 @@ public partial class MainForm : Form
     {
         // The chosen format is saved at once through SaveEnvironment, so it persists without any separate save
         // step.
-        FeatureFlags.Number05 = GetSelectedIndex(FormatComboBox);
+        FeatureFlags.CombineParam = GetSelectedIndex(FormatComboBox);
         SettingsStore.SaveEnvironment();
         FocusControl(Grid);
     }
@@ -386,12 +386,12 @@ public partial class MainForm : Form
         // to dim gray. The setting is saved before the layout is refreshed.
         if (GetCheckState(ExportCheck) == CheckState.Checked)
         {
-            FeatureFlags.Flag58 = true;
+            FeatureFlags.SkipExisting = true;
             SetControlForeColor(ExportCheck, Color.FromArgb(200, 20, 20));
         }
         else
         {
-            FeatureFlags.Flag58 = false;
+            FeatureFlags.SkipExisting = false;
             SetControlForeColor(ExportCheck, Color.DimGray);
         }
 

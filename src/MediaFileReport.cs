@@ -110,7 +110,7 @@ public class MediaFileReport
 	/// </summary>
 	public void WriteCompact(StreamWriter sw)
 	{
-		string text = FeatureFlags.Text03;
+		string text = FeatureFlags.TxtStart;
 		if (text != null && !IsEqualText("", TrimText(text)))
 		{
 			WriteLabeled(sw, Module1.gk<string>(4229669163u), text);
@@ -139,7 +139,7 @@ public class MediaFileReport
 		{
 			WriteLabeled(sw, Module1.gl<string>(4205592710u), this.AudioDetails);
 		}
-		string text2 = FeatureFlags.Text04;
+		string text2 = FeatureFlags.TxtFinish;
 		if (text2 != null && !IsEqualText("", TrimText(text2)))
 		{
 			WriteLabeled(sw, Module1.gm<string>(131301788u), text2);

@@ -14,12 +14,12 @@ public partial class OptionsPanel: UserControl
         // reset to zero between them.
         int i=0;
         int num;
-        // The starting state depends on Flag01 and Flag02. Case 148 repeats the Flag02 choice, so
+        // The starting state depends on FileExt1 and FileExt2. Case 148 repeats the FileExt2 choice, so
         // the same flags lead to the same path every time.
-        if (FeatureFlags.Flag01)
+        if (FeatureFlags.FileExt1)
             num = 1565811632;
         else
-            num = FeatureFlags.Flag02 ? 1135225597 : 855224147;
+            num = FeatureFlags.FileExt2 ? 1135225597 : 855224147;
         // Each turn XORs num with a fixed key and picks a case by the result modulo 168. Only a
         // value with no matching case reaches default, which ends the method.
         while (true)
@@ -31,7 +31,7 @@ public partial class OptionsPanel: UserControl
             // range could never be selected.
             switch(num2 % 168U)
             {
-            // Jumps to the same state that Flag01 being set gives at the start.
+            // Jumps to the same state that FileExt1 being set gives at the start.
             case 39U:
                 num = 1565811632;
                 continue;
@@ -44,10 +44,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1319647802 ^ 316695268;
                 continue;
             case 115U:
-                num = (!FeatureFlags.Flag04) ? 291657082 : 814659872;
+                num = (!FeatureFlags.FileExt4) ? 291657082 : 814659872;
                 continue;
             case 128U:
-                num = FeatureFlags.Flag17 ? 914459534 : 139327668;
+                num = FeatureFlags.FileExt17 ? 914459534 : 139327668;
                 continue;
             case 162U:
                 i++;
@@ -76,32 +76,32 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1832860391 ^ -1146905026;
                 continue;
             case 161U:
-                num = FeatureFlags.Flag26 ? 1589599073 : 1883852329;
+                num = FeatureFlags.FileExt26 ? 1589599073 : 1883852329;
                 continue;
             case 10U:
-                num = FeatureFlags.Flag34 ? 548940247 : 678909742;
+                num = FeatureFlags.FileExt34 ? 548940247 : 678909742;
                 continue;
             case 151U:
                 i++;
                 num = (int)num2 * 916016162 ^ -211643287;
                 continue;
             case 48U:
-                num = FeatureFlags.Flag33 ? 2142888328 : 637097418;
+                num = FeatureFlags.FileExt33 ? 2142888328 : 637097418;
                 continue;
             case 56U:
-                num = FeatureFlags.Flag29 ? 1211365916 : 1506005649;
+                num = FeatureFlags.FileExt29 ? 1211365916 : 1506005649;
                 continue;
             case 114U:
-                num = (!FeatureFlags.Flag15) ? 1711449246 : 254617662;
+                num = (!FeatureFlags.FileExt15) ? 1711449246 : 254617662;
                 continue;
             case 19U:
-                num = (!FeatureFlags.Flag04) ? 443979677 : 1956560130;
+                num = (!FeatureFlags.FileExt4) ? 443979677 : 1956560130;
                 continue;
             case 75U:
-                num = (!FeatureFlags.Flag32) ? 1779931313 : 275241018;
+                num = (!FeatureFlags.FileExt32) ? 1779931313 : 275241018;
                 continue;
             case 122U:
-                num = (!FeatureFlags.Flag19) ? 341982742 : 273572766;
+                num = (!FeatureFlags.FileExt19) ? 341982742 : 273572766;
                 continue;
             case 9U:
                 i++;
@@ -112,10 +112,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1243677089 ^ 1833080982;
                 continue;
             case 105U:
-                num = (!FeatureFlags.Flag30) ? 1749459484 : 1035939310;
+                num = (!FeatureFlags.FileExt30) ? 1749459484 : 1035939310;
                 continue;
             case 156U:
-                num = FeatureFlags.Flag18 ? 1576140120 : 1104486154;
+                num = FeatureFlags.FileExt18 ? 1576140120 : 1104486154;
                 continue;
             case 42U:
                 PlaybackState2.ErrorMessages[i] = Module1.gn<string>(3561504647u);
@@ -126,20 +126,20 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1347735730 ^ -440889279;
                 continue;
             case 34U:
-                num = (!FeatureFlags.Flag28) ? 1433104560 : 543899606;
+                num = (!FeatureFlags.FileExt28) ? 1433104560 : 543899606;
                 continue;
             case 167U:
-                num = (!FeatureFlags.Flag07) ? 476863652 : 823292853;
+                num = (!FeatureFlags.FileExt7) ? 476863652 : 823292853;
                 continue;
             case 71U:
-                num = FeatureFlags.Flag12 ? 427184531 : 322333650;
+                num = FeatureFlags.FileExt12 ? 427184531 : 322333650;
                 continue;
             case 16U:
                 PlaybackState2.ErrorMessages[i] = Module1.gn<string>(1823516177u);
                 num = (int)num2 * 614692334 ^ -183113473;
                 continue;
             case 159U:
-                num = (!FeatureFlags.Flag23) ? 1975394439 : 625040137;
+                num = (!FeatureFlags.FileExt23) ? 1975394439 : 625040137;
                 continue;
             case 136U:
                 // The counting pass ends here. The array gets exactly i slots, so the fill pass
@@ -157,47 +157,47 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1465780677 ^ -1564089094;
                 continue;
             case 54U:
-                num = (!FeatureFlags.Flag20) ? 673102007 : 1359362345;
+                num = (!FeatureFlags.FileExt20) ? 673102007 : 1359362345;
                 continue;
             case 127U:
                 i++;
                 num = (int)num2 * 1556217423 ^ 527857092;
                 continue;
             case 36U:
-                num = FeatureFlags.Flag09 ? 96010653 : 133577745;
+                num = FeatureFlags.FileExt9 ? 96010653 : 133577745;
                 continue;
             case 134U:
-                num = (!FeatureFlags.Flag35) ? 1261056655 : 1454455443;
+                num = (!FeatureFlags.FileExt35) ? 1261056655 : 1454455443;
                 continue;
             case 144U:
                 i++;
                 num = (int)num2 * -1297066200 ^ 1271298180;
                 continue;
             case 109U:
-                num = FeatureFlags.Flag09 ? 684919724 : 1000492585;
+                num = FeatureFlags.FileExt9 ? 684919724 : 1000492585;
                 continue;
             case 49U:
-                num = (!FeatureFlags.Flag22) ? 38633836 : 2094129134;
+                num = (!FeatureFlags.FileExt22) ? 38633836 : 2094129134;
                 continue;
             case 90U:
-                num = (!FeatureFlags.Flag05) ? 342106636 : 2141788724;
+                num = (!FeatureFlags.FileExt5) ? 342106636 : 2141788724;
                 continue;
             case 126U:
                 i++;
                 num = (int)num2 * -1968241984 ^ 13176826;
                 continue;
             case 129U:
-                num = FeatureFlags.Flag27 ? 1160457168 : 1355443161;
+                num = FeatureFlags.FileExt27 ? 1160457168 : 1355443161;
                 continue;
             case 82U:
-                num = FeatureFlags.Flag24 ? 716980313 : 716204077;
+                num = FeatureFlags.FileExt24 ? 716980313 : 716204077;
                 continue;
             case 120U:
                 i++;
                 num = (int)num2 * -948333674 ^ -756408022;
                 continue;
             case 98U:
-                num = FeatureFlags.Flag02 ? 442041967 : 2025598467;
+                num = FeatureFlags.FileExt2 ? 442041967 : 2025598467;
                 continue;
             case 145U:
                 i++;
@@ -208,7 +208,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 975570501 ^ -1754980829;
                 continue;
             case 125U:
-                num = FeatureFlags.Flag15 ? 349649640 : 1357544895;
+                num = FeatureFlags.FileExt15 ? 349649640 : 1357544895;
                 continue;
             case 44U:
                 i++;
@@ -219,21 +219,21 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -1054344571 ^ 1567465913;
                 continue;
             case 113U:
-                num = (!FeatureFlags.Flag29) ? 142834627 : 1458680271;
+                num = (!FeatureFlags.FileExt29) ? 142834627 : 1458680271;
                 continue;
             case 66U:
                 i++;
                 num = (int)num2 * -2024384719 ^ -1337212547;
                 continue;
             case 163U:
-                num = (!FeatureFlags.Flag03) ? 151040915 : 2068567172;
+                num = (!FeatureFlags.FileExt3) ? 151040915 : 2068567172;
                 continue;
             case 50U:
                 i++;
                 num = (int)num2 * 1975348785 ^ -1595764477;
                 continue;
             case 96U:
-                num = (!FeatureFlags.Flag17) ? 322503028 : 1694566720;
+                num = (!FeatureFlags.FileExt17) ? 322503028 : 1694566720;
                 continue;
             case 142U:
                 i++;
@@ -244,20 +244,20 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1136676651 ^ -629816710;
                 continue;
             case 85U:
-                num = (!FeatureFlags.Flag25) ? 1435299741 : 1302519227;
+                num = (!FeatureFlags.FileExt25) ? 1435299741 : 1302519227;
                 continue;
             case 84U:
                 i++;
                 num = (int)num2 * 344532694 ^ 1815505627;
                 continue;
             case 29U:
-                num = FeatureFlags.Flag25 ? 1462183838 : 719041065;
+                num = FeatureFlags.FileExt25 ? 1462183838 : 719041065;
                 continue;
             case 25U:
-                num = FeatureFlags.Flag10 ? 299926387 : 1382650835;
+                num = FeatureFlags.FileExt10 ? 299926387 : 1382650835;
                 continue;
             case 138U:
-                num = FeatureFlags.Flag34 ? 2143911012 : 646292885;
+                num = FeatureFlags.FileExt34 ? 2143911012 : 646292885;
                 continue;
             case 43U:
                 i++;
@@ -280,7 +280,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 433098171 ^ -131612111;
                 continue;
             case 47U:
-                num = (!FeatureFlags.Flag24) ? 1275339197 : 662249843;
+                num = (!FeatureFlags.FileExt24) ? 1275339197 : 662249843;
                 continue;
             case 130U:
                 i++;
@@ -295,20 +295,20 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -1395760362 ^ 1252622054;
                 continue;
             case 23U:
-                num = FeatureFlags.Flag21 ? 577723061 : 611979627;
+                num = FeatureFlags.FileExt21 ? 577723061 : 611979627;
                 continue;
             case 108U:
                 i++;
                 num = (int)num2 * 1509438732 ^ 1496230546;
                 continue;
             case 92U:
-                num = FeatureFlags.Flag06 ? 245485071 : 1226642335;
+                num = FeatureFlags.FileExt6 ? 245485071 : 1226642335;
                 continue;
             case 37U:
-                num = (!FeatureFlags.Flag14) ? 870889813 : 757759534;
+                num = (!FeatureFlags.FileExt14) ? 870889813 : 757759534;
                 continue;
             case 53U:
-                num = (!FeatureFlags.Flag35) ? 1723397250 : 1233153767;
+                num = (!FeatureFlags.FileExt35) ? 1723397250 : 1233153767;
                 continue;
             case 26U:
                 PlaybackState2.ErrorMessages[i] = Module1.gk<string>(1737753953u);
@@ -320,10 +320,10 @@ public partial class OptionsPanel: UserControl
                 PlaybackState2.ErrorMessages = new string[i];
                 // Restarts at slot zero so the fill pass writes from the front.
                 i = 0;
-                // Flag01 is checked again here, choosing which chain of fill states follows. It
+                // FileExt1 is checked again here, choosing which chain of fill states follows. It
                 // must match the choice made before counting so that both passes see the same
                 // entries.
-                num = ((!FeatureFlags.Flag01) ? -1993880164 : -184981818) ^ (int)num2 * -81907054;
+                num = ((!FeatureFlags.FileExt1) ? -1993880164 : -184981818) ^ (int)num2 * -81907054;
                 continue;
             case 143U:
                 i++;
@@ -346,7 +346,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 817420360 ^ -1239060215;
                 continue;
             case 31U:
-                num = (!FeatureFlags.Flag11) ? 1437138414 : 880714378;
+                num = (!FeatureFlags.FileExt11) ? 1437138414 : 880714378;
                 continue;
             case 95U:
                 PlaybackState2.ErrorMessages[i] = Module1.gj<string>(1724467348u);
@@ -362,14 +362,14 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 2012354925 ^ -75882756;
                 continue;
             case 110U:
-                num = (!FeatureFlags.Flag13) ? 981682589 : 768376208;
+                num = (!FeatureFlags.FileExt13) ? 981682589 : 768376208;
                 continue;
             case 68U:
                 i++;
                 num = (int)num2 * -603220263 ^ 1544857718;
                 continue;
             case 107U:
-                num = FeatureFlags.Flag30 ? 1924261401 : 2121656610;
+                num = FeatureFlags.FileExt30 ? 1924261401 : 2121656610;
                 continue;
             case 32U:
                 PlaybackState2.ErrorMessages[i] = Module1.gk<string>(1728580226u);
@@ -381,7 +381,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1060678625 ^ -1815865010;
                 continue;
             case 78U:
-                num = (!FeatureFlags.Flag16) ? 573661176 : 1437607816;
+                num = (!FeatureFlags.FileExt16) ? 573661176 : 1437607816;
                 continue;
             case 157U:
                 i++;
@@ -396,10 +396,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1701904365 ^ 1146327350;
                 continue;
             case 45U:
-                num = FeatureFlags.Flag05 ? 118486011 : 2035776398;
+                num = FeatureFlags.FileExt5 ? 118486011 : 2035776398;
                 continue;
             case 18U:
-                num = (!FeatureFlags.Flag31) ? 564600867 : 1916780797;
+                num = (!FeatureFlags.FileExt31) ? 564600867 : 1916780797;
                 continue;
             case 158U:
                 PlaybackState2.ErrorMessages[i] = Module1.gn<string>(1961601119u);
@@ -426,7 +426,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -1053995286 ^ 1972960360;
                 continue;
             case 27U:
-                num = (!FeatureFlags.Flag03) ? 580851171 : 1157487450;
+                num = (!FeatureFlags.FileExt3) ? 580851171 : 1157487450;
                 continue;
             case 40U:
                 i++;
@@ -450,21 +450,21 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 295303745 ^ -720657479;
                 continue;
             case 166U:
-                num = (!FeatureFlags.Flag20) ? 966778217 : 1241818823;
+                num = (!FeatureFlags.FileExt20) ? 966778217 : 1241818823;
                 continue;
             case 22U:
                 PlaybackState2.ErrorMessages[i] = Module1.gl<string>(2888841043u);
                 num = (int)num2 * 1644323030 ^ 48494817;
                 continue;
             case 133U:
-                num = FeatureFlags.Flag26 ? 458967358 : 1701132844;
+                num = FeatureFlags.FileExt26 ? 458967358 : 1701132844;
                 continue;
             case 135U:
                 i++;
                 num = (int)num2 * -480782792 ^ 1445440801;
                 continue;
             case 150U:
-                num = (!FeatureFlags.Flag06) ? 357232007 : 151598194;
+                num = (!FeatureFlags.FileExt6) ? 357232007 : 151598194;
                 continue;
             case 79U:
                 PlaybackState2.ErrorMessages[i] = Module1.gn<string>(3828155235u);
@@ -475,7 +475,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -780181075 ^ -1589255287;
                 continue;
             case 77U:
-                num = FeatureFlags.Flag14 ? 1512872702 : 159486842;
+                num = FeatureFlags.FileExt14 ? 1512872702 : 159486842;
                 continue;
             case 41U:
                 i++;
@@ -486,10 +486,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -782905819 ^ 1549712024;
                 continue;
             case 101U:
-                num = (!FeatureFlags.Flag19) ? 1310339998 : 1652193584;
+                num = (!FeatureFlags.FileExt19) ? 1310339998 : 1652193584;
                 continue;
             case 38U:
-                num = (!FeatureFlags.Flag12) ? 1409341430 : 1620840137;
+                num = (!FeatureFlags.FileExt12) ? 1409341430 : 1620840137;
                 continue;
             case 4U:
                 PlaybackState2.ErrorMessages[i] = Module1.gj<string>(2255037031u);
@@ -513,7 +513,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 30974932 ^ 637918249;
                 continue;
             case 148U:
-                num = FeatureFlags.Flag02 ? 1135225597 : 855224147;
+                num = FeatureFlags.FileExt2 ? 1135225597 : 855224147;
                 continue;
             case 112U:
                 i++;
@@ -529,7 +529,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -631076815 ^ 803744063;
                 continue;
             case 99U:
-                num = (!FeatureFlags.Flag22) ? 59321415 : 971508800;
+                num = (!FeatureFlags.FileExt22) ? 59321415 : 971508800;
                 continue;
             case 88U:
                 i++;
@@ -548,7 +548,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -1107196652 ^ -870153508;
                 continue;
             case 17U:
-                num = FeatureFlags.Flag28 ? 1220144163 : 512416177;
+                num = FeatureFlags.FileExt28 ? 1220144163 : 512416177;
                 continue;
             case 72U:
                 i++;
@@ -567,28 +567,28 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1318751413 ^ -2106826319;
                 continue;
             case 164U:
-                num = (!FeatureFlags.Flag27) ? 2102945858 : 1363984359;
+                num = (!FeatureFlags.FileExt27) ? 2102945858 : 1363984359;
                 continue;
             case 131U:
-                num = (!FeatureFlags.Flag11) ? 1958318271 : 403938379;
+                num = (!FeatureFlags.FileExt11) ? 1958318271 : 403938379;
                 continue;
             case 20U:
-                num = (!FeatureFlags.Flag18) ? 68292021 : 1786495260;
+                num = (!FeatureFlags.FileExt18) ? 68292021 : 1786495260;
                 continue;
             case 100U:
-                num = (!FeatureFlags.Flag08) ? 732127900 : 1380147553;
+                num = (!FeatureFlags.FileExt8) ? 732127900 : 1380147553;
                 continue;
             case 28U:
-                num = (!FeatureFlags.Flag23) ? 2115734466 : 229457596;
+                num = (!FeatureFlags.FileExt23) ? 2115734466 : 229457596;
                 continue;
             case 14U:
-                num = FeatureFlags.Flag32 ? 836629066 : 570153808;
+                num = FeatureFlags.FileExt32 ? 836629066 : 570153808;
                 continue;
             case 141U:
-                num = FeatureFlags.Flag08 ? 454940783 : 685851629;
+                num = FeatureFlags.FileExt8 ? 454940783 : 685851629;
                 continue;
             case 81U:
-                num = FeatureFlags.Flag10 ? 975837893 : 509317047;
+                num = FeatureFlags.FileExt10 ? 975837893 : 509317047;
                 continue;
             case 6U:
                 i++;
@@ -599,7 +599,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 1288212901 ^ 1473367648;
                 continue;
             case 15U:
-                num = (!FeatureFlags.Flag07) ? 167421493 : 1112215644;
+                num = (!FeatureFlags.FileExt7) ? 167421493 : 1112215644;
                 continue;
             case 118U:
                 i++;
@@ -610,10 +610,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 210302422 ^ -166947897;
                 continue;
             case 146U:
-                num = FeatureFlags.Flag13 ? 742653499 : 1752491581;
+                num = FeatureFlags.FileExt13 ? 742653499 : 1752491581;
                 continue;
             case 33U:
-                num = (!FeatureFlags.Flag21) ? 1164540489 : 1714053890;
+                num = (!FeatureFlags.FileExt21) ? 1164540489 : 1714053890;
                 continue;
             case 97U:
                 PlaybackState2.ErrorMessages[i] = Module1.gj<string>(1012458392u);
@@ -628,7 +628,7 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * 722206301 ^ 56658855;
                 continue;
             case 65U:
-                num = (!FeatureFlags.Flag33) ? 102680522 : 434550336;
+                num = (!FeatureFlags.FileExt33) ? 102680522 : 434550336;
                 continue;
             case 147U:
                 PlaybackState2.ErrorMessages[i] = Module1.gk<string>(1206178774u);
@@ -643,10 +643,10 @@ public partial class OptionsPanel: UserControl
                 num = (int)num2 * -103807849 ^ 1032490161;
                 continue;
             case 119U:
-                num = FeatureFlags.Flag16 ? 625451509 : 1580428416;
+                num = FeatureFlags.FileExt16 ? 625451509 : 1580428416;
                 continue;
             case 116U:
-                num = (!FeatureFlags.Flag31) ? 776533798 : 484606746;
+                num = (!FeatureFlags.FileExt31) ? 776533798 : 484606746;
                 continue;
             case 46U:
                 i++;

@@ -30,9 +30,9 @@ public partial class OptionsPanel : UserControl
         SetText(LinkLabel14, ConfigInitializer.iag);
         SetText(ContactLink, ConfigInitializer.iah);
         SetText(LinkLabel15, ConfigInitializer.iai);
-        // The top of LinkLabel15 depends on Number08: the values 2, 3, 4 and 5 get 150 and any
+        // The top of LinkLabel15 depends on LangID: the values 2, 3, 4 and 5 get 150 and any
         // other value gets 155.
-        if (FeatureFlags.Number08 == 5 || FeatureFlags.Number08 == 3 || FeatureFlags.Number08 == 2 || FeatureFlags.Number08 == 4)
+        if (FeatureFlags.LangID == 5 || FeatureFlags.LangID == 3 || FeatureFlags.LangID == 2 || FeatureFlags.LangID == 4)
         {
             SetTop(LinkLabel15, 150);
         }
@@ -145,13 +145,13 @@ public partial class OptionsPanel : UserControl
         ResolveToolTip(CheckBox42, BindingKeys.lg);
         SetText(CheckBox41, ConfigInitializer.ibn);
         SetText(CheckBox55, ConfigInitializer.ibk);
-        // The gap after CheckBox42 is 8 pixels when Number08 is 3, 18 when it is 1, and 14 for any
+        // The gap after CheckBox42 is 8 pixels when LangID is 3, 18 when it is 1, and 14 for any
         // other value.
-        if (FeatureFlags.Number08 == 3)
+        if (FeatureFlags.LangID == 3)
         {
             SetLeft(CheckBox55, GetLeft(CheckBox42) + GetWidth(CheckBox42) + 8);
         }
-        else if (FeatureFlags.Number08 == 1)
+        else if (FeatureFlags.LangID == 1)
         {
             SetLeft(CheckBox55, GetLeft(CheckBox42) + GetWidth(CheckBox42) + 18);
         }
@@ -384,12 +384,12 @@ public partial class OptionsPanel : UserControl
     }
 
     /// <summary>
-    /// The selected index goes straight into Number06, so no selection stores -1. The settings are
+    /// The selected index goes straight into Delay, so no selection stores -1. The settings are
     /// saved right away.
     /// </summary>
     private void SaveSelection(object e, EventArgs i)
     {
-        FeatureFlags.Number06 = GetSelectedIndex(LanguageCombo);
+        FeatureFlags.Delay = GetSelectedIndex(LanguageCombo);
         SettingsStore.SaveEnvironment();
     }
 
@@ -426,41 +426,41 @@ public partial class OptionsPanel : UserControl
     private void LoadSettings(object e, MouseEventArgs i)
     {
         ShowFormDialog(LayoutSource);
-        FeatureFlags.Flag23 = IsChecked(LayoutSource.Option23);
-        FeatureFlags.Flag24 = IsChecked(LayoutSource.Option22);
-        FeatureFlags.Flag25 = IsChecked(LayoutSource.Option25);
-        FeatureFlags.Flag26 = IsChecked(LayoutSource.Option26);
-        FeatureFlags.Flag01 = IsChecked(LayoutSource.Option1);
-        FeatureFlags.Flag13 = IsChecked(LayoutSource.Option13);
-        FeatureFlags.Flag14 = IsChecked(LayoutSource.Option14);
-        FeatureFlags.Flag33 = IsChecked(LayoutSource.Option135);
-        FeatureFlags.Flag34 = IsChecked(LayoutSource.Option136);
-        FeatureFlags.Flag35 = IsChecked(LayoutSource.Option137);
-        FeatureFlags.Flag29 = IsChecked(LayoutSource.Option110);
-        FeatureFlags.Flag10 = IsChecked(LayoutSource.Option10);
-        FeatureFlags.Flag27 = IsChecked(LayoutSource.Option108);
-        FeatureFlags.Flag28 = IsChecked(LayoutSource.Option109);
-        FeatureFlags.Flag02 = IsChecked(LayoutSource.Option2);
-        FeatureFlags.Flag03 = IsChecked(LayoutSource.Option3);
-        FeatureFlags.Flag04 = IsChecked(LayoutSource.Option4);
-        FeatureFlags.Flag19 = IsChecked(LayoutSource.Option19);
-        FeatureFlags.Flag20 = IsChecked(LayoutSource.Option20);
-        FeatureFlags.Flag21 = IsChecked(LayoutSource.Option24);
-        FeatureFlags.Flag30 = IsChecked(LayoutSource.Option111);
-        FeatureFlags.Flag31 = IsChecked(LayoutSource.Option112);
-        FeatureFlags.Flag32 = IsChecked(LayoutSource.Option113);
-        FeatureFlags.Flag18 = IsChecked(LayoutSource.Option18);
-        FeatureFlags.Flag12 = IsChecked(LayoutSource.Option12);
-        FeatureFlags.Flag08 = IsChecked(LayoutSource.Option8);
-        FeatureFlags.Flag09 = IsChecked(LayoutSource.Option9);
-        FeatureFlags.Flag05 = IsChecked(LayoutSource.Option5);
-        FeatureFlags.Flag15 = IsChecked(LayoutSource.Option15);
-        FeatureFlags.Flag16 = IsChecked(LayoutSource.Option16);
-        FeatureFlags.Flag17 = IsChecked(LayoutSource.Option17);
-        FeatureFlags.Flag06 = IsChecked(LayoutSource.Option6);
-        FeatureFlags.Flag07 = IsChecked(LayoutSource.Option7);
-        FeatureFlags.Flag11 = IsChecked(LayoutSource.Option11);
-        FeatureFlags.Flag22 = IsChecked(LayoutSource.Option21);
+        FeatureFlags.FileExt23 = IsChecked(LayoutSource.Option23);
+        FeatureFlags.FileExt24 = IsChecked(LayoutSource.Option22);
+        FeatureFlags.FileExt25 = IsChecked(LayoutSource.Option25);
+        FeatureFlags.FileExt26 = IsChecked(LayoutSource.Option26);
+        FeatureFlags.FileExt1 = IsChecked(LayoutSource.Option1);
+        FeatureFlags.FileExt13 = IsChecked(LayoutSource.Option13);
+        FeatureFlags.FileExt14 = IsChecked(LayoutSource.Option14);
+        FeatureFlags.FileExt33 = IsChecked(LayoutSource.Option135);
+        FeatureFlags.FileExt34 = IsChecked(LayoutSource.Option136);
+        FeatureFlags.FileExt35 = IsChecked(LayoutSource.Option137);
+        FeatureFlags.FileExt29 = IsChecked(LayoutSource.Option110);
+        FeatureFlags.FileExt10 = IsChecked(LayoutSource.Option10);
+        FeatureFlags.FileExt27 = IsChecked(LayoutSource.Option108);
+        FeatureFlags.FileExt28 = IsChecked(LayoutSource.Option109);
+        FeatureFlags.FileExt2 = IsChecked(LayoutSource.Option2);
+        FeatureFlags.FileExt3 = IsChecked(LayoutSource.Option3);
+        FeatureFlags.FileExt4 = IsChecked(LayoutSource.Option4);
+        FeatureFlags.FileExt19 = IsChecked(LayoutSource.Option19);
+        FeatureFlags.FileExt20 = IsChecked(LayoutSource.Option20);
+        FeatureFlags.FileExt21 = IsChecked(LayoutSource.Option24);
+        FeatureFlags.FileExt30 = IsChecked(LayoutSource.Option111);
+        FeatureFlags.FileExt31 = IsChecked(LayoutSource.Option112);
+        FeatureFlags.FileExt32 = IsChecked(LayoutSource.Option113);
+        FeatureFlags.FileExt18 = IsChecked(LayoutSource.Option18);
+        FeatureFlags.FileExt12 = IsChecked(LayoutSource.Option12);
+        FeatureFlags.FileExt8 = IsChecked(LayoutSource.Option8);
+        FeatureFlags.FileExt9 = IsChecked(LayoutSource.Option9);
+        FeatureFlags.FileExt5 = IsChecked(LayoutSource.Option5);
+        FeatureFlags.FileExt15 = IsChecked(LayoutSource.Option15);
+        FeatureFlags.FileExt16 = IsChecked(LayoutSource.Option16);
+        FeatureFlags.FileExt17 = IsChecked(LayoutSource.Option17);
+        FeatureFlags.FileExt6 = IsChecked(LayoutSource.Option6);
+        FeatureFlags.FileExt7 = IsChecked(LayoutSource.Option7);
+        FeatureFlags.FileExt11 = IsChecked(LayoutSource.Option11);
+        FeatureFlags.FileExt22 = IsChecked(LayoutSource.Option21);
         SettingsStore.SaveEnvironment();
         InitializeStringTable();
     }

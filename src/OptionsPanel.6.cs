@@ -179,9 +179,9 @@ public partial class OptionsPanel : System.Windows.Forms.UserControl
 		}
 		
 		// These three values come from FeatureFlags rather than from any control on this panel.
-		environment.txtStart = FeatureFlags.Text03;
-		environment.txtFinish = FeatureFlags.Text04;
-		environment.addRecursively_rule_for_FolderBrowser_Only = FeatureFlags.Flag61;
+		environment.txtStart = FeatureFlags.TxtStart;
+		environment.txtFinish = FeatureFlags.TxtFinish;
+		environment.addRecursively_rule_for_FolderBrowser_Only = FeatureFlags.AddRecursively;
 	}
 	
 	private void ToggleVtxExtOnClick(object sender, System.Windows.Forms.MouseEventArgs args)

@@ -17,64 +17,64 @@ public partial class OptionsPanel : UserControl
 			LayoutSource.Option15, LayoutSource.Option16, LayoutSource.Option17, LayoutSource.Option18, LayoutSource.Option19, LayoutSource.Option20, LayoutSource.Option24,
 			LayoutSource.Option21, LayoutSource.Option23, LayoutSource.Option22, LayoutSource.Option25, LayoutSource.Option26, LayoutSource.Option108, LayoutSource.Option109,
 			LayoutSource.Option110, LayoutSource.Option111, LayoutSource.Option112, LayoutSource.Option113, LayoutSource.Option135, LayoutSource.Option136, LayoutSource.Option137 };
-		bool[] flags = { FeatureFlags.Flag01, FeatureFlags.Flag02, FeatureFlags.Flag03, FeatureFlags.Flag04, FeatureFlags.Flag05, FeatureFlags.Flag06, FeatureFlags.Flag07,
-			FeatureFlags.Flag08, FeatureFlags.Flag09, FeatureFlags.Flag10, FeatureFlags.Flag11, FeatureFlags.Flag12, FeatureFlags.Flag13, FeatureFlags.Flag14,
-			FeatureFlags.Flag15, FeatureFlags.Flag16, FeatureFlags.Flag17, FeatureFlags.Flag18, FeatureFlags.Flag19, FeatureFlags.Flag20, FeatureFlags.Flag21,
-			FeatureFlags.Flag22, FeatureFlags.Flag23, FeatureFlags.Flag24, FeatureFlags.Flag25, FeatureFlags.Flag26, FeatureFlags.Flag27, FeatureFlags.Flag28,
-			FeatureFlags.Flag29, FeatureFlags.Flag30, FeatureFlags.Flag31, FeatureFlags.Flag32, FeatureFlags.Flag33, FeatureFlags.Flag34, FeatureFlags.Flag35 };
+		bool[] flags = { FeatureFlags.FileExt1, FeatureFlags.FileExt2, FeatureFlags.FileExt3, FeatureFlags.FileExt4, FeatureFlags.FileExt5, FeatureFlags.FileExt6, FeatureFlags.FileExt7,
+			FeatureFlags.FileExt8, FeatureFlags.FileExt9, FeatureFlags.FileExt10, FeatureFlags.FileExt11, FeatureFlags.FileExt12, FeatureFlags.FileExt13, FeatureFlags.FileExt14,
+			FeatureFlags.FileExt15, FeatureFlags.FileExt16, FeatureFlags.FileExt17, FeatureFlags.FileExt18, FeatureFlags.FileExt19, FeatureFlags.FileExt20, FeatureFlags.FileExt21,
+			FeatureFlags.FileExt22, FeatureFlags.FileExt23, FeatureFlags.FileExt24, FeatureFlags.FileExt25, FeatureFlags.FileExt26, FeatureFlags.FileExt27, FeatureFlags.FileExt28,
+			FeatureFlags.FileExt29, FeatureFlags.FileExt30, FeatureFlags.FileExt31, FeatureFlags.FileExt32, FeatureFlags.FileExt33, FeatureFlags.FileExt34, FeatureFlags.FileExt35 };
 		for (int n = 0; n < types.Length; n++)
 		{
 			SetChecked(types[n], flags[n]);
 		}
-		SetPreviewImages(FeatureFlags.Number01);
-		HandleModeChange(FeatureFlags.Number02);
-		SetSelectedIndex(LanguageCombo2, FeatureFlags.Number03 - 1);
-		if (FeatureFlags.Number04 == 1)
+		SetPreviewImages(FeatureFlags.EngineID);
+		HandleModeChange(FeatureFlags.SecondaryEngineID);
+		SetSelectedIndex(LanguageCombo2, FeatureFlags.FormatID - 1);
+		if (FeatureFlags.AnimationFormatID == 1)
 		{
 			SetRadioChecked(ActualSizeRadio, true);
 		}
-		else if (FeatureFlags.Number04 == 2)
+		else if (FeatureFlags.AnimationFormatID == 2)
 		{
 			SetRadioChecked(DualModeRadio, true);
 		}
-		else if (FeatureFlags.Number04 == 3)
+		else if (FeatureFlags.AnimationFormatID == 3)
 		{
 			SetRadioChecked(DefaultModeRadio, true);
 		}
-		SetChecked(CheckBox22, FeatureFlags.Flag37);
-		SetChecked(CheckBox23, FeatureFlags.Flag38);
-		SetChecked(CheckBox24, FeatureFlags.Flag39);
-		SetChecked(CheckBox25, FeatureFlags.Flag40);
-		SetChecked(CheckBox33, FeatureFlags.Flag46);
-		SetChecked(CheckBox50, FeatureFlags.Flag47);
-		SetSelectedIndex(LanguageCombo, FeatureFlags.Number06);
-		SetChecked(AutoUpdateCheck, FeatureFlags.Flag41);
-		SetChecked(AutoSaveCheck, FeatureFlags.Flag42);
-		SetSelectedIndex(ThemeCombo, FeatureFlags.Number05);
-		SetChecked(AutoUpdateCheck2, FeatureFlags.Flag43);
-		SetSelectedPath(OutputFolderDialog, FeatureFlags.Text01);
-		SetChecked(AutoStartCheck, FeatureFlags.Flag44);
-		SetChecked(CheckBox28, FeatureFlags.Flag45);
-		SetTrackValue(OpacityTrack, FeatureFlags.Number07);
-		SetChecked(AccentBox, FeatureFlags.Flag48);
-		SetChecked(CheckBox42, FeatureFlags.Flag49);
-		SetChecked(CheckBox41, FeatureFlags.Flag50);
-		SetChecked(CheckBox43, FeatureFlags.Flag51);
-		SetChecked(AnimateBox, FeatureFlags.Flag57);
-		SetChecked(BorderStyleBox, FeatureFlags.Flag52);
-		SetChecked(BorderWidthBox, FeatureFlags.Flag54);
-		SetChecked(CheckBox47, FeatureFlags.Flag53);
-		SetChecked(CheckBox48, FeatureFlags.Flag55);
-		SetChecked(CheckBox49, FeatureFlags.Flag58);
-		SetChecked(CheckBox52, FeatureFlags.Flag59);
-		SetChecked(CheckBox54, FeatureFlags.Flag60);
-		SetChecked(AllowRoamingCheck, FeatureFlags.Flag56);
-		SetText(CaptionTextBox, FeatureFlags.Text02);
-		SetChecked(CheckBox55, FeatureFlags.Flag62);
-		ApplyStepImages(FeatureFlags.Number08);
-		if (FeatureFlags.Flag44)
+		SetChecked(CheckBox22, FeatureFlags.SeparateTiles);
+		SetChecked(CheckBox23, FeatureFlags.ApplyEffects);
+		SetChecked(CheckBox24, FeatureFlags.ApplyWatermark);
+		SetChecked(CheckBox25, FeatureFlags.KeepOriginalSize);
+		SetChecked(CheckBox33, FeatureFlags.AddTime);
+		SetChecked(CheckBox50, FeatureFlags.AnimatedGif);
+		SetSelectedIndex(LanguageCombo, FeatureFlags.Delay);
+		SetChecked(AutoUpdateCheck, FeatureFlags.CombineInOne);
+		SetChecked(AutoSaveCheck, FeatureFlags.Horizontally);
+		SetSelectedIndex(ThemeCombo, FeatureFlags.CombineParam);
+		SetChecked(AutoUpdateCheck2, FeatureFlags.SubstBlackFrames);
+		SetSelectedPath(OutputFolderDialog, FeatureFlags.OutputPath);
+		SetChecked(AutoStartCheck, FeatureFlags.OutputToYourFolder);
+		SetChecked(CheckBox28, FeatureFlags.PreserveFS);
+		SetTrackValue(OpacityTrack, FeatureFlags.JpegQuality);
+		SetChecked(AccentBox, FeatureFlags.VtxExt);
+		SetChecked(CheckBox42, FeatureFlags.RemoveVideoExt);
+		SetChecked(CheckBox41, FeatureFlags.ClassicOutput);
+		SetChecked(CheckBox43, FeatureFlags.FixedMatrix);
+		SetChecked(AnimateBox, FeatureFlags.EconomyMode);
+		SetChecked(BorderStyleBox, FeatureFlags.XmlFile);
+		SetChecked(BorderWidthBox, FeatureFlags.TxtFile);
+		SetChecked(CheckBox47, FeatureFlags.CombinedXmlFile);
+		SetChecked(CheckBox48, FeatureFlags.CombinedTxtFile);
+		SetChecked(CheckBox49, FeatureFlags.SkipExisting);
+		SetChecked(CheckBox52, FeatureFlags.ItsOwnFolder);
+		SetChecked(CheckBox54, FeatureFlags.RestorePosition);
+		SetChecked(AllowRoamingCheck, FeatureFlags.VttFile);
+		SetText(CaptionTextBox, FeatureFlags.VttCaption);
+		SetChecked(CheckBox55, FeatureFlags.IncrementalFilenames);
+		ApplyStepImages(FeatureFlags.LangID);
+		if (FeatureFlags.OutputToYourFolder)
 		{
-			SetText(Label06, FeatureFlags.Text01);
+			SetText(Label06, FeatureFlags.OutputPath);
 			SetVisible(ArrowLeftPicture, true);
 			SetVisible(ArrowRightPicture, true);
 		}

@@ -88,9 +88,9 @@ public partial class SettingsPanel : UserControl
 		if (IsCheckBoxChecked(AnimatedPNGCheckBox))
 		{
 			SetControlEnabled(AnimatedTileNumUpDown, true);
-			// The duration choice is turned on only when FeatureFlags.Number04 is 2 or 3; in other
+			// The duration choice is turned on only when FeatureFlags.AnimationFormatID is 2 or 3; in other
 			// editions it stays as it was.
-			if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
+			if (FeatureFlags.AnimationFormatID == 2 || FeatureFlags.AnimationFormatID == 3)
 			{
 				SetControlEnabled(AnimatedDurationComboBox, true);
 			}

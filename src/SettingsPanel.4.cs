@@ -196,9 +196,9 @@ public partial class SettingsPanel : System.Windows.Forms.UserControl
         AnimatedDurationComboBox.SelectedItem = PlaybackState2.AnimatedDuration.ToString();
         // Only values 1, 2 and 3 change the enabled state; any other value keeps whatever state
         // the combo already had.
-        if (FeatureFlags.Number04 == 1)
+        if (FeatureFlags.AnimationFormatID == 1)
             AnimatedDurationComboBox.Enabled = false;
-        else if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
+        else if (FeatureFlags.AnimationFormatID == 2 || FeatureFlags.AnimationFormatID == 3)
             AnimatedDurationComboBox.Enabled = true;
 
         BackColorDialog.Color = PlaybackState2.BgColor;

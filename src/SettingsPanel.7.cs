@@ -29,9 +29,9 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1183575200 ^ 294330412;
 				continue;
 			case 29:
-				// Layout differs by the value of FeatureFlags.Number08. Each branch like this one
+				// Layout differs by the value of FeatureFlags.LangID. Each branch like this one
 				// sends the walk down a different chain of steps.
-				state = (FeatureFlags.Number08 != 3) ? 605725854 : 125545407;
+				state = (FeatureFlags.LangID != 3) ? 605725854 : 125545407;
 				continue;
 			case 20:
 				SetControlText(EnableCache, ConfigInitializer.icv);
@@ -134,7 +134,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 540369911 ^ 749408593;
 				continue;
 			case 174:
-				state = ((FeatureFlags.Number08 != 3) ? -260433358 : -859139063) ^ (int)key * 2105851029;
+				state = ((FeatureFlags.LangID != 3) ? -260433358 : -859139063) ^ (int)key * 2105851029;
 				continue;
 			case 151:
 				SetControlText(linkFont, ConfigInitializer.idh);
@@ -202,7 +202,7 @@ public partial class SettingsPanel : UserControl
 				state = 1726165169;
 				continue;
 			case 95:
-				state = (FeatureFlags.Number08 != 5) ? 521947770 : 1405313717;
+				state = (FeatureFlags.LangID != 5) ? 521947770 : 1405313717;
 				continue;
 			case 24:
 				SetControlText(AutoHeightCheckBox, ConfigInitializer.icr);
@@ -215,10 +215,10 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -625327387 ^ 1441033887;
 				continue;
 			case 74:
-				state = (FeatureFlags.Number08 != 2) ? 1608588320 : 1666034337;
+				state = (FeatureFlags.LangID != 2) ? 1608588320 : 1666034337;
 				continue;
 			case 25:
-				state = ((FeatureFlags.Number08 != 7) ? 1006458985 : 1156749420) ^ (int)key * 1927945793;
+				state = ((FeatureFlags.LangID != 7) ? 1006458985 : 1156749420) ^ (int)key * 1927945793;
 				continue;
 			case 160:
 				SetControlText(Callbacks.secondSelector, ConfigInitializer.hxm);
@@ -263,7 +263,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -956919968 ^ -1756698337;
 				continue;
 			case 86:
-				state = ((FeatureFlags.Number08 != 1) ? 891400613 : 1566449821) ^ (int)key * 1728461146;
+				state = ((FeatureFlags.LangID != 1) ? 891400613 : 1566449821) ^ (int)key * 1728461146;
 				continue;
 			case 140:
 				SetControlLeft(labelResetA, ConfigInitializer.ida);
@@ -318,17 +318,17 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 639806311 ^ 589468107;
 				continue;
 			case 169:
-				state = ((FeatureFlags.Number08 != 4) ? 651512551 : 1477602245) ^ (int)key * 704465274;
+				state = ((FeatureFlags.LangID != 4) ? 651512551 : 1477602245) ^ (int)key * 704465274;
 				continue;
 			case 71:
 				GetTooltipForControl(ResetLink, BindingKeys.nz);
 				state = (int)key * -1819538986 ^ 1722579037;
 				continue;
 			case 129:
-				state = ((FeatureFlags.Number08 == 4) ? 1147862485 : 1541305783) ^ (int)key * 1755182761;
+				state = ((FeatureFlags.LangID == 4) ? 1147862485 : 1541305783) ^ (int)key * 1755182761;
 				continue;
 			case 158:
-				state = ((FeatureFlags.Number08 == 3) ? 1575428093 : 2087514157) ^ (int)key * 1520812419;
+				state = ((FeatureFlags.LangID == 3) ? 1575428093 : 2087514157) ^ (int)key * 1520812419;
 				continue;
 			case 164:
 				SetControlText(ConfirmExit, ConfigInitializer.idv);
@@ -337,7 +337,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -191499697 ^ 982593668;
 				continue;
 			case 21:
-				state = (FeatureFlags.Number08 != 3) ? 1191821238 : 130209814;
+				state = (FeatureFlags.LangID != 3) ? 1191821238 : 130209814;
 				continue;
 			case 145:
 				SetControlLeft(labelResetB, (int)(186f * PlaybackState2.ScaleX));
@@ -400,7 +400,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 477241402 ^ 852879950;
 				continue;
 			case 179:
-				state = (FeatureFlags.Number08 == 3) ? 696468127 : 1196076727;
+				state = (FeatureFlags.LangID == 3) ? 696468127 : 1196076727;
 				continue;
 			case 147:
 				SetPictureBoxImage(Callbacks.Picture38, (Image)CloneImage(GetImageAt(GetImageListImages(Callbacks.CellImages), 1)));
@@ -424,7 +424,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1995585994 ^ -729363667;
 				continue;
 			case 18:
-				state = (FeatureFlags.Number08 != 5) ? 1492955410 : 1330896604;
+				state = (FeatureFlags.LangID != 5) ? 1492955410 : 1330896604;
 				continue;
 			case 82:
 				SetControlText(ScaleLayout, ConfigInitializer.idq);
@@ -452,7 +452,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -402024179 ^ -555831926;
 				continue;
 			case 85:
-				state = (FeatureFlags.Number08 != 1) ? 1852562583 : 144021777;
+				state = (FeatureFlags.LangID != 1) ? 1852562583 : 144021777;
 				continue;
 			case 88:
 				SetToolStripItemText(GetToolStripItemAt(GetToolStripItems(sextMenu), 1), ConfigInitializer.iew);
@@ -466,7 +466,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 464642702 ^ -1189518438;
 				continue;
 			case 127:
-				state = ((FeatureFlags.Number08 != 7) ? -1731403478 : -2072167385) ^ (int)key * 1114855572;
+				state = ((FeatureFlags.LangID != 7) ? -1731403478 : -2072167385) ^ (int)key * 1114855572;
 				continue;
 			case 123:
 				GetTooltipForControl(ColumnsInput, BindingKeys.of);
@@ -490,21 +490,21 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -1668490446 ^ -831717460;
 				continue;
 			case 33:
-				state = (FeatureFlags.Number08 == 1) ? 1776704936 : 732450147;
+				state = (FeatureFlags.LangID == 1) ? 1776704936 : 732450147;
 				continue;
 			case 53:
 				SetControlLeft(LoadLink, (int)(13f * PlaybackState2.ScaleX));
 				state = 310598868;
 				continue;
 			case 10:
-				state = ((FeatureFlags.Number08 != 7) ? -234147580 : -1506792974) ^ (int)key * 1365344979;
+				state = ((FeatureFlags.LangID != 7) ? -234147580 : -1506792974) ^ (int)key * 1365344979;
 				continue;
 			case 37:
 				SetControlText(labelResetC, ConfigInitializer.ieq);
 				state = (int)key * -1238918620 ^ -650347591;
 				continue;
 			case 170:
-				state = (FeatureFlags.Number08 == 5) ? 1673826694 : 1678123080;
+				state = (FeatureFlags.LangID == 5) ? 1673826694 : 1678123080;
 				continue;
 			case 19:
 				// Centres AutoRadio in panelResetF, in the same way as ClassicStyle.
@@ -530,7 +530,7 @@ public partial class SettingsPanel : UserControl
 				continue;
 			case 79:
 				SetControlLeft(ConfirmDelete, 212);
-				state = (FeatureFlags.Number08 != 2) ? 1578858377 : 195448135;
+				state = (FeatureFlags.LangID != 2) ? 1578858377 : 195448135;
 				continue;
 			case 44:
 				SetControlTop(labelTrayB, 66);
@@ -566,7 +566,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -1466002297 ^ 850818903;
 				continue;
 			case 31:
-				state = (FeatureFlags.Number08 != 7) ? 246341341 : 265111619;
+				state = (FeatureFlags.LangID != 7) ? 246341341 : 265111619;
 				continue;
 			case 67:
 				SetControlLeft(SaveLink, (int)(87f * PlaybackState2.ScaleX));
@@ -616,7 +616,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 956826968 ^ -2058054856;
 				continue;
 			case 195:
-				state = (FeatureFlags.Number08 == 7) ? 1742121990 : 973101164;
+				state = (FeatureFlags.LangID == 7) ? 1742121990 : 973101164;
 				continue;
 			case 106:
 				SetControlText(AllowResize, ConfigInitializer.iee);
@@ -631,7 +631,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -1813316443 ^ -861088674;
 				continue;
 			case 49:
-				state = ((FeatureFlags.Number08 != 7) ? 1652679122 : 1557575347) ^ (int)key * 33378703;
+				state = ((FeatureFlags.LangID != 7) ? 1652679122 : 1557575347) ^ (int)key * 33378703;
 				continue;
 			case 105:
 				state = (PlaybackState2.ScaleY <= 1d) ? 585740831 : 1276732443;
@@ -731,7 +731,7 @@ public partial class SettingsPanel : UserControl
 				continue;
 			case 177:
 				SetControlLeft(ConfirmDelete, 210);
-				state = ((FeatureFlags.Number08 != 2) ? -2018935530 : -2103598880) ^ (int)key * 1781979087;
+				state = ((FeatureFlags.LangID != 2) ? -2018935530 : -2103598880) ^ (int)key * 1781979087;
 				continue;
 			case 165:
 				// Disposes the image hdl currently shows before it is replaced, so its GDI
@@ -756,7 +756,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -415959533 ^ 1421782735;
 				continue;
 			case 46:
-				state = (FeatureFlags.Number08 == 4) ? 1469958197 : 387209478;
+				state = (FeatureFlags.LangID == 4) ? 1469958197 : 387209478;
 				continue;
 			case 146:
 				SetControlText(linkTime, ConcatStrings(ConfigInitializer.iej, Module1.gl<string>(4180555432u)));
@@ -773,7 +773,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * -799392133 ^ 1724133484;
 				continue;
 			case 189:
-				state = ((FeatureFlags.Number08 == 2) ? 780646255 : 653685208) ^ (int)key * -1577578030;
+				state = ((FeatureFlags.LangID == 2) ? 780646255 : 653685208) ^ (int)key * -1577578030;
 				continue;
 			case 11:
 				// The five bottom links are spaced about 74 to 75 unscaled pixels apart, starting
@@ -786,7 +786,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 530532867 ^ 921609958;
 				continue;
 			case 75:
-				state = ((FeatureFlags.Number08 == 4) ? 1257854578 : 1051390267) ^ (int)key * 104374151;
+				state = ((FeatureFlags.LangID == 4) ? 1257854578 : 1051390267) ^ (int)key * 104374151;
 				continue;
 			case 116:
 				SetControlText(labelTitle, ConfigInitializer.ide);
@@ -794,7 +794,7 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 147537602 ^ -1771956780;
 				continue;
 			case 128:
-				state = ((FeatureFlags.Number08 == 4) ? 1472573183 : 1034399610) ^ (int)key * 1570732694;
+				state = ((FeatureFlags.LangID == 4) ? 1472573183 : 1034399610) ^ (int)key * 1570732694;
 				continue;
 			case 138:
 				SetControlLeft(linkResetC, GetControlLeft(DetailsResolutionCheckBox) + GetControlWidth(DetailsResolutionCheckBox) - 7);
@@ -805,10 +805,10 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1668724602 ^ 844580901;
 				continue;
 			case 60:
-				state = ((FeatureFlags.Number08 == 6) ? -1797148024 : -960051156) ^ (int)key * -547005640;
+				state = ((FeatureFlags.LangID == 6) ? -1797148024 : -960051156) ^ (int)key * -547005640;
 				continue;
 			case 22:
-				state = ((FeatureFlags.Number08 == 5) ? -1335285674 : -1432612372) ^ (int)key * -1247296486;
+				state = ((FeatureFlags.LangID == 5) ? -1335285674 : -1432612372) ^ (int)key * -1247296486;
 				continue;
 			case 99:
 				SetToolStripItemText(GetToolStripItemAt(GetToolStripItems(sextMenu), 4), ConfigInitializer.ifa);
@@ -885,26 +885,26 @@ public partial class SettingsPanel : UserControl
 				state = (int)key * 1894959362 ^ 1492119107;
 				continue;
 			case 152:
-				state = (FeatureFlags.Number08 != 1) ? 462971702 : 1208694031;
+				state = (FeatureFlags.LangID != 1) ? 462971702 : 1208694031;
 				continue;
 			case 89:
 				state = (int)key * 1702528734 ^ 316210880;
 				continue;
 			case 17:
-				state = ((FeatureFlags.Number08 == 6) ? 1728231793 : 348695410) ^ (int)key * 1489669198;
+				state = ((FeatureFlags.LangID == 6) ? 1728231793 : 348695410) ^ (int)key * 1489669198;
 				continue;
 			case 64:
-				state = ((FeatureFlags.Number08 == 6) ? -1221881887 : -477116395) ^ (int)key * -164512450;
+				state = ((FeatureFlags.LangID == 6) ? -1221881887 : -477116395) ^ (int)key * -164512450;
 				continue;
 			case 199:
-				state = ((FeatureFlags.Number08 != 2) ? -364947749 : -1567981511) ^ (int)key * 1106251225;
+				state = ((FeatureFlags.LangID != 2) ? -364947749 : -1567981511) ^ (int)key * 1106251225;
 				continue;
 			case 78:
 				GetTooltipForControl(AsOriginalCheckBox, BindingKeys.ot);
 				state = (int)key * 1710875278 ^ 1255584837;
 				continue;
 			case 103:
-				state = (FeatureFlags.Number08 != 7) ? 493074842 : 868299815;
+				state = (FeatureFlags.LangID != 7) ? 493074842 : 868299815;
 				continue;
 			// Any key not listed ends the layout. This is the only exit from the loop.
 			default:

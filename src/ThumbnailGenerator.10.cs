@@ -230,9 +230,9 @@ public partial class ThumbnailGenerator
 		FileInfo fileInfo = new FileInfo(ipVideoPath);
 		string text2 = fileInfo.Name;
 		string text3 = fileInfo.DirectoryName;
-		if (FeatureFlags.Flag44)
+		if (FeatureFlags.OutputToYourFolder)
 		{
-			if (FeatureFlags.Flag45)
+			if (FeatureFlags.PreserveFS)
 			{
 				try
 				{
@@ -240,7 +240,7 @@ public partial class ThumbnailGenerator
 					// The first two characters of the source directory, such as a drive letter and
 					// colon, are replaced by the configured base, mirroring the source tree under
 					// it.
-					text3 = FeatureFlags.Text01 + directoryName.Substring(2, directoryName.Length - 2);
+					text3 = FeatureFlags.OutputPath + directoryName.Substring(2, directoryName.Length - 2);
 					DirectoryInfo directoryInfo = new DirectoryInfo(text3);
 					if (!directoryInfo.Exists)
 					{
@@ -251,9 +251,9 @@ public partial class ThumbnailGenerator
 				{
 				}
 			}
-			else if (FeatureFlags.Text01 != "")
+			else if (FeatureFlags.OutputPath != "")
 			{
-				text3 = FeatureFlags.Text01;
+				text3 = FeatureFlags.OutputPath;
 			}
 		}
 		if (ipFileNo >= 0)
@@ -288,19 +288,19 @@ public partial class ThumbnailGenerator
 		try
 		{
 			string text4 = Module1.gl<string>(1439202580u);
-			if (FeatureFlags.Number03 == 2)
+			if (FeatureFlags.FormatID == 2)
 			{
 				text4 = Module1.gj<string>(3375268577u);
 			}
-			else if (FeatureFlags.Number03 == 3)
+			else if (FeatureFlags.FormatID == 3)
 			{
 				text4 = Module1.gm<string>(3670494710u);
 			}
-			else if (FeatureFlags.Number03 == 4)
+			else if (FeatureFlags.FormatID == 4)
 			{
 				text4 = Module1.gn<string>(1414663598u);
 			}
-			if (FeatureFlags.Flag49 && ThumbnailGenerator.ContainsEntry(Path.GetExtension(text2)))
+			if (FeatureFlags.RemoveVideoExt && ThumbnailGenerator.ContainsEntry(Path.GetExtension(text2)))
 			{
 				// Changing the extension to an empty string leaves a trailing dot, which the next
 				// step removes.
@@ -323,7 +323,7 @@ public partial class ThumbnailGenerator
 			}
 			string text5 = ThumbnailGenerator.ResolveEntryPath(text4, ipCheckIsDeleteVideo, ipFileNo, text3, text2, text, cutPointValue, ipFileDelete, false);
 			// In this mode the target must already exist; otherwise the whole call fails.
-			if (FeatureFlags.Flag50)
+			if (FeatureFlags.ClassicOutput)
 			{
 				if (!File.Exists(text5))
 				{
@@ -336,7 +336,7 @@ public partial class ThumbnailGenerator
 				}
 			}
 			// A second candidate path is tried and, when it exists, replaces the earlier result.
-			if (FeatureFlags.Flag48)
+			if (FeatureFlags.VtxExt)
 			{
 				text4 = Module1.gn<string>(540909715u);
 				text5 = ThumbnailGenerator.ResolveEntryPath(text4, ipCheckIsDeleteVideo, ipFileNo, text3, text2, text, cutPointValue, ipFileDelete, false);
@@ -352,7 +352,7 @@ public partial class ThumbnailGenerator
 		}
 		catch (Exception)
 		{
-			if (FeatureFlags.Flag44)
+			if (FeatureFlags.OutputToYourFolder)
 			{
 				if (text3 == null)
 				{

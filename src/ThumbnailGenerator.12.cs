@@ -17,7 +17,7 @@ public partial class ThumbnailGenerator
 		ImageCodecInfo codec = FindImageCodec(GetJpegFormat());
 		System.Drawing.Imaging.Encoder qualityEncoder = System.Drawing.Imaging.Encoder.Quality;
 		EncoderParameters encoderParams = CreateEncoderParameters(1);
-		long quality = FeatureFlags.Number07;
+		long quality = FeatureFlags.JpegQuality;
 		EncoderParameter qualityParam = CreateEncoderParameter(qualityEncoder, quality);
 		GetEncoderParams(encoderParams)[0] = qualityParam;
 		string paddedNumber = PadWithZeros(number, 4);
@@ -26,18 +26,18 @@ public partial class ThumbnailGenerator
 		string folder = GetDirectoryName(fileInfo);
 		fileInfo = null;
 
-		if (StringsDiffer(FeatureFlags.Text01, "") && FeatureFlags.Flag44)
+		if (StringsDiffer(FeatureFlags.OutputPath, "") && FeatureFlags.OutputToYourFolder)
 		{
-			folder = FeatureFlags.Text01;
-			if (FeatureFlags.Flag45)
+			folder = FeatureFlags.OutputPath;
+			if (FeatureFlags.PreserveFS)
 			{
 				try
 				{
 					string root = GetDirectoryName(sourceFile);
 					// Drops the first two characters of the source root from the mirrored folder.
-					// For a root like "C:\", this keeps only "\" under Text01, so outputs are
+					// For a root like "C:\", this keeps only "\" under OutputPath, so outputs are
 					// grouped by drive.
-					folder = CombineText(FeatureFlags.Text01, SubstringOf(root, 2, GetLength(root) - 2));
+					folder = CombineText(FeatureFlags.OutputPath, SubstringOf(root, 2, GetLength(root) - 2));
 					DirectoryInfo folderInfo = CreateDirectoryInfo(folder);
 					if (!DirectoryExists(folderInfo))
 					{
@@ -107,22 +107,22 @@ public partial class ThumbnailGenerator
 		try
 		{
 			extension = Module1.gm<string>(4220444650u);
-			if (FeatureFlags.Number03 == 2)
+			if (FeatureFlags.FormatID == 2)
 			{
 				extension = Module1.gk<string>(149200359u);
 			}
-			else if (FeatureFlags.Number03 == 3)
+			else if (FeatureFlags.FormatID == 3)
 			{
 				extension = Module1.gm<string>(3670494710u);
 			}
-			else if (FeatureFlags.Number03 == 4)
+			else if (FeatureFlags.FormatID == 4)
 			{
 				extension = Module1.gj<string>(2663259621u);
 			}
 
 			// Path.ChangeExtension with "" leaves a trailing dot, which is removed here. For
 			// example, "movie.mkv" becomes "movie." and then "movie".
-			if (FeatureFlags.Flag49 && ContainsEntry(Path.GetExtension(baseName)))
+			if (FeatureFlags.RemoveVideoExt && ContainsEntry(Path.GetExtension(baseName)))
 			{
 				baseName = Path.ChangeExtension(baseName, "");
 				if (baseName.Length > 0)
@@ -144,27 +144,27 @@ public partial class ThumbnailGenerator
 
 			outputPath = ResolveEntryPath(extension, register, clipIndex, folder, baseName, paddedNumber, position, secondary, false);
 			// Each output kind overwrites the clip's stored path, so after both image kinds the
-			// clip keeps the Flag48 path.
+			// clip keeps the VtxExt path.
 			if (register && clipIndex >= 0)
 			{
 				AppState.Clips[clipIndex].ExtraInfo = outputPath;
 			}
-			if (FeatureFlags.Flag50)
+			if (FeatureFlags.ClassicOutput)
 			{
 				PlaybackState2.TitleText = outputPath;
 			}
 			readOnly = false;
-			if (FeatureFlags.Flag50)
+			if (FeatureFlags.ClassicOutput)
 			{
 				// A read-only target is never overwritten by the normal save. Its existing size is
 				// recorded for the clip instead.
 				if (File.Exists(outputPath) && new FileInfo(outputPath).IsReadOnly)
 				{
 					readOnly = true;
-					if (FeatureFlags.Flag41)
+					if (FeatureFlags.CombineInOne)
 					{
 						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.GetImageSize(outputPath);
-						// When Flag41 is set, the sheet is still saved as PNG to the read-only
+						// When CombineInOne is set, the sheet is still saved as PNG to the read-only
 						// path whatever the configured format. That save will typically raise
 						// ExternalException, which is caught below and returns ReadOnly.
 						bitmap.Save(outputPath, ImageFormat.Png);
@@ -176,19 +176,19 @@ public partial class ThumbnailGenerator
 						Console.WriteLine(Module1.gn<string>(1136031165u) + (outputPath ?? "") + Module1.gn<string>(129007138u));
 					}
 				}
-				else if (FeatureFlags.Number03 == 1)
+				else if (FeatureFlags.FormatID == 1)
 				{
 					bitmap.Save(outputPath, codec, encoderParams);
 				}
-				else if (FeatureFlags.Number03 == 2)
+				else if (FeatureFlags.FormatID == 2)
 				{
 					bitmap.Save(outputPath, ImageFormat.Bmp);
 				}
-				else if (FeatureFlags.Number03 == 3)
+				else if (FeatureFlags.FormatID == 3)
 				{
 					bitmap.Save(outputPath, ImageFormat.Png);
 				}
-				else if (FeatureFlags.Number03 == 4)
+				else if (FeatureFlags.FormatID == 4)
 				{
 					bitmap.Save(outputPath, ImageFormat.Tiff);
 				}
@@ -260,7 +260,7 @@ public partial class ThumbnailGenerator
 			// This is a second, independent image output under its own extension. It repeats the
 			// read-only, pipe and trailer steps above, while keptExisting stays true from either
 			// pass.
-			if (FeatureFlags.Flag48)
+			if (FeatureFlags.VtxExt)
 			{
 				extension = Module1.gk<string>(1865352532u);
 				outputPath = ResolveEntryPath(extension, register, clipIndex, folder, baseName, paddedNumber, position, secondary, false);
@@ -273,7 +273,7 @@ public partial class ThumbnailGenerator
 				if (File.Exists(outputPath) && new FileInfo(outputPath).IsReadOnly)
 				{
 					readOnly = true;
-					if (FeatureFlags.Flag41)
+					if (FeatureFlags.CombineInOne)
 					{
 						PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = ImageSizer.GetImageSize(outputPath);
 					}
@@ -285,19 +285,19 @@ public partial class ThumbnailGenerator
 					Logger.Log(Module1.gk<string>(2290345758u) + (outputPath ?? "") + Module1.gl<string>(3578147546u), 2);
 					Console.WriteLine(Module1.gn<string>(1136031165u) + (outputPath ?? "") + Module1.gm<string>(1379457136u));
 				}
-				else if (FeatureFlags.Number03 == 1)
+				else if (FeatureFlags.FormatID == 1)
 				{
 					bitmap.Save(outputPath, codec, encoderParams);
 				}
-				else if (FeatureFlags.Number03 == 2)
+				else if (FeatureFlags.FormatID == 2)
 				{
 					bitmap.Save(outputPath, ImageFormat.Bmp);
 				}
-				else if (FeatureFlags.Number03 == 3)
+				else if (FeatureFlags.FormatID == 3)
 				{
 					bitmap.Save(outputPath, ImageFormat.Png);
 				}
-				else if (FeatureFlags.Number03 == 4)
+				else if (FeatureFlags.FormatID == 4)
 				{
 					bitmap.Save(outputPath, ImageFormat.Tiff);
 				}
@@ -356,7 +356,7 @@ public partial class ThumbnailGenerator
 				}
 			}
 
-			if (FeatureFlags.Flag56 && clipIndex != -1 && PlaybackState2.PlaylistEntries.Count > 0 && register)
+			if (FeatureFlags.VttFile && clipIndex != -1 && PlaybackState2.PlaylistEntries.Count > 0 && register)
 			{
 				CaptureRegion region = default(CaptureRegion);
 				// region is a copy taken from the list. The title and caption edits are never
@@ -376,9 +376,9 @@ public partial class ThumbnailGenerator
 					}
 					region.Timecode += Module1.gk<string>(2317866939u);
 					region.Caption = Path.GetFileName(outputPath);
-					if (FeatureFlags.Text02 != null && FeatureFlags.Text02 != "")
+					if (FeatureFlags.VttCaption != null && FeatureFlags.VttCaption != "")
 					{
-						region.Caption = FeatureFlags.Text02 + Path.GetFileName(outputPath);
+						region.Caption = FeatureFlags.VttCaption + Path.GetFileName(outputPath);
 					}
 				}
 				extension = Module1.gl<string>(2746010188u);
@@ -386,14 +386,14 @@ public partial class ThumbnailGenerator
 				WriteRectangleReport(sourceFile, outputPath);
 			}
 
-			if (FeatureFlags.Flag52 && clipIndex != -1 && register)
+			if (FeatureFlags.XmlFile && clipIndex != -1 && register)
 			{
 				extension = Module1.gm<string>(2554815192u);
 				outputPath = ResolveEntryPath(extension, register, clipIndex, folder, baseName, paddedNumber, position, secondary, false);
 				WriteMetadataFile(sourceFile, outputPath);
 			}
 
-			if (FeatureFlags.Flag54 && clipIndex != -1 && register)
+			if (FeatureFlags.TxtFile && clipIndex != -1 && register)
 			{
 				extension = Module1.gn<string>(3914416348u);
 				outputPath = ResolveEntryPath(extension, register, clipIndex, folder, baseName, paddedNumber, position, secondary, false);
@@ -432,7 +432,7 @@ public partial class ThumbnailGenerator
 		}
 		catch (Exception)
 		{
-			if (FeatureFlags.Flag44)
+			if (FeatureFlags.OutputToYourFolder)
 			{
 				if (folder != null)
 				{

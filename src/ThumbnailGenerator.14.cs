@@ -20,7 +20,7 @@ public partial class ThumbnailGenerator
                 path = ConcatFour(outputFolder, Module1.gn<string>(1271874158u), baseName, fileSuffix);
             }
         }
-        else if (FeatureFlags.Flag46)
+        else if (FeatureFlags.AddTime)
         {
             string[] parts = new string[8];
             if (useClipName)
@@ -73,7 +73,7 @@ public partial class ThumbnailGenerator
             path = JoinStrings(parts);
         }
 
-        if (FeatureFlags.Flag59)
+        if (FeatureFlags.ItsOwnFolder)
         {
             try
             {
@@ -140,7 +140,7 @@ public partial class ThumbnailGenerator
         string lastExisting = path;
         // Numbering applies only when the path already names an existing file; otherwise the built
         // path is returned as is.
-        if (FeatureFlags.Flag62 && !FeatureFlags.Flag58 && FileExists(path))
+        if (FeatureFlags.IncrementalFilenames && !FeatureFlags.SkipExisting && FileExists(path))
         {
             string name = GetFileNameWithoutExtension(path);
             string directory = GetDirectoryName(path);

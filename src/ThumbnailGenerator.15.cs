@@ -120,8 +120,8 @@ public partial class ThumbnailGenerator
                 }
                 column++;
 
-                if (FeatureFlags.Flag37) {
-                    if (!FeatureFlags.Flag40) {
+                if (FeatureFlags.SeparateTiles) {
+                    if (!FeatureFlags.KeepOriginalSize) {
                         PlaybackState2.BufferBitmap = new Bitmap(cellWidth, cellHeight);
                     } else {
                         PlaybackState2.BufferBitmap = new Bitmap(sourceWidth, sourceHeight);

@@ -114,8 +114,8 @@ public partial class ThumbnailGenerator {
                 }
                 col++;
 
-                if (FeatureFlags.Flag37) {
-                    if (!FeatureFlags.Flag40) {
+                if (FeatureFlags.SeparateTiles) {
+                    if (!FeatureFlags.KeepOriginalSize) {
                         PlaybackState2.BufferBitmap = new Bitmap(tileWidth, tileHeight);
                     } else {
                         PlaybackState2.BufferBitmap = new Bitmap(frameWidth, frameHeight);

@@ -177,7 +177,7 @@ public partial class ThumbnailGenerator
 
 		int pageHeight = 0;
 		int pageCount = 0;
-		bool usePages = PlaybackState2.SpecificTime && FeatureFlags.Flag51;
+		bool usePages = PlaybackState2.SpecificTime && FeatureFlags.FixedMatrix;
 		if (usePages)
 		{
 			try
@@ -222,7 +222,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.PendingCount = (PlaybackState2.GapWidth > 8) ? (PlaybackState2.GapWidth + 1) : 8;
 
 		PlaybackState2.Preferences = null;
-		if (FeatureFlags.Flag37 && FeatureFlags.Flag47)
+		if (FeatureFlags.SeparateTiles && FeatureFlags.AnimatedGif)
 		{
 			PlaybackState2.Preferences = new ThumbnailSink();
 		}
@@ -282,7 +282,7 @@ public partial class ThumbnailGenerator
 
 		VTXBean record = new VTXBean();
 		record.collection.Add(fileName);
-		bool useBuffer = FeatureFlags.Flag37 || PlaybackState2.Offset != 0;
+		bool useBuffer = FeatureFlags.SeparateTiles || PlaybackState2.Offset != 0;
 		if (useBuffer)
 		{
 			PlaybackState2.BufferBitmap = (PlaybackState2.Offset == 1) ? new Bitmap(videoWidth, videoHeight) : new Bitmap(thumbWidth, thumbHeight);
@@ -309,7 +309,7 @@ public partial class ThumbnailGenerator
 				position = markers[thumbIndex].Position;
 			}
 			displayTime = position;
-			int marked = (FeatureFlags.Flag43 && markedIndices.Contains(frameCounter)) ? 1 : 0;
+			int marked = (FeatureFlags.SubstBlackFrames && markedIndices.Contains(frameCounter)) ? 1 : 0;
 
 			Bitmap frame = null;
 			int retries = 0;
@@ -547,7 +547,7 @@ public partial class ThumbnailGenerator
 				{
 					DrawTextOverlay(ref PlaybackState2.ThumbnailGraphics, cell, displayTime);
 				}
-				if (FeatureFlags.Flag41)
+				if (FeatureFlags.CombineInOne)
 				{
 					PlaybackState2.PlaylistEntries.Add(new CaptureRegion(cell, displayTime));
 				}

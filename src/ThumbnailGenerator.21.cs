@@ -160,7 +160,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.RetryCount = 8;
 		int headerOffset = ResolveValue(headerHeight);
 
-		PlaybackState2.Preferences = FeatureFlags.Flag47 ? new ThumbnailSink() : null;
+		PlaybackState2.Preferences = FeatureFlags.AnimatedGif ? new ThumbnailSink() : null;
 		bool usedFallback = false;
 		if (PlaybackState2.Preferences != null)
 		{
@@ -181,7 +181,7 @@ public partial class ThumbnailGenerator
 		DrawAdjustedImage(ref PlaybackState2.ThumbnailGraphics, sheetWidth, sheetHeight);
 
 		ArrayList markedCells = new ArrayList();
-		if (FeatureFlags.Flag51)
+		if (FeatureFlags.FixedMatrix)
 		{
 			Random random = new Random();
 			int pages = (int)Math.Ceiling((double)rows / (double)PlaybackState2.YTiles);
@@ -490,7 +490,7 @@ public partial class ThumbnailGenerator
 		PlaybackState2.ThumbnailSizes[AppState.Clips[clipIndex].Ordinal] = new Size(PlaybackState2.ThumbnailBitmap.Width, PlaybackState2.ThumbnailBitmap.Height);
 		PlaybackState2.ThumbnailRecords[AppState.Clips[clipIndex].Ordinal] = bean;
 
-		if (PlaybackState2.SpecificTime && FeatureFlags.Flag51)
+		if (PlaybackState2.SpecificTime && FeatureFlags.FixedMatrix)
 		{
 			if (PlaybackState2.DetailsPosition == 0 || PlaybackState2.DetailsPosition == 1)
 			{

@@ -387,9 +387,9 @@ public partial class ThumbnailGenerator
         Rectangle bounds,
         bool clip)
     {
-        // The frame is drawn unclipped unless CutEdges is set and either clip or Flag38 is
+        // The frame is drawn unclipped unless CutEdges is set and either clip or ApplyEffects is
         // true.
-        if (!PlaybackState2.CutEdges || !(clip || FeatureFlags.Flag38))
+        if (!PlaybackState2.CutEdges || !(clip || FeatureFlags.ApplyEffects))
         {
             DrawImage(e, frame, bounds);
             return;

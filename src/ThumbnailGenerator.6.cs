@@ -253,7 +253,7 @@ public partial class ThumbnailGenerator
 
     public static void ClosePendingSession(string pVideoPath)
     {
-        if (FeatureFlags.Flag47)
+        if (FeatureFlags.AnimatedGif)
         {
             if (PlaybackState2.Preferences == null)
             {
@@ -327,18 +327,18 @@ public partial class ThumbnailGenerator
     public static bool ConfigureEntry(string pVideoPath, int pVideoStreamIndex)
     {
         bool result = true;
-        // When Flag58 is off, this returns false before any file is resolved.
-        if (!FeatureFlags.Flag58)
+        // When SkipExisting is off, this returns false before any file is resolved.
+        if (!FeatureFlags.SkipExisting)
         {
             return false;
         }
-        // A failed output file check clears result but does not stop, so the Flag47 name check
+        // A failed output file check clears result but does not stop, so the AnimatedGif name check
         // still runs.
         if (!ResolveOutputFile(pVideoPath, pVideoStreamIndex, true, -1, -1d, false, false))
         {
             result = false;
         }
-        if (!FeatureFlags.Flag47)
+        if (!FeatureFlags.AnimatedGif)
         {
             return result;
         }
@@ -350,7 +350,7 @@ public partial class ThumbnailGenerator
         }
         // The clip entry is written only when everything succeeded, both flags are off, and the
         // stream index is not negative, because a negative index cannot address AppState.Clips.
-        if (result && !FeatureFlags.Flag50 && !FeatureFlags.Flag48 && pVideoStreamIndex >= 0)
+        if (result && !FeatureFlags.ClassicOutput && !FeatureFlags.VtxExt && pVideoStreamIndex >= 0)
         {
             AppState.Clips[pVideoStreamIndex].Tag = ResolveName(pVideoPath, pVideoStreamIndex);
         }

@@ -58,7 +58,7 @@ public partial class ThumbnailGenerator
 			PlaybackState2.Pipe.WaitForPipeDrain();
 		}
 
-		if (FeatureFlags.Flag48)
+		if (FeatureFlags.VtxExt)
 		{
 			PlaybackState2.Preferences = new ThumbnailSink();
 			PlaybackState2.Preferences.Open(LogFileName);
@@ -647,7 +647,7 @@ public partial class ThumbnailGenerator
 					}
 
 					// Single frame file
-					if (FeatureFlags.Flag37)
+					if (FeatureFlags.SeparateTiles)
 					{
 						if (PlaybackState2.BufferBitmap != null)
 							PlaybackState2.BufferBitmap.Dispose();
@@ -681,7 +681,7 @@ public partial class ThumbnailGenerator
 						// leave no gaps.
 						SaveThumbnail(ref PlaybackState2.BufferBitmap, videoFileName, x, false, placeCol + placeRow * PlaybackState2.XTiles, frameTime, false, false, vtx);
 						vtx.picturesSizes = savedPictures;
-						if (FeatureFlags.Flag48 && PlaybackState2.Preferences != null)
+						if (FeatureFlags.VtxExt && PlaybackState2.Preferences != null)
 							PlaybackState2.Preferences.Add(PlaybackState2.BufferBitmap);
 					}
 					frame.Dispose();
@@ -725,12 +725,12 @@ public partial class ThumbnailGenerator
 		if (clip.Preview != null)
 			clip.Preview.Dispose();
 		// The sheet is cloned because ThumbnailBitmap is handed on by reference to the save.
-		if (FeatureFlags.Flag41)
+		if (FeatureFlags.CombineInOne)
 			clip.Preview = (Bitmap)PlaybackState2.ThumbnailBitmap.Clone();
 		else
 			clip.Preview = null;
 
-		if (!(PlaybackState2.SpecificTime && FeatureFlags.Flag51))
+		if (!(PlaybackState2.SpecificTime && FeatureFlags.FixedMatrix))
 		{
 			result = SaveThumbnail(ref PlaybackState2.ThumbnailBitmap, videoFileName, x, true, -1, -1d, false, false, vtx);
 		}

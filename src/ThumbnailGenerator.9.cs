@@ -35,7 +35,7 @@ public partial class ThumbnailGenerator
 		int num2;
 		RectangleF layoutRectangle;
 		// With neither flag set, it logs, notifies and returns null.
-		if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48)
+		if (!FeatureFlags.ClassicOutput && !FeatureFlags.VtxExt)
 		{
 			Logger.Log(Module1.gl<string>(2768118625u), 4);
 			ShowMessage(Module1.gj<string>(400786024u));
@@ -117,11 +117,11 @@ public partial class ThumbnailGenerator
 	public static void CachePageBitmap(string videoFilePath, int positionIndex, bool cancel = false)
 	{
 		string text;
-		if (!FeatureFlags.Flag41)
+		if (!FeatureFlags.CombineInOne)
 		{
 			return;
 		}
-		if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48)
+		if (!FeatureFlags.ClassicOutput && !FeatureFlags.VtxExt)
 		{
 			return;
 		}
@@ -155,7 +155,7 @@ public partial class ThumbnailGenerator
 		{
 			DisposeImage(AppState.Clips[positionIndex].Preview);
 		}
-		if (!FeatureFlags.Flag57)
+		if (!FeatureFlags.EconomyMode)
 		{
 			text = ResolveOutputPath(videoFilePath, positionIndex, true, -1, -1.0, false, false);
 			if (text != null)
@@ -193,7 +193,7 @@ public partial class ThumbnailGenerator
 			}
 			return;
 		}
-		// When Flag57 is set, no image is loaded and the slot is left null.
+		// When EconomyMode is set, no image is loaded and the slot is left null.
 		AppState.Clips[positionIndex].Preview = null;
 	}
 
@@ -248,7 +248,7 @@ public partial class ThumbnailGenerator
 		// Defaults to 40 frames. Modes 2 and 3 use AnimatedDuration × 20 instead, so AnimatedDuration = 3 gives
 		// 60.
 		int result = 40;
-		if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
+		if (FeatureFlags.AnimationFormatID == 2 || FeatureFlags.AnimationFormatID == 3)
 		{
 			result = PlaybackState2.AnimatedDuration * 20;
 		}
@@ -258,13 +258,13 @@ public partial class ThumbnailGenerator
 	public static void ExportPageImages(FileEntry2 entry, ThumbnailWriter writer, float resizeWidth, int positionIndex, int lastBitmapIndex, int width, int height, double pathPrefixTimeLineLength, int rows, int cols)
 	{
 		bool flag = false;
-		if (FeatureFlags.Number04 == 2 || FeatureFlags.Number04 == 3)
+		if (FeatureFlags.AnimationFormatID == 2 || FeatureFlags.AnimationFormatID == 3)
 		{
 			flag = true;
 		}
 		// In mode 1, a grid of more than 5,000,000 cells is only logged and reported to the user.
 		// It returns before any files are touched.
-		if (FeatureFlags.Number04 == 1 && rows * cols > 5000000)
+		if (FeatureFlags.AnimationFormatID == 1 && rows * cols > 5000000)
 		{
 			string[] array = new string[5];
 			array[0] = Module1.gk<string>(3515120431u);

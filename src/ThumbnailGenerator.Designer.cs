@@ -5,11 +5,11 @@ public partial class ThumbnailGenerator {
         string baseName = GetName(fileInfo);
         string outputDir = GetDirectoryName(fileInfo);
         fileInfo = null;
-        if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
-            if (FeatureFlags.Flag45) {
+        if (FeatureFlags.OutputToYourFolder && StringsDiffer(FeatureFlags.OutputPath, "")) {
+            if (FeatureFlags.PreserveFS) {
                 try {
                     string sourceDir = GetDirectoryName(path);
-                    outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
+                    outputDir = CombineText(FeatureFlags.OutputPath, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
                     System.IO.DirectoryInfo targetDir = CreateDirectoryInfo(outputDir);
                     if (!DirectoryExists(targetDir)) {
                         CreateDirectory(targetDir);
@@ -22,7 +22,7 @@ public partial class ThumbnailGenerator {
                     ShowMessage(Module1.gl<string>(722166132u));
                 }
             } else {
-                outputDir = FeatureFlags.Text01;
+                outputDir = FeatureFlags.OutputPath;
             }
         }
         if (index >= 0) {
@@ -48,33 +48,33 @@ public partial class ThumbnailGenerator {
         }
         try {
             string suffix = Module1.gj<string>(3733564411u);
-            if (FeatureFlags.Number03 == 2) {
+            if (FeatureFlags.FormatID == 2) {
                 suffix = Module1.gm<string>(1498676384u);
-            } else if (FeatureFlags.Number03 == 3) {
+            } else if (FeatureFlags.FormatID == 3) {
                 suffix = Module1.gj<string>(3021555455u);
-            } else if (FeatureFlags.Number03 == 4) {
+            } else if (FeatureFlags.FormatID == 4) {
                 suffix = Module1.gn<string>(1414663598u);
             }
-            if (FeatureFlags.Flag49 && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
+            if (FeatureFlags.RemoveVideoExt && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
                 baseName = System.IO.Path.ChangeExtension(baseName, "");
                 if (baseName.Length > 0) {
                     baseName = baseName.Remove(baseName.Length - 1, 1);
                 }
             }
             string resolved = ResolveEntryPath(suffix, flag, index, outputDir, baseName, counter, position, false, alternate);
-            if (FeatureFlags.Flag50) {
+            if (FeatureFlags.ClassicOutput) {
                 return resolved;
             }
-            if (FeatureFlags.Flag48) {
+            if (FeatureFlags.VtxExt) {
                 suffix = Module1.gn<string>(540909715u);
                 resolved = ResolveEntryPath(suffix, flag, index, outputDir, baseName, counter, position, false, alternate);
                 return resolved;
             }
-            if (FeatureFlags.Flag47) {
+            if (FeatureFlags.AnimatedGif) {
                 return resolved;
             }
         } catch (System.Exception) {
-            if (FeatureFlags.Flag44) {
+            if (FeatureFlags.OutputToYourFolder) {
                 if (outputDir != null) {
                     Logger.Log(Module1.gl<string>(3259984326u) + outputDir + Module1.gn<string>(129007138u), 2);
                     System.Console.WriteLine(Module1.gn<string>(357580542u) + outputDir + Module1.gk<string>(2586073207u));
@@ -121,7 +121,7 @@ public partial class ThumbnailGenerator {
         if (entry.Directory != null) {
             Logger.Log(CombineText(Module1.gn<string>(336079401u), entry.Directory, Module1.gl<string>(3578147546u)), 2);
         }
-        if (!FeatureFlags.Flag50 && !FeatureFlags.Flag48) {
+        if (!FeatureFlags.ClassicOutput && !FeatureFlags.VtxExt) {
             AppState.Clips[index].Tag = entry.Extension;
         }
     }
@@ -136,11 +136,11 @@ public partial class ThumbnailGenerator {
         string baseName = GetName(fileInfo);
         string outputDir = GetDirectoryName(fileInfo);
         fileInfo = null;
-        if (FeatureFlags.Flag44 && StringsDiffer(FeatureFlags.Text01, "")) {
-            if (FeatureFlags.Flag45) {
+        if (FeatureFlags.OutputToYourFolder && StringsDiffer(FeatureFlags.OutputPath, "")) {
+            if (FeatureFlags.PreserveFS) {
                 try {
                     string sourceDir = GetDirectoryName(path);
-                    outputDir = CombineText(FeatureFlags.Text01, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
+                    outputDir = CombineText(FeatureFlags.OutputPath, SubstringOf(sourceDir, 2, GetLength(sourceDir) - 2));
                     System.IO.DirectoryInfo targetDir = CreateDirectoryInfo(outputDir);
                     if (!DirectoryExists(targetDir)) {
                         CreateDirectory(targetDir);
@@ -154,7 +154,7 @@ public partial class ThumbnailGenerator {
                     ShowMessage(Module1.gn<string>(1838437720u));
                 }
             } else {
-                outputDir = FeatureFlags.Text01;
+                outputDir = FeatureFlags.OutputPath;
             }
         }
         if (index >= 0) {
@@ -180,34 +180,34 @@ public partial class ThumbnailGenerator {
         }
         try {
             string format = Module1.gn<string>(3962123128u);
-            if (FeatureFlags.Number03 == 2) {
+            if (FeatureFlags.FormatID == 2) {
                 format = Module1.gl<string>(2097519370u);
-            } else if (FeatureFlags.Number03 == 3) {
+            } else if (FeatureFlags.FormatID == 3) {
                 format = Module1.gk<string>(1534264761u);
-            } else if (FeatureFlags.Number03 == 4) {
+            } else if (FeatureFlags.FormatID == 4) {
                 format = Module1.gn<string>(1414663598u);
             }
-            if (FeatureFlags.Flag49 && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
+            if (FeatureFlags.RemoveVideoExt && ContainsEntry(System.IO.Path.GetExtension(baseName))) {
                 baseName = System.IO.Path.ChangeExtension(baseName, "");
                 if (baseName.Length > 0) {
                     baseName = baseName.Remove(baseName.Length - 1, 1);
                 }
             }
             string resolved = ResolveEntryPath(format, flag, index, outputDir, baseName, counter, position, false, false);
-            if (FeatureFlags.Flag50) {
+            if (FeatureFlags.ClassicOutput) {
                 primaryPath = resolved;
             }
-            if (FeatureFlags.Flag48) {
+            if (FeatureFlags.VtxExt) {
                 format = Module1.gn<string>(540909715u);
                 resolved = ResolveEntryPath(format, flag, index, outputDir, baseName, counter, position, false, false);
                 secondaryPath = resolved;
             }
-            if (FeatureFlags.Flag47) {
+            if (FeatureFlags.AnimatedGif) {
                 entryName = ResolveName(path, index);
             }
             result = new FileEntry(secondaryPath, primaryPath, entryName);
         } catch (System.Exception) {
-            if (FeatureFlags.Flag44) {
+            if (FeatureFlags.OutputToYourFolder) {
                 if (outputDir != null) {
                     Logger.Log(Module1.gn<string>(357580542u) + outputDir + Module1.gj<string>(637217841u), 2);
                     System.Console.WriteLine(Module1.gj<string>(2635763349u) + outputDir + Module1.gj<string>(637217841u));

@@ -118,14 +118,14 @@ public partial class ThumbnailGenerator {
 
     /// <summary>
     /// The frame delay of the animation in milliseconds, from the delay chosen in the options
-    /// (FeatureFlags.Number06, an index into its list).
+    /// (FeatureFlags.Delay, an index into its list).
     /// </summary>
     internal static int BuildTitle() {
         int[] delays = { 100, 200, 500, 1000, 2000, 5000 };
-        if (FeatureFlags.Number06 < 0 || FeatureFlags.Number06 >= delays.Length) {
+        if (FeatureFlags.Delay < 0 || FeatureFlags.Delay >= delays.Length) {
             return delays[2];
         }
-        return delays[FeatureFlags.Number06];
+        return delays[FeatureFlags.Delay];
     }
 
     public static int GetActiveMode() {

@@ -14,7 +14,7 @@ public partial class ThumbnailGenerator
 {
 	/// <summary>
 	/// Adds matching files in FolderName straight into AllFoundFiles. Subfolders are searched only
-	/// when Flag61 is set. Whatever was gathered is then passed to the main form, including after a
+	/// when AddRecursively is set. Whatever was gathered is then passed to the main form, including after a
 	/// general error.
 	/// </summary>
 	public static void ScanDirectoryInto(ref ArrayList AllFoundFiles, DirectoryInfo FolderName, ref DoWorkEventArgs e)
@@ -31,7 +31,7 @@ public partial class ThumbnailGenerator
 					AllFoundFiles.Add(files[x].FullName);
 				}
 			}
-			if (FeatureFlags.Flag61)
+			if (FeatureFlags.AddRecursively)
 			{
 				DirectoryInfo[] subFolders = FolderName.GetDirectories();
 				int i = 0;

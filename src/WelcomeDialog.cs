@@ -131,7 +131,7 @@ public class WelcomeDialog : Form {
 
     void OnDialogShown(object sender, EventArgs e) {
         SetLabelAlignment(featureLabel04, ContentAlignment.TopLeft);
-        if (FeatureFlags.Number08 == 5) {
+        if (FeatureFlags.LangID == 5) {
             // At scale 1 the fixed designer positions are used. Otherwise the offsets come from a
             // separate base value times ScaleX, such as 369 rather than 399.
             if (PlaybackState2.ScaleX == 1d) {
@@ -153,12 +153,12 @@ public class WelcomeDialog : Form {
         // Editions 2 and 3 hide the purchase controls and edition 4 swaps in its own texts; both
         // then continue with the common setup. Any other edition only shows the licence panel with
         // the default details and returns early, so the captions keep their designer texts.
-        if (FeatureFlags.Number08 == 2 || FeatureFlags.Number08 == 3) {
+        if (FeatureFlags.LangID == 2 || FeatureFlags.LangID == 3) {
             SetVisible(topNote, false);
             SetVisible(trialBox, false);
             SetVisible(premiumBox, false);
             SetVisible(trialLink, false);
-        } else if (FeatureFlags.Number08 != 4) {
+        } else if (FeatureFlags.LangID != 4) {
             SetText(DetailsText, ConfigInitializer.iia);
             SetForeColor(DetailsText, Color.Maroon);
             SetVisible(licensePanel, true);
@@ -303,7 +303,7 @@ public class WelcomeDialog : Form {
     /// Editions 1, 5, 6 and 7 open one page and all others open the second one.
     /// </summary>
     void OnHomePageClick(object sender, EventArgs e) {
-        int edition = FeatureFlags.Number08;
+        int edition = FeatureFlags.LangID;
         if (edition == 1 || edition == 5 || edition == 6 || edition == 7) {
             StartProcess(Module1.gl<string>(2405856618u));
         } else {

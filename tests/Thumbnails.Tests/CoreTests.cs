@@ -18,25 +18,25 @@ public class CoreTests
 			Assert.True(SettingsStore.Load());
 		}
 		int tiles = PlaybackState2.XTiles;
-		int quality = FeatureFlags.Number07;
+		int quality = FeatureFlags.JpegQuality;
 		try
 		{
 			PlaybackState2.XTiles = 7;
 			PlaybackState2.TimeColor = Color.Red;
-			FeatureFlags.Number07 = 55;
+			FeatureFlags.JpegQuality = 55;
 			Assert.True(SettingsStore.Save());
 			PlaybackState2.XTiles = 2;
 			PlaybackState2.TimeColor = Color.Blue;
-			FeatureFlags.Number07 = 90;
+			FeatureFlags.JpegQuality = 90;
 			Assert.True(SettingsStore.Load());
 			Assert.Equal(7, PlaybackState2.XTiles);
 			Assert.Equal(Color.Red.ToArgb(), PlaybackState2.TimeColor.ToArgb());
-			Assert.Equal(55, FeatureFlags.Number07);
+			Assert.Equal(55, FeatureFlags.JpegQuality);
 		}
 		finally
 		{
 			PlaybackState2.XTiles = tiles;
-			FeatureFlags.Number07 = quality;
+			FeatureFlags.JpegQuality = quality;
 			SettingsStore.Save();
 		}
 	}

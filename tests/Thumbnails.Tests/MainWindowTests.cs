@@ -50,7 +50,7 @@ public class MainWindowTests
 	private static ThumbnailEntry[] RunBatch(MainForm form, params string[] paths)
 	{
 		// With no paths, the clips listed already are made.
-		FeatureFlags.Number01 = 3;
+		FeatureFlags.EngineID = 3;
 		SettingsStore.Save();
 		ThumbnailEntry[] entries = paths.Select(path => ListAndSelect(form, path)).ToArray();
 		Call(form, "StartUpdate", null, null);
@@ -78,7 +78,7 @@ public class MainWindowTests
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			ThumbnailEntry[] entries = new[] { "first.mp4", "second.mp4" }.Select(name => ListAndSelect(form, Videos.Make(name, 10))).ToArray();
-			FeatureFlags.Number01 = 3;
+			FeatureFlags.EngineID = 3;
 			SettingsStore.Save();
 			Call(form, "StartUpdate", null, null);
 			Call(form, "CancelDownload", null, null);
@@ -102,7 +102,7 @@ public class MainWindowTests
 		{
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
-			FeatureFlags.Flag57 = economyMode;
+			FeatureFlags.EconomyMode = economyMode;
 			ThumbnailEntry entry = RunBatch(form, video)[0];
 			Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
 			// The run shows its progress in the grid's rows, and they stay for the list's next job.
@@ -147,11 +147,11 @@ public class MainWindowTests
 				sheet.Delete();
 			}
 			AppState.Clips.Clear();
-			FeatureFlags.Flag57 = true;
+			FeatureFlags.EconomyMode = true;
 		}
 	}
 
-	private static readonly System.Reflection.FieldInfo[] OutputSwitches = new[] { "Flag37", "Flag41", "Flag47", "Flag48", "Flag52", "Flag53", "Flag54", "Flag55", "Flag56" }.Select(name => typeof(FeatureFlags).GetField(name)).ToArray();
+	private static readonly System.Reflection.FieldInfo[] OutputSwitches = new[] { "SeparateTiles", "CombineInOne", "AnimatedGif", "VtxExt", "XmlFile", "CombinedXmlFile", "TxtFile", "CombinedTxtFile", "VttFile" }.Select(name => typeof(FeatureFlags).GetField(name)).ToArray();
 
 	/// <summary>
 	/// Outputs beside the sheet, each switched on alone: separate tiles with the animated GIF of
@@ -160,10 +160,10 @@ public class MainWindowTests
 	/// hidden name parts put outputs up to two folders up.
 	/// </summary>
 	[Theory]
-	[InlineData("Flag37,Flag47", 21)]
-	[InlineData("Flag41,Flag48", 3)]
-	[InlineData("Flag52,Flag54,Flag56", 3)]
-	[InlineData("Flag53,Flag55", 2)]
+	[InlineData("SeparateTiles,AnimatedGif", 21)]
+	[InlineData("CombineInOne,VtxExt", 3)]
+	[InlineData("XmlFile,TxtFile,VttFile", 3)]
+	[InlineData("CombinedXmlFile,CombinedTxtFile", 2)]
 	public void EachOutputSwitchedOnIsWrittenBesideTheSheet(string switches, int extraFiles)
 	{
 		string root = System.IO.Path.Combine(Videos.Folder, "outputs-" + switches.Replace(",", ""));
@@ -199,7 +199,7 @@ public class MainWindowTests
 		}
 		string[] written = System.IO.Directory.GetFiles(root, "*", System.IO.SearchOption.AllDirectories).Where(path => path != video).ToArray();
 		Assert.Equal(1 + extraFiles, written.Length);
-		if (switches.Contains("Flag47"))
+		if (switches.Contains("AnimatedGif"))
 		{
 			string animation = written.Single(path => System.IO.File.ReadAllText(path).StartsWith("GIF89a"));
 			using (System.Drawing.Image gif = System.Drawing.Image.FromFile(animation))
@@ -220,7 +220,7 @@ public class MainWindowTests
 			PlaybackState2.IsPipeReading = false;
 			form.Show();
 			ThumbnailEntry entry = ListAndSelect(form, video);
-			FeatureFlags.Number01 = 3;
+			FeatureFlags.EngineID = 3;
 			SettingsStore.Save();
 			System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Thumbnails", "Settings.dat"));
 			Call(form, "StartUpdate", null, null);

@@ -20,18 +20,18 @@ public class OptionsTests
 			}
 			OptionsPanel panel = MainForm.ExportService;
 			MainWindowTests.AssertLinksCanBeClicked(panel.Panel07);
-			FeatureFlags.Flag60 = false;
+			FeatureFlags.RestorePosition = false;
 			panel.RefreshControls();
 			// The "remember the window's place" box.
 			CheckBox box = (CheckBox)typeof(OptionsPanel).GetField("CheckBox54", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
 			Assert.False(box.Checked);
 			box.Checked = true;
 			panel.CollectSettings();
-			Assert.True(FeatureFlags.Flag60);
+			Assert.True(FeatureFlags.RestorePosition);
 			Assert.True(SettingsStore.Save());
-			FeatureFlags.Flag60 = false;
+			FeatureFlags.RestorePosition = false;
 			Assert.True(SettingsStore.Load());
-			Assert.True(FeatureFlags.Flag60);
+			Assert.True(FeatureFlags.RestorePosition);
 		}
 	}
 }

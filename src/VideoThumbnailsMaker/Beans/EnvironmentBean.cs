@@ -104,25 +104,25 @@ namespace VideoThumbnailsMaker.Beans
 
         public void SetBeanFromGlobals()
         {
-            fileExt1 = FeatureFlags.Flag01;      fileExt2 = FeatureFlags.Flag02;      fileExt3 = FeatureFlags.Flag03;      fileExt4 = FeatureFlags.Flag04;      fileExt5 = FeatureFlags.Flag05;      fileExt6 = FeatureFlags.Flag06;      fileExt7 = FeatureFlags.Flag07;      fileExt8 = FeatureFlags.Flag08;      fileExt9 = FeatureFlags.Flag09;      fileExt10 = FeatureFlags.Flag10;     fileExt11 = FeatureFlags.Flag11;
-            fileExt12 = FeatureFlags.Flag12;     fileExt13 = FeatureFlags.Flag13;     fileExt14 = FeatureFlags.Flag14;     fileExt15 = FeatureFlags.Flag15;     fileExt16 = FeatureFlags.Flag16;     fileExt17 = FeatureFlags.Flag17;     fileExt18 = FeatureFlags.Flag18;     fileExt19 = FeatureFlags.Flag19;     fileExt20 = FeatureFlags.Flag20;     fileExt21 = FeatureFlags.Flag21;     fileExt22 = FeatureFlags.Flag22;
-            fileExt23 = FeatureFlags.Flag23;     fileExt24 = FeatureFlags.Flag24;     fileExt25 = FeatureFlags.Flag25;     fileExt26 = FeatureFlags.Flag26;     fileExt27 = FeatureFlags.Flag27;     fileExt28 = FeatureFlags.Flag28;     fileExt29 = FeatureFlags.Flag29;     fileExt30 = FeatureFlags.Flag30;     fileExt31 = FeatureFlags.Flag31;     fileExt32 = FeatureFlags.Flag32;     fileExt33 = FeatureFlags.Flag33;
-            fileExt34 = FeatureFlags.Flag34;     fileExt35 = FeatureFlags.Flag35;
-            engineID = FeatureFlags.Number01;
-            autoCrystal = FeatureFlags.Flag36;
-            secondaryEngineID = FeatureFlags.Number02; formatID = FeatureFlags.Number03; animationFormatID = FeatureFlags.Number04;
-            separateTiles = FeatureFlags.Flag37;     applyEffects = FeatureFlags.Flag38;     applyWatermark = FeatureFlags.Flag39;     keepOriginalSize = FeatureFlags.Flag40;     combineInOne = FeatureFlags.Flag41;     combineParam = FeatureFlags.Number05;
-            horizontally = FeatureFlags.Flag42;   substBlackFrames = FeatureFlags.Flag43;   outputToYourFolder = FeatureFlags.Flag44; outputPath = FeatureFlags.Text01;
-            preserveFS = FeatureFlags.Flag45;    addTime = FeatureFlags.Flag46;      animategGif = FeatureFlags.Flag47;
-            delay = FeatureFlags.Number06;
-            vtxExt = FeatureFlags.Flag48;         removeVideoExt = FeatureFlags.Flag49;
-            classicOutput = FeatureFlags.Flag50;    fixedMatrix = FeatureFlags.Flag51;     vtmXML = FeatureFlags.Flag52;      vtmCombinedXML = FeatureFlags.Flag53;    vtmTXT = FeatureFlags.Flag54;    vtmCombinedTXT = FeatureFlags.Flag55;    vtmVTT = FeatureFlags.Flag56;
-            vtmVTTString = FeatureFlags.Text02;  jpegQuality = FeatureFlags.Number07;
-            langID = FeatureFlags.Number08;
-            economyMode = FeatureFlags.Flag57;   skipExisting = FeatureFlags.Flag58;    itsOwnFolder = FeatureFlags.Flag59;
-            restorePosition = FeatureFlags.Flag60;      restorePositionX = FeatureFlags.Number09;      restorePositionY = FeatureFlags.Number10;
-            addRecursively_rule_for_FolderBrowser_Only = FeatureFlags.Flag61;
-            txtStart = FeatureFlags.Text03;      txtFinish = FeatureFlags.Text04;      incrementalFilenames = FeatureFlags.Flag62;
+            fileExt1 = FeatureFlags.FileExt1;      fileExt2 = FeatureFlags.FileExt2;      fileExt3 = FeatureFlags.FileExt3;      fileExt4 = FeatureFlags.FileExt4;      fileExt5 = FeatureFlags.FileExt5;      fileExt6 = FeatureFlags.FileExt6;      fileExt7 = FeatureFlags.FileExt7;      fileExt8 = FeatureFlags.FileExt8;      fileExt9 = FeatureFlags.FileExt9;      fileExt10 = FeatureFlags.FileExt10;     fileExt11 = FeatureFlags.FileExt11;
+            fileExt12 = FeatureFlags.FileExt12;     fileExt13 = FeatureFlags.FileExt13;     fileExt14 = FeatureFlags.FileExt14;     fileExt15 = FeatureFlags.FileExt15;     fileExt16 = FeatureFlags.FileExt16;     fileExt17 = FeatureFlags.FileExt17;     fileExt18 = FeatureFlags.FileExt18;     fileExt19 = FeatureFlags.FileExt19;     fileExt20 = FeatureFlags.FileExt20;     fileExt21 = FeatureFlags.FileExt21;     fileExt22 = FeatureFlags.FileExt22;
+            fileExt23 = FeatureFlags.FileExt23;     fileExt24 = FeatureFlags.FileExt24;     fileExt25 = FeatureFlags.FileExt25;     fileExt26 = FeatureFlags.FileExt26;     fileExt27 = FeatureFlags.FileExt27;     fileExt28 = FeatureFlags.FileExt28;     fileExt29 = FeatureFlags.FileExt29;     fileExt30 = FeatureFlags.FileExt30;     fileExt31 = FeatureFlags.FileExt31;     fileExt32 = FeatureFlags.FileExt32;     fileExt33 = FeatureFlags.FileExt33;
+            fileExt34 = FeatureFlags.FileExt34;     fileExt35 = FeatureFlags.FileExt35;
+            engineID = FeatureFlags.EngineID;
+            autoCrystal = FeatureFlags.AutoCrystal;
+            secondaryEngineID = FeatureFlags.SecondaryEngineID; formatID = FeatureFlags.FormatID; animationFormatID = FeatureFlags.AnimationFormatID;
+            separateTiles = FeatureFlags.SeparateTiles;     applyEffects = FeatureFlags.ApplyEffects;     applyWatermark = FeatureFlags.ApplyWatermark;     keepOriginalSize = FeatureFlags.KeepOriginalSize;     combineInOne = FeatureFlags.CombineInOne;     combineParam = FeatureFlags.CombineParam;
+            horizontally = FeatureFlags.Horizontally;   substBlackFrames = FeatureFlags.SubstBlackFrames;   outputToYourFolder = FeatureFlags.OutputToYourFolder; outputPath = FeatureFlags.OutputPath;
+            preserveFS = FeatureFlags.PreserveFS;    addTime = FeatureFlags.AddTime;      animategGif = FeatureFlags.AnimatedGif;
+            delay = FeatureFlags.Delay;
+            vtxExt = FeatureFlags.VtxExt;         removeVideoExt = FeatureFlags.RemoveVideoExt;
+            classicOutput = FeatureFlags.ClassicOutput;    fixedMatrix = FeatureFlags.FixedMatrix;     vtmXML = FeatureFlags.XmlFile;      vtmCombinedXML = FeatureFlags.CombinedXmlFile;    vtmTXT = FeatureFlags.TxtFile;    vtmCombinedTXT = FeatureFlags.CombinedTxtFile;    vtmVTT = FeatureFlags.VttFile;
+            vtmVTTString = FeatureFlags.VttCaption;  jpegQuality = FeatureFlags.JpegQuality;
+            langID = FeatureFlags.LangID;
+            economyMode = FeatureFlags.EconomyMode;   skipExisting = FeatureFlags.SkipExisting;    itsOwnFolder = FeatureFlags.ItsOwnFolder;
+            restorePosition = FeatureFlags.RestorePosition;      restorePositionX = FeatureFlags.RestorePositionX;      restorePositionY = FeatureFlags.RestorePositionY;
+            addRecursively_rule_for_FolderBrowser_Only = FeatureFlags.AddRecursively;
+            txtStart = FeatureFlags.TxtStart;      txtFinish = FeatureFlags.TxtFinish;      incrementalFilenames = FeatureFlags.IncrementalFilenames;
         }
 
         /// <summary>
@@ -132,27 +132,27 @@ namespace VideoThumbnailsMaker.Beans
         /// </summary>
         public void SetGlobalsFromBean()
         {
-            FeatureFlags.Flag01 = fileExt1;    FeatureFlags.Flag02 = fileExt2;    FeatureFlags.Flag03 = fileExt3;    FeatureFlags.Flag04 = fileExt4;    FeatureFlags.Flag05 = fileExt5;    FeatureFlags.Flag06 = fileExt6;    FeatureFlags.Flag07 = fileExt7;    FeatureFlags.Flag08 = fileExt8;    FeatureFlags.Flag09 = fileExt9;    FeatureFlags.Flag10 = fileExt10;   FeatureFlags.Flag11 = fileExt11;
-            FeatureFlags.Flag12 = fileExt12;   FeatureFlags.Flag13 = fileExt13;   FeatureFlags.Flag14 = fileExt14;   FeatureFlags.Flag15 = fileExt15;   FeatureFlags.Flag16 = fileExt16;   FeatureFlags.Flag17 = fileExt17;   FeatureFlags.Flag18 = fileExt18;   FeatureFlags.Flag19 = fileExt19;   FeatureFlags.Flag20 = fileExt20;   FeatureFlags.Flag21 = fileExt21;   FeatureFlags.Flag22 = fileExt22;
-            FeatureFlags.Flag23 = fileExt23;   FeatureFlags.Flag24 = fileExt24;   FeatureFlags.Flag25 = fileExt25;   FeatureFlags.Flag26 = fileExt26;   FeatureFlags.Flag27 = fileExt27;   FeatureFlags.Flag28 = fileExt28;   FeatureFlags.Flag29 = fileExt29;   FeatureFlags.Flag30 = fileExt30;   FeatureFlags.Flag31 = fileExt31;   FeatureFlags.Flag32 = fileExt32;   FeatureFlags.Flag33 = fileExt33;
-            FeatureFlags.Flag34 = fileExt34;   FeatureFlags.Flag35 = fileExt35;
-            FeatureFlags.Number01 = engineID;
-            FeatureFlags.Flag36 = autoCrystal;
-            FeatureFlags.Number02 = secondaryEngineID; FeatureFlags.Number03 = formatID; FeatureFlags.Number04 = animationFormatID;
-            FeatureFlags.Flag37 = separateTiles;   FeatureFlags.Flag38 = applyEffects;   FeatureFlags.Flag39 = applyWatermark;   FeatureFlags.Flag40 = keepOriginalSize;   FeatureFlags.Flag41 = combineInOne;   FeatureFlags.Number05 = combineParam;
+            FeatureFlags.FileExt1 = fileExt1;    FeatureFlags.FileExt2 = fileExt2;    FeatureFlags.FileExt3 = fileExt3;    FeatureFlags.FileExt4 = fileExt4;    FeatureFlags.FileExt5 = fileExt5;    FeatureFlags.FileExt6 = fileExt6;    FeatureFlags.FileExt7 = fileExt7;    FeatureFlags.FileExt8 = fileExt8;    FeatureFlags.FileExt9 = fileExt9;    FeatureFlags.FileExt10 = fileExt10;   FeatureFlags.FileExt11 = fileExt11;
+            FeatureFlags.FileExt12 = fileExt12;   FeatureFlags.FileExt13 = fileExt13;   FeatureFlags.FileExt14 = fileExt14;   FeatureFlags.FileExt15 = fileExt15;   FeatureFlags.FileExt16 = fileExt16;   FeatureFlags.FileExt17 = fileExt17;   FeatureFlags.FileExt18 = fileExt18;   FeatureFlags.FileExt19 = fileExt19;   FeatureFlags.FileExt20 = fileExt20;   FeatureFlags.FileExt21 = fileExt21;   FeatureFlags.FileExt22 = fileExt22;
+            FeatureFlags.FileExt23 = fileExt23;   FeatureFlags.FileExt24 = fileExt24;   FeatureFlags.FileExt25 = fileExt25;   FeatureFlags.FileExt26 = fileExt26;   FeatureFlags.FileExt27 = fileExt27;   FeatureFlags.FileExt28 = fileExt28;   FeatureFlags.FileExt29 = fileExt29;   FeatureFlags.FileExt30 = fileExt30;   FeatureFlags.FileExt31 = fileExt31;   FeatureFlags.FileExt32 = fileExt32;   FeatureFlags.FileExt33 = fileExt33;
+            FeatureFlags.FileExt34 = fileExt34;   FeatureFlags.FileExt35 = fileExt35;
+            FeatureFlags.EngineID = engineID;
+            FeatureFlags.AutoCrystal = autoCrystal;
+            FeatureFlags.SecondaryEngineID = secondaryEngineID; FeatureFlags.FormatID = formatID; FeatureFlags.AnimationFormatID = animationFormatID;
+            FeatureFlags.SeparateTiles = separateTiles;   FeatureFlags.ApplyEffects = applyEffects;   FeatureFlags.ApplyWatermark = applyWatermark;   FeatureFlags.KeepOriginalSize = keepOriginalSize;   FeatureFlags.CombineInOne = combineInOne;   FeatureFlags.CombineParam = combineParam;
             // The engines read separate tiles as one value: 0 none, 1 at the video's size, 2 at the tile's size.
             global::PlaybackState2.Offset = separateTiles ? (keepOriginalSize ? 1 : 2) : 0;
-            FeatureFlags.Flag42 = horizontally; FeatureFlags.Flag43 = substBlackFrames; FeatureFlags.Flag44 = outputToYourFolder; FeatureFlags.Text01 = outputPath;
-            FeatureFlags.Flag45 = preserveFS;  FeatureFlags.Flag46 = addTime;     FeatureFlags.Flag47 = animategGif;
-            FeatureFlags.Number06 = delay;
-            FeatureFlags.Flag48 = vtxExt;       FeatureFlags.Flag49 = removeVideoExt;
-            FeatureFlags.Flag50 = classicOutput;  FeatureFlags.Flag51 = fixedMatrix;   FeatureFlags.Flag52 = vtmXML;    FeatureFlags.Flag53 = vtmCombinedXML;  FeatureFlags.Flag54 = vtmTXT;  FeatureFlags.Flag55 = vtmCombinedTXT; FeatureFlags.Flag56 = vtmVTT;
-            FeatureFlags.Text02 = vtmVTTString; FeatureFlags.Number07 = jpegQuality;
-            FeatureFlags.Number08 = langID;
-            FeatureFlags.Flag57 = economyMode; FeatureFlags.Flag58 = skipExisting;  FeatureFlags.Flag59 = itsOwnFolder;
-            FeatureFlags.Flag60 = restorePosition;    FeatureFlags.Number09 = restorePositionX;   FeatureFlags.Number10 = restorePositionY;
-            FeatureFlags.Flag61 = addRecursively_rule_for_FolderBrowser_Only;
-            FeatureFlags.Text03 = txtStart;    FeatureFlags.Text04 = txtFinish;    FeatureFlags.Flag62 = incrementalFilenames;
+            FeatureFlags.Horizontally = horizontally; FeatureFlags.SubstBlackFrames = substBlackFrames; FeatureFlags.OutputToYourFolder = outputToYourFolder; FeatureFlags.OutputPath = outputPath;
+            FeatureFlags.PreserveFS = preserveFS;  FeatureFlags.AddTime = addTime;     FeatureFlags.AnimatedGif = animategGif;
+            FeatureFlags.Delay = delay;
+            FeatureFlags.VtxExt = vtxExt;       FeatureFlags.RemoveVideoExt = removeVideoExt;
+            FeatureFlags.ClassicOutput = classicOutput;  FeatureFlags.FixedMatrix = fixedMatrix;   FeatureFlags.XmlFile = vtmXML;    FeatureFlags.CombinedXmlFile = vtmCombinedXML;  FeatureFlags.TxtFile = vtmTXT;  FeatureFlags.CombinedTxtFile = vtmCombinedTXT; FeatureFlags.VttFile = vtmVTT;
+            FeatureFlags.VttCaption = vtmVTTString; FeatureFlags.JpegQuality = jpegQuality;
+            FeatureFlags.LangID = langID;
+            FeatureFlags.EconomyMode = economyMode; FeatureFlags.SkipExisting = skipExisting;  FeatureFlags.ItsOwnFolder = itsOwnFolder;
+            FeatureFlags.RestorePosition = restorePosition;    FeatureFlags.RestorePositionX = restorePositionX;   FeatureFlags.RestorePositionY = restorePositionY;
+            FeatureFlags.AddRecursively = addRecursively_rule_for_FolderBrowser_Only;
+            FeatureFlags.TxtStart = txtStart;    FeatureFlags.TxtFinish = txtFinish;    FeatureFlags.IncrementalFilenames = incrementalFilenames;
         }
 
         /// <summary>
