@@ -179,8 +179,8 @@ public partial class MainForm : Form
 			erreur = ThumbnailResult.True;
 			recursif = TryExecute(AppState.Clips[index].FilePath, index, PlaybackState2.RenderMode, ref recursifSub, isReady);
 
-			// The slower render paths run when the first attempt did not finish the file, or
-			// always when SecondaryEngineID asks for a full render.
+			// The file is made when TryExecute opened it (it returns true on failure), or always
+			// when SecondaryEngineID asks for a full render.
 			if ((!recursif) || fullRender) {
 				#region first mode
 				try {

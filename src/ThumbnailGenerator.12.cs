@@ -359,8 +359,8 @@ public partial class ThumbnailGenerator
 			if (FeatureFlags.VttFile && clipIndex != -1 && PlaybackState2.PlaylistEntries.Count > 0 && register)
 			{
 				CaptureRegion region = default(CaptureRegion);
-				// region is a copy taken from the list. The title and caption edits are never
-				// stored back into PlaylistEntries.
+				// CaptureRegion is a class, so region is the list's own entry and the title and
+				// caption edits stay in PlaylistEntries for the report.
 				for (int index = 0; index < PlaybackState2.PlaylistEntries.Count; index++)
 				{
 					region = PlaybackState2.PlaylistEntries[index];
