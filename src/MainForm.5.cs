@@ -39,7 +39,7 @@ public partial class MainForm : Form
 			arraysReady = true;
 		}
 		catch (Exception) {
-			Logger.Log(Module1.gn<string>(3580653539u), 4);
+			Logger.Log(Module1.gn<string>(3580653539u), Logger.Error);
 			Console.WriteLine(Module1.gn<string>(3580653539u));
 		}
 
@@ -607,7 +607,7 @@ public partial class MainForm : Form
 								}
 
 								Console.WriteLine(Module1.gj<string>(1105981839u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gn<string>(129007138u));
-								Logger.Log(Module1.gl<string>(1190529686u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gk<string>(2586073207u), 4);
+								Logger.Log(Module1.gl<string>(1190529686u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gk<string>(2586073207u), Logger.Error);
 								PlaybackState2.ThumbnailOptions = ThumbnailResult.ReadOnly;
 							}
 							vb = null;
@@ -650,7 +650,7 @@ public partial class MainForm : Form
 									throw new OutOfMemoryException();
 								}
 
-								Logger.Log(Module1.gk<string>(2140063355u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gn<string>(129007138u), 4);
+								Logger.Log(Module1.gk<string>(2140063355u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gn<string>(129007138u), Logger.Error);
 								Console.WriteLine(Module1.gk<string>(354024137u) + (PlaybackState2.TitleText != null ? PlaybackState2.TitleText : "") + Module1.gl<string>(3578147546u));
 								PlaybackState2.ThumbnailOptions = ThumbnailResult.ReadOnly;
 							}
@@ -662,11 +662,11 @@ public partial class MainForm : Form
 					}
 					catch (OutOfMemoryException) {
 						Console.WriteLine(Module1.gl<string>(1880662798u));
-						Logger.Log(Module1.gk<string>(3986815891u), 4);
+						Logger.Log(Module1.gk<string>(3986815891u), Logger.Error);
 						PlaybackState2.ThumbnailOptions = ThumbnailResult.False;
 					}
 					catch (Exception) {
-						Logger.Log(Module1.gk<string>(2699159715u), 4);
+						Logger.Log(Module1.gk<string>(2699159715u), Logger.Error);
 						Console.WriteLine(Module1.gk<string>(2699159715u));
 						PlaybackState2.ThumbnailOptions = ThumbnailResult.False;
 					}

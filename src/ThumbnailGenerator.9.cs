@@ -37,7 +37,7 @@ public partial class ThumbnailGenerator
 		// With neither flag set, it logs, notifies and returns null.
 		if (!FeatureFlags.ClassicOutput && !FeatureFlags.VtxExt)
 		{
-			Logger.Log(Module1.gl<string>(2768118625u), 4);
+			Logger.Log(Module1.gl<string>(2768118625u), Logger.Error);
 			ShowMessage(Module1.gj<string>(400786024u));
 			return null;
 		}
@@ -72,12 +72,12 @@ public partial class ThumbnailGenerator
 			}
 			catch (OutOfMemoryException)
 			{
-				Logger.Log(CombineText(Module1.gl<string>(134851465u), text, Module1.gl<string>(3578147546u)), 4);
+				Logger.Log(CombineText(Module1.gl<string>(134851465u), text, Module1.gl<string>(3578147546u)), Logger.Error);
 				ShowMessage(CombineText(Module1.gj<string>(1833969360u), text, Module1.gj<string>(637217841u)));
 			}
 			catch (Exception)
 			{
-				Logger.Log(CombineText(Module1.gj<string>(4156018213u), text, Module1.gj<string>(637217841u)), 4);
+				Logger.Log(CombineText(Module1.gj<string>(4156018213u), text, Module1.gj<string>(637217841u)), Logger.Error);
 				ShowMessage(CombineText(Module1.gl<string>(244921302u), text, Module1.gl<string>(3578147546u)));
 			}
 		}
@@ -108,7 +108,7 @@ public partial class ThumbnailGenerator
 		}
 		catch
 		{
-			Logger.Log(Module1.gm<string>(1018083722u), 4);
+			Logger.Log(Module1.gm<string>(1018083722u), Logger.Error);
 			Console.WriteLine(Module1.gn<string>(1781321944u));
 		}
 		return null;
