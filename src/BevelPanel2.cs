@@ -42,7 +42,7 @@ public class BevelPanel2 : Control {
 			e.DrawLine(m, i.Left, i.Top, i.Right, i.Top);
 		} finally {
 			if (m != null) {
-				((IDisposable)m).Dispose();
+				m.Dispose();
 			}
 		}
 
@@ -54,7 +54,7 @@ public class BevelPanel2 : Control {
 			e.DrawLine(@as, i.Right, i.Bottom, i.Left, i.Bottom);
 		} finally {
 			if (@as != null) {
-				((IDisposable)@as).Dispose();
+				@as.Dispose();
 			}
 		}
 	}
@@ -87,7 +87,7 @@ public class BevelPanel2 : Control {
 			e.DrawRectangle(@as, i);
 		} finally {
 			if (@as != null) {
-				((IDisposable)@as).Dispose();
+				@as.Dispose();
 			}
 		}
 
@@ -102,7 +102,7 @@ public class BevelPanel2 : Control {
 				e.DrawRectangle(@do, i);
 			} finally {
 				if (@do != null) {
-					((IDisposable)@do).Dispose();
+					@do.Dispose();
 				}
 			}
 		}
@@ -115,7 +115,7 @@ public class BevelPanel2 : Control {
 			e.DrawRectangle(@if, i);
 		} finally {
 			if (@if != null) {
-				((IDisposable)@if).Dispose();
+				@if.Dispose();
 			}
 		}
 	}
@@ -189,7 +189,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(i, e.Graphics, 0, 0, Width, 0);
 				} finally {
 					if (i != null) {
-						((IDisposable)i).Dispose();
+						i.Dispose();
 					}
 				}
 
@@ -199,7 +199,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(m, e.Graphics, 0, 1, Width, 1);
 				} finally {
 					if (m != null) {
-						((IDisposable)m).Dispose();
+						m.Dispose();
 					}
 				}
 
@@ -216,7 +216,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(@as, e.Graphics, 0, Height - 2, Width, Height - 2);
 				} finally {
 					if (@as != null) {
-						((IDisposable)@as).Dispose();
+						@as.Dispose();
 					}
 				}
 
@@ -226,7 +226,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(by, e.Graphics, 0, Height - 1, Width, Height - 1);
 				} finally {
 					if (by != null) {
-						((IDisposable)by).Dispose();
+						by.Dispose();
 					}
 				}
 
@@ -241,7 +241,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(@do, e.Graphics, 0, 0, 0, Height);
 				} finally {
 					if (@do != null) {
-						((IDisposable)@do).Dispose();
+						@do.Dispose();
 					}
 				}
 
@@ -251,7 +251,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(@if, e.Graphics, 1, 0, 1, Height);
 				} finally {
 					if (@if != null) {
-						((IDisposable)@if).Dispose();
+						@if.Dispose();
 					}
 				}
 
@@ -268,7 +268,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(@in, e.Graphics, Width - 2, 0, Width - 2, Height);
 				} finally {
 					if (@in != null) {
-						((IDisposable)@in).Dispose();
+						@in.Dispose();
 					}
 				}
 
@@ -278,7 +278,7 @@ public class BevelPanel2 : Control {
 					this.DrawEdgeLine(@is, e.Graphics, Width - 1, 0, Width - 1, Height);
 				} finally {
 					if (@is != null) {
-						((IDisposable)@is).Dispose();
+						@is.Dispose();
 					}
 				}
 

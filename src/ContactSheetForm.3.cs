@@ -17,7 +17,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
         if (Frames[currentPage] != null) {
             DisposeImage(Frames[currentPage]);
         }
-        Frames[currentPage] = (System.Drawing.Bitmap)null;
+        Frames[currentPage] = null;
         // Every panel is repainted, not just the cleared one.
         for (int index = 0; index < columnCount * rowCount; index++) {
             RefreshControl(CellPanels[index]);
@@ -46,7 +46,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form {
             if (Frames[index] != null) {
                 DisposeImage(Frames[index]);
             }
-            Frames[index] = (System.Drawing.Bitmap)null;
+            Frames[index] = null;
         }
         // Without a grid mask the cursor starts at cell 0. With one it is set to -1 first so that
         // AdvanceToNextCell begins its search at cell 0.

@@ -370,25 +370,25 @@ public partial class SettingsPanel : UserControl {
         // Each minimum is set before its maximum. If a maximum were set below the control's
         // current minimum first, WinForms would move the minimum down to match, so reordering
         // these lines can change the final range.
-        StepUpDown.Minimum = (decimal)MinimumLimits.MinXTiles;
-        ColumnsInput.Minimum = (decimal)MinimumLimits.MinYTiles;
-        HeightUpDown.Minimum = (decimal)MinimumLimits.MinTileWidth;
-        GridSpacing.Minimum = (decimal)MinimumLimits.MinTileHeight;
-        GapWidthUpDown.Minimum = (decimal)MinimumLimits.MinGapWidth;
-        GapHeightUpDown.Minimum = (decimal)MinimumLimits.MinGapHeight;
-        ShadowOffsetUpDown.Minimum = (decimal)MinimumLimits.MinShadowOffset;
+        StepUpDown.Minimum = MinimumLimits.MinXTiles;
+        ColumnsInput.Minimum = MinimumLimits.MinYTiles;
+        HeightUpDown.Minimum = MinimumLimits.MinTileWidth;
+        GridSpacing.Minimum = MinimumLimits.MinTileHeight;
+        GapWidthUpDown.Minimum = MinimumLimits.MinGapWidth;
+        GapHeightUpDown.Minimum = MinimumLimits.MinGapHeight;
+        ShadowOffsetUpDown.Minimum = MinimumLimits.MinShadowOffset;
         // TrackBar limits are plain ints, while NumericUpDown limits are decimal, which is why
         // only the up-down controls get casts.
         TimeOpacityTrackBar.Minimum = MinimumLimits.MinTimeOpacity;
         BrightnessSlider.Minimum = MinimumLimits.MinShadowOpacity;
         WaterMarkOpacityTrackBar.Minimum = MinimumLimits.MinWaterMarkOpacity;
-        StepUpDown.Maximum = (decimal)MaximumLimits.MaxXTiles;
-        ColumnsInput.Maximum = (decimal)MaximumLimits.MaxYTiles;
-        HeightUpDown.Maximum = (decimal)MaximumLimits.MaxTileWidth;
-        GridSpacing.Maximum = (decimal)MaximumLimits.MaxTileHeight;
-        GapWidthUpDown.Maximum = (decimal)MaximumLimits.MaxGapWidth;
-        GapHeightUpDown.Maximum = (decimal)MaximumLimits.MaxGapWidth;
-        ShadowOffsetUpDown.Maximum = (decimal)MaximumLimits.MaxShadowOffset;
+        StepUpDown.Maximum = MaximumLimits.MaxXTiles;
+        ColumnsInput.Maximum = MaximumLimits.MaxYTiles;
+        HeightUpDown.Maximum = MaximumLimits.MaxTileWidth;
+        GridSpacing.Maximum = MaximumLimits.MaxTileHeight;
+        GapWidthUpDown.Maximum = MaximumLimits.MaxGapWidth;
+        GapHeightUpDown.Maximum = MaximumLimits.MaxGapWidth;
+        ShadowOffsetUpDown.Maximum = MaximumLimits.MaxShadowOffset;
         TimeOpacityTrackBar.Maximum = MaximumLimits.MaxTimeOpacity;
         BrightnessSlider.Maximum = MaximumLimits.MaxShadowOpacity;
         WaterMarkOpacityTrackBar.Maximum = MaximumLimits.MaxWaterMarkOpacity;

@@ -166,7 +166,7 @@ public partial class ThumbnailGenerator
                     if (PlaybackState2.XTiles * rowIndex + colIndex == PlaybackState2.AnimatedTileNum - 1
                         || (rowIndex == rows - 1 && colIndex == PlaybackState2.XTiles - 1)) {
                         markerDrawn = true;
-                        PlaybackState2.ThumbnailGraphics.DrawImage((Image)(Bitmap)MainForm.ActiveDialog.ImportImageB.Image.Clone(), cell.X, cell.Y);
+                        PlaybackState2.ThumbnailGraphics.DrawImage((Bitmap)MainForm.ActiveDialog.ImportImageB.Image.Clone(), cell.X, cell.Y);
                     }
                 }
 
