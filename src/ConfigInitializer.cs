@@ -17,7 +17,7 @@ public static partial class ConfigInitializer {
     /// member name as a placeholder, as a hidden string shows its key.
     /// </summary>
     public static string AbortedSuffix = "AbortedSuffix";
-    // Part of the output folder's path (MainForm.5.cs), so no placeholder.
+    // Part of the output folder's path (MainForm.ProcessVideos.cs), so no placeholder.
     public static string AppFolder = "";
     public static string AppTitleText = "AppTitleText";
     public static string CancelText = "CancelText";
