@@ -308,12 +308,13 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                     GetMediaEvent(PlaybackState2.Renderer.MediaEvent, ref eventCode, ref firstParam, ref secondParam, 1000);
                     waitCount++;
 
-                    // Once the limit is passed the dialog result is set to Cancel, but the loop
-                    // condition is still only the Paused event.
+                    // Once the limit is passed the dialog result is set to Cancel and the fill
+                    // stops.
                     if (waitCount > maxWaits)
                     {
                         FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                         SetDialogResult(CurrentInstance, System.Windows.Forms.DialogResult.Cancel);
+                        return;
                     }
                 }
 
@@ -336,6 +337,7 @@ public partial class ContactSheetForm : System.Windows.Forms.Form
                     {
                         FreeMediaEventParams(PlaybackState2.Renderer.MediaEvent, eventCode, firstParam, secondParam);
                         SetDialogResult(CurrentInstance, System.Windows.Forms.DialogResult.Cancel);
+                        return;
                     }
                 }
 

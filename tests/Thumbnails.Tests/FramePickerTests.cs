@@ -49,4 +49,50 @@ public class FramePickerTests
 		}
 		AppState.Clips.Clear();
 	}
+
+	/// <summary>
+	/// Auto-fill when the video never tells that it paused after a seek: after its tries the
+	/// picker gives up with Cancel instead of waiting on.
+	/// </summary>
+	[Fact]
+	public void AutoFillGivesUpWhenThePauseNeverComes()
+	{
+		string video = Videos.Make("picker.mp4", 10);
+		AppState.Clips.Clear();
+		AppState.AddClip(new ThumbnailEntry(video, 0));
+		using (ContactSheetForm picker = new ContactSheetForm(video, 2, 2, AppState.Clips.Keys.Single()))
+		{
+			picker.Show();
+			PlaybackState2.Renderer.MediaEvent = new NeverPaused();
+			MainWindowTests.Call(picker, "RunSlideshow", null, EventArgs.Empty);
+			Assert.Equal(DialogResult.Cancel, picker.DialogResult);
+			Assert.Null(picker.Frames[0]);
+			picker.DialogResult = DialogResult.OK;
+			picker.Close();
+		}
+		AppState.Clips.Clear();
+	}
+
+	private class NeverPaused : DirectShowLib.IMediaEvent
+	{
+		private int calls;
+
+		public int GetEvent(out DirectShowLib.EventCode code, out IntPtr first, out IntPtr second, int timeout)
+		{
+			// Stops a picker that would wait for ever, so that the test fails instead.
+			if (++calls > 100)
+			{
+				throw new TimeoutException("still waiting for the pause");
+			}
+			code = 0;
+			first = IntPtr.Zero;
+			second = IntPtr.Zero;
+			return unchecked((int)0x80004004);
+		}
+
+		public int FreeEventParams(DirectShowLib.EventCode code, IntPtr first, IntPtr second)
+		{
+			return 0;
+		}
+	}
 }
