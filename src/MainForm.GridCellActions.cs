@@ -104,7 +104,8 @@ public partial class MainForm : Form
 		{
 			return;
 		}
-		Array.Sort(un);
+		// Rows move in their order on the list, top first, so that a block moves as one.
+		Array.Sort(un, (a, b) => rows.IndexOf(rows.Find(a)).CompareTo(rows.IndexOf(rows.Find(b))));
 		int first = int.MaxValue;
 		foreach (long id in un)
 		{
@@ -170,6 +171,8 @@ public partial class MainForm : Form
 		{
 			return;
 		}
+		// Bottom first, the mirror of the upward move.
+		Array.Sort(un, (a, b) => rows.IndexOf(rows.Find(b)).CompareTo(rows.IndexOf(rows.Find(a))));
 		int last = -1;
 		foreach (long id in un)
 		{

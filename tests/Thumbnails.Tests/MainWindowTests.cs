@@ -41,6 +41,24 @@ public class MainWindowTests
 			Call(form, "ReindexRows", 1L);
 			Assert.Equal(new[] { "/videos/a.mp4" }, Paths());
 			Assert.Single(AppState.Clips);
+
+			// Two rows side by side move down as one block, and up again once the clips' ids no
+			// longer follow their places.
+			ListAndSelect(form, "/videos/b.mp4");
+			ListAndSelect(form, "/videos/c.mp4");
+			grid.ClearSelection();
+			grid.Rows[1].Selected = true;
+			grid.Rows[0].Selected = true;
+			Call(form, "ReinsertSelectedRows");
+			Assert.Equal(new[] { "/videos/c.mp4", "/videos/a.mp4", "/videos/b.mp4" }, Paths());
+			grid.ClearSelection();
+			grid.Rows[2].Selected = true;
+			Call(form, "RemoveSelectedRows");
+			grid.ClearSelection();
+			grid.Rows[1].Selected = true;
+			grid.Rows[2].Selected = true;
+			Call(form, "RemoveSelectedRows");
+			Assert.Equal(new[] { "/videos/b.mp4", "/videos/a.mp4", "/videos/c.mp4" }, Paths());
 			AppState.Clips.Clear();
 		}
 	}
