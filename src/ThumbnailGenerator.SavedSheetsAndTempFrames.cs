@@ -64,7 +64,10 @@ public partial class ThumbnailGenerator
 				// CopyTo leaves the position at the end, so the stream is rewound before decoding.
 				// Copying first lets the file be closed straight away.
 				SetStreamPosition(memoryStream, 0L);
-				Bitmap bitmap2 = ReadBitmap(memoryStream);
+				// A copy: the decoded image needs its stream for as long as it lives.
+				Bitmap decoded = ReadBitmap(memoryStream);
+				Bitmap bitmap2 = CopyBitmap(decoded);
+				DisposeImage(decoded);
 				CloseStream(memoryStream);
 				DisposeStream(memoryStream);
 				PlaybackState2.ThumbnailRecords[positionIndex] = LoadBean(text);
@@ -154,6 +157,7 @@ public partial class ThumbnailGenerator
 		if (AppState.Clips[positionIndex].Preview != null)
 		{
 			DisposeImage(AppState.Clips[positionIndex].Preview);
+			AppState.Clips[positionIndex].Preview = null;
 		}
 		if (!FeatureFlags.EconomyMode)
 		{

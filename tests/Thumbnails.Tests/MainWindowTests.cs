@@ -248,6 +248,41 @@ public class MainWindowTests
 		}
 	}
 
+	// The classic engine's sheet with the combined sheet on and economy mode off: when the saved
+	// sheet can't be loaded back, the clip keeps no released picture and the preview opens safely.
+	[Fact]
+	public void ASheetThatCannotBeLoadedBackLeavesNoReleasedPreview()
+	{
+		string video = Videos.Make("unloaded.mp4", 10);
+		AppState.Clips.Clear();
+		using (MainForm form = new MainForm())
+		{
+			PlaybackState2.IsPipeReading = false;
+			form.Show();
+			ThumbnailEntry entry = ListAndSelect(form, video);
+			int engine = FeatureFlags.EngineID;
+			FeatureFlags.EngineID = 1;
+			FeatureFlags.CombineInOne = true;
+			FeatureFlags.EconomyMode = false;
+			SettingsStore.Save();
+			try
+			{
+				Call(form, "StartUpdate", null, null);
+				WaitForTheRun();
+				Assert.Equal(VideoThumbnailsMaker.RenderBeanReturnCode.Success, entry.Status);
+				Call(form, "ShowPreview", AppState.Clips.Keys.Single());
+			}
+			finally
+			{
+				FeatureFlags.EngineID = engine;
+				FeatureFlags.CombineInOne = false;
+				FeatureFlags.EconomyMode = true;
+				SettingsStore.Save();
+				AppState.Clips.Clear();
+			}
+		}
+	}
+
 	[Fact]
 	public void AFileThatIsNoVideoEndsFailedWithoutPreview()
 	{
