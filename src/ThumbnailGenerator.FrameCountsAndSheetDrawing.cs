@@ -214,8 +214,8 @@ public partial class ThumbnailGenerator
     }
 
     /// <summary>
-    /// Same formula as ComputeRatio, gated on a positive cached frame count for e. Note that the
-    /// fields are read in a different order here, and the first one goes into factor.
+    /// Same formula as ComputeRatio, gated on a positive cached frame count for e. The first field
+    /// is the count there too; the factor comes from another field.
     /// </summary>
     public static double ComputeScaledValue(string e)
     {
@@ -235,7 +235,7 @@ public partial class ThumbnailGenerator
                 string text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gn<string>(395657726u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
-                    factor = ToDouble(ReplaceChar(text, '.', ','));
+                    frameCount = ToInteger(text);
                 }
 
                 text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gj<string>(1707522631u), InfoKind.Text, InfoKind.Name);
@@ -247,7 +247,7 @@ public partial class ThumbnailGenerator
                 text = PlaybackState2.FrameAnalyzer.GetInfo(StreamKind.Video, 0, Module1.gk<string>(1993784710u), InfoKind.Text, InfoKind.Name);
                 if (StringsDiffer(text, ""))
                 {
-                    frameCount = ToInteger(text);
+                    factor = ToDouble(ReplaceChar(text, '.', ','));
                 }
             }
         }
